@@ -1,0 +1,201 @@
+namespace Max.LetatwinPro.Controls
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using Max.LetatwinPro.Data;
+
+    /// <summary>
+    /// ガイダンス 11 画面クラス
+    /// </summary>
+    public class GuidancePage11 : GuidancePage
+    {
+        #region フィールド
+
+        /// <summary>
+        /// 構成要素
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+
+        private ComboBoxEx comboBoxItem1;
+        private System.Windows.Forms.Label labelItem1;
+        private System.Windows.Forms.Label labelItem2;
+        private System.Windows.Forms.Panel panelArea;
+        private ImageRadioButton radioButtonItem1;
+        private ImageRadioButton radioButtonItem2;
+
+        #endregion フィールド
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public GuidancePage11()
+        {
+            // コンポーネントの初期化
+            this.InitializeComponent();
+
+            // コントロール配置用のパネルを設定
+            RadioButtonPanel = panelArea;
+
+            // 画面要素情報の初期化
+            ControlSets = new System.Collections.Generic.List<ControlSet>
+            {
+                new ControlSet(BlockFrame.Off, radioButtonItem1, labelItem1),
+                new ControlSet(BlockFrame.Input, radioButtonItem2, labelItem2, comboBoxItem1),
+                new ControlSet(BlockFrame.HW, radioButtonItem2, labelItem2, comboBoxItem1),
+                new ControlSet(BlockFrame.Kozin, radioButtonItem2, labelItem2, comboBoxItem1)
+            };
+        }
+
+        #endregion コンストラクタ
+
+        #region パブリック メソッド
+
+        /// <summary>
+        /// 印字条件の設定
+        /// </summary>
+        /// <param name="printFormat">設定値格納先の印字条件</param>
+        /// <param name="configLimits">設定情報と制限値の組み合わせ</param>
+        public override void SetValues(PrintFormat printFormat, IConfigSubItems configLimits)
+        {
+            if (printFormat == null)
+            {
+                throw new ArgumentNullException("printFormat", "Parameter cannot be null.");
+            }
+
+            if (printFormat.UseBlockFrame)
+            {
+                radioButtonItem2.Checked = true;
+            }
+            else
+            {
+                radioButtonItem1.Checked = true;
+            }
+
+            if (configLimits != null)
+            {
+                comboBoxItem1.DataSource = configLimits.BlockFrameItems.Values;
+                comboBoxItem1.SelectedItem = printFormat.RawBlockFrame;
+            }
+
+            // 表モードでないときのみ選択可能にする
+            var enabled = !printFormat.IsTableMode;
+
+            radioButtonItem1.Enabled = enabled;
+            radioButtonItem2.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// 印字条件の取得
+        /// </summary>
+        /// <param name="printFormat">取得元の印字条件</param>
+        public override void GetValues(PrintFormat printFormat)
+        {
+            if (printFormat == null)
+            {
+                throw new ArgumentNullException("printFormat", "Parameter cannot be null.");
+            }
+
+            printFormat.UseBlockFrame = radioButtonItem2.Checked;
+            if (comboBoxItem1.SelectedItem != null)
+            {
+                printFormat.RawBlockFrame = (BlockFrame)comboBoxItem1.SelectedItem;
+            }
+        }
+
+        #endregion パブリック メソッド
+
+        #region プライベート メソッド
+
+        /// <summary>
+        /// 後始末に使用。構成要素がこのオブジェクトを管理しているならば true
+        /// </summary>
+        /// <param name="disposing">Managed and unmanaged elements if true; Unmanaged elements if false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// このメソッドの内容をコード エディタで変更しないでください。
+        /// コンポーネントの初期化
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GuidancePage11));
+            this.comboBoxItem1 = new ComboBoxEx();
+            this.labelItem1 = new System.Windows.Forms.Label();
+            this.labelItem2 = new System.Windows.Forms.Label();
+            this.panelArea = new System.Windows.Forms.Panel();
+            this.radioButtonItem1 = new Max.LetatwinPro.Controls.ImageRadioButton();
+            this.radioButtonItem2 = new Max.LetatwinPro.Controls.ImageRadioButton();
+            this.panelArea.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // comboBoxItem1
+            // 
+            this.comboBoxItem1.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBoxItem1.FormattingEnabled = true;
+            resources.ApplyResources(this.comboBoxItem1, "comboBoxItem1");
+            this.comboBoxItem1.Name = "comboBoxItem1";
+            // 
+            // labelItem1
+            // 
+            resources.ApplyResources(this.labelItem1, "labelItem1");
+            this.labelItem1.BackColor = Color.Transparent;
+            this.labelItem1.Name = "labelItem1";
+            // 
+            // labelItem2
+            // 
+            resources.ApplyResources(this.labelItem2, "labelItem2");
+            this.labelItem2.BackColor = Color.Transparent;
+            this.labelItem2.Name = "labelItem2";
+            // 
+            // panelArea
+            // 
+            this.panelArea.BackColor = Color.Transparent;
+            this.panelArea.Controls.Add(this.radioButtonItem1);
+            this.panelArea.Controls.Add(this.radioButtonItem2);
+            resources.ApplyResources(this.panelArea, "panelArea");
+            this.panelArea.Name = "panelArea";
+            // 
+            // radioButtonItem1
+            // 
+            resources.ApplyResources(this.radioButtonItem1, "radioButtonItem1");
+            this.radioButtonItem1.BackColor = Color.Transparent;
+            this.radioButtonItem1.Name = "radioButtonItem1";
+            this.radioButtonItem1.TabStop = true;
+            this.radioButtonItem1.UseVisualStyleBackColor = false;
+            // 
+            // radioButtonItem2
+            // 
+            resources.ApplyResources(this.radioButtonItem2, "radioButtonItem2");
+            this.radioButtonItem2.BackColor = Color.Transparent;
+            this.radioButtonItem2.Name = "radioButtonItem2";
+            this.radioButtonItem2.TabStop = true;
+            this.radioButtonItem2.UseVisualStyleBackColor = false;
+            // 
+            // GuidancePage11
+            // 
+            this.BackgroundImage = global::Max.LetatwinPro.Properties.Resources.GUIDE_11;
+            this.Controls.Add(this.panelArea);
+            this.Controls.Add(this.labelItem2);
+            this.Controls.Add(this.labelItem1);
+            this.Controls.Add(this.comboBoxItem1);
+            this.Name = "GuidancePage11";
+            this.panelArea.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion プライベート メソッド
+    }
+}
