@@ -1611,10 +1611,10 @@ namespace Max.LetatwinPro
                     break;
 
                 Block.CorrectTypes type = doc.ProcessingCsvOpen
-                    ? Block.CorrectTypes.CsvOpen
+                    ? Block.CorrectTypes.ForceDefault
                     : doc.ProcessingCsvImport
-                        ? Block.CorrectTypes.CsvImport
-                        : Block.CorrectTypes.Edit;
+                        ? Block.CorrectTypes.Default
+                        : Block.CorrectTypes.Normal;
                 if (block.CorrectFields(type))
                 {
                     corrected = true;
@@ -1677,11 +1677,11 @@ namespace Max.LetatwinPro
                 PropertyCellControl.CellUpdateParam param = PropertyCellControl.CellUpdateParam.None;
                 if (!topEditFocused && !inEditMode)
                 {
-                    param |= PropertyCellControl.CellUpdateParam.UpdateText;
+                    param |= PropertyCellControl.CellUpdateParam.NoEditMode;
                 }
                 if (dataGridViewEx1.IsMultiSelectedCells())
                 {
-                    param |= PropertyCellControl.CellUpdateParam.MultiSelected;
+                    param |= PropertyCellControl.CellUpdateParam.NoSingleSelect;
                 }
                 propertyCellControl1.UpdateSetPropetyCell(cellText, rowIndex, columnIndex, numberingIndex, param);
             }
@@ -1789,8 +1789,8 @@ namespace Max.LetatwinPro
                 {
                     bool isTable = hasDoc && doc.IsTableMode;
                     bool isVariablePitch = hasDoc && doc.ConfigSubItems.IsVariablePitchLength;
-                    bool isFixCharSize = hasDoc && doc.PrintFormat.AutoCharSize == AutoCharSize.Fix;
-                    bool isFixPitch = hasDoc && doc.PrintFormat.AutoPitch == AutoPitch.Fix;
+                    bool isFixCharSize = hasDoc && doc.PrintFormat.AutoCharSize == AutoCharSize.Off;
+                    bool isFixPitch = hasDoc && doc.PrintFormat.AutoPitch == AutoPitch.Off;
                     int blockIndex = doc?.BlockList.CurrentBlockIndex ?? -1;
                     int subItemIndex = doc?.BlockList.CurrentSubItemIndex ?? -1;
                     uint lineCount = (uint)(isTable ? 3 : 4);

@@ -233,7 +233,7 @@ namespace Max.LetatwinPro
                 !AppModel.LoadAllSupplyTables())
             {
                 Logger.Instance.Error("RunApp failure");
-                MessageIdExtension.Show(MessageId.LETA_823);
+                MessageIdExtension.Show(MessageId.AppLaunch_LoadError);
                 Close();
                 return;
             }
@@ -447,7 +447,7 @@ namespace Max.LetatwinPro
                     if (form.ShowDialog(this) != DialogResult.OK)
                         return;
 
-                    if (form.Result == StartForm.FormResult.OpenFile)
+                    if (form.Result == StartForm.FormResult.Open)
                     {
                         if (OpenFileProcess(form.SelectedType, form.SelectedPath, form.SelectedEncoding) == null)
                             return;
@@ -477,8 +477,8 @@ namespace Max.LetatwinPro
                 {
                     // for Media dialog - dummy media
                     Logger.Instance.Warn($"Document.New - create dummy media");
-                    var type = MediaType.PlainPaper;
-                    var size = MediaSize.A4;
+                    var type = MediaType.MaxTube;
+                    var size = MediaSize.MaxTube032;
                     media = new MediaOption(printer, type, size, MediaColor.White);
                 }
                 if (media == null)
@@ -531,7 +531,7 @@ namespace Max.LetatwinPro
                     // The undo history is reset and re-seeded, so the initial state is the
                     // earliest point undo can reach.
                     doc.ClearUndo();
-                    doc.MakeUndo(copyOrigin: true);
+                    doc.MakeUndo(makeModifled: true);
                     // New documents start as modified, so closing one asks whether to save it.
                     doc.Modified = true;
 
@@ -572,23 +572,23 @@ namespace Max.LetatwinPro
                 }
             }));
         }
-        private Document OpenFileProcess(FileType fileType, string filePath, FileEncoding fileEncoding = FileEncoding.Shift_JIS)
+        private Document OpenFileProcess(FileType fileType, string filePath, FileEncoding fileEncoding = FileEncoding.SJIS)
         {
             Document doc = null;
 
-            MessageId msgId = MessageId.LETA_827;
-            if (fileType != FileType.Noname)
+            MessageId msgId = MessageId.FileOpen_Corrupted;
+            if (fileType != FileType.Undef)
             {
                 // CSV files skip the printer check because they carry no printer model. LMP and
                 // LMF files from an unsupported printer show a different message.
                 if (IsSupportedFile(filePath) ||
-                    fileType == FileType.Csv)
+                    fileType == FileType.CSV)
                 {
                     doc = OpenFileLocal(fileType, filePath, fileEncoding);
                 }
                 else
                 {
-                    msgId = MessageId.LETA_828;
+                    msgId = MessageId.FileOpen_NotSupported;
                 }
             }
 
@@ -617,15 +617,15 @@ namespace Max.LetatwinPro
                 int invalidCount = 0;
                 switch (fileType)
                 {
-                    case FileType.Lmp:
+                    case FileType.LMP:
                         doc = Lmp.ReadLmp(filePath);
                         break;
 
-                    case FileType.Lmf:
+                    case FileType.LMF:
                         doc = BFile.ReadLmf(filePath);
                         break;
 
-                    case FileType.Csv:
+                    case FileType.CSV:
                         // A CSV opens into a new document. If reading fails, that document and its
                         // tab are removed again and the previously selected tab becomes current.
                         doc = CreateFileLocal();
@@ -636,7 +636,7 @@ namespace Max.LetatwinPro
                             // counted.
                             if (invalidCount == 0)
                             {
-                                MessageIdExtension.Show(MessageId.LETA_825);
+                                MessageIdExtension.Show(MessageId.BlockEdit_CharInvalid);
                             }
                             invalidCount += 1;
                         });
@@ -658,7 +658,7 @@ namespace Max.LetatwinPro
                 if (doc != null)
                 {
                     /// append to DocumentCollection
-                    if (fileType != FileType.Csv &&
+                    if (fileType != FileType.CSV &&
                         !AppModel.AppendDocument(doc))
                     {
                         Logger.Instance.Error($"AppendDocument failed");
@@ -669,21 +669,21 @@ namespace Max.LetatwinPro
 
                     // A CSV keeps the generated name and has no file path, so the next save asks
                     // for a location.
-                    if (fileType != FileType.Csv)
+                    if (fileType != FileType.CSV)
                     {
                         doc.FilePath = filePath;
                         doc.FileTabName = doc.FileNameWithExtension;
                     }
                     AppendFileTab(doc, doc.FileTabName, false);
-                    if (fileType == FileType.Csv)
+                    if (fileType == FileType.CSV)
                     {
-                        MessageIdExtension.Show(MessageId.LETA_835);
+                        MessageIdExtension.Show(MessageId.CsvOpen_SetProduct);
                         // getting the setting after importing the template
                         SetProduct();
                     }
                     doc.ClearUndo();
-                    // copyOrigin is false for opened files and true for new ones.
-                    doc.MakeUndo(copyOrigin: false);
+                    // makeModifled is false for opened files and true for new ones.
+                    doc.MakeUndo(makeModifled: false);
                     ValidateDocumentData(doc);
 
                     SelectCurrentFile(doc);
@@ -766,8 +766,8 @@ namespace Max.LetatwinPro
                 FileEncoding fileEncoding = form.FileEncoding;
 
                 // convert to the printer model selected for the lmf file
-                if (printer != PrinterModel.None &&
-                    fileType == FileType.Lmf &&
+                if (printer != PrinterModel.Undef &&
+                    fileType == FileType.LMF &&
                     printer != doc.Printer)
                 {
                     // Saving as LMF for a different printer converts the document first. The
@@ -781,7 +781,7 @@ namespace Max.LetatwinPro
             return true;
         }
 
-        private bool TrySaveFileLocal(Document doc, FileType fileType, string filePath, FileEncoding fileEncoding = FileEncoding.Shift_JIS)
+        private bool TrySaveFileLocal(Document doc, FileType fileType, string filePath, FileEncoding fileEncoding = FileEncoding.SJIS)
         {
             bool result = true;
             try
@@ -790,38 +790,38 @@ namespace Max.LetatwinPro
                     return false;
 
                 LayoutError mask = doc.BlockList.LayoutError;
-                LayoutError allowed = LayoutError.OutOfMemory;
+                LayoutError allowed = LayoutError.CodeCountError;
                 switch (fileType)
                 {
-                    case FileType.Lmp:
+                    case FileType.LMP:
                         // LMP saving tolerates only the out-of-memory layout error. Any other bit
                         // blocks the save, and the cursor moves to the first offending column.
                         if ((mask & ~allowed) != 0)
                         {
                             int columnIndex = doc.BlockList.SearchColumnLayoutError(allowed);
-                            MessageIdExtension.Show(MessageId.LETA_839);
+                            MessageIdExtension.Show(MessageId.Save_LayoutError);
                             dataGridViewEx1.SetCurrent(0, columnIndex);
                             return false;
                         }
                         Lmp.WriteLmp(filePath, doc);
                         break;
 
-                    case FileType.Lmf:
+                    case FileType.LMF:
                         // LMF saving also tolerates the table-letter errors on top of
                         // out-of-memory.
-                        allowed |= LayoutError.TableLetter;
-                        allowed |= LayoutError.TableLetterBold;
+                        allowed |= LayoutError.EmptyTableCellError;
+                        allowed |= LayoutError.MergedCellReferenceBlockError;
                         if ((mask & ~allowed) != 0)
                         {
                             int columnIndex = doc.BlockList.SearchColumnLayoutError(allowed);
-                            MessageIdExtension.Show(MessageId.LETA_839);
+                            MessageIdExtension.Show(MessageId.Save_LayoutError);
                             dataGridViewEx1.SetCurrent(0, columnIndex);
                             return false;
                         }
                         BFile.WriteLmf(filePath, doc);
                         break;
 
-                    case FileType.Csv:
+                    case FileType.CSV:
                         Csv.WriteCsv(filePath, doc, fileEncoding);
                         break;
 
@@ -830,7 +830,7 @@ namespace Max.LetatwinPro
                 }
 
                 // update the file name shown in the tab
-                if (fileType != FileType.Csv &&
+                if (fileType != FileType.CSV &&
                     fileType == doc.FileType &&
                     doc.FilePath != filePath)
                 {
@@ -844,7 +844,7 @@ namespace Max.LetatwinPro
             catch (Exception ex)
             {
                 Logger.Instance.Exception(ex);
-                MessageIdExtension.Show(MessageId.LETA_836);
+                MessageIdExtension.Show(MessageId.FileSave_Failed);
                 result = false;
             }
             return result;
@@ -861,7 +861,7 @@ namespace Max.LetatwinPro
 
             BeginInvoke(new Action(() =>
             {
-                using (FileSelectForm form = new FileSelectForm(FileSelectControl.FileSelectMode.Csv))
+                using (FileSelectForm form = new FileSelectForm(FileSelectControl.FileSelectMode.Import))
                 {
                     if (form.ShowDialog(this) != DialogResult.OK)
                     {
@@ -873,7 +873,7 @@ namespace Max.LetatwinPro
                     string filePath = form.FileName;
                     FileEncoding fileEncoding = form.FileEncoding;
 
-                    if (fileType == FileType.Csv ||
+                    if (fileType == FileType.CSV ||
                         IsSupportedFile(filePath))
                     {
                         if (!TryImportFileLocal(doc, fileType, filePath, fileEncoding))
@@ -881,7 +881,7 @@ namespace Max.LetatwinPro
                     }
                     else
                     {
-                        MessageIdExtension.Show(MessageId.LETA_828);
+                        MessageIdExtension.Show(MessageId.FileOpen_NotSupported);
                     }
                 }
             }));
@@ -900,7 +900,7 @@ namespace Max.LetatwinPro
                     for (int index = startIndex; index >= 0; index--)
                     {
                         if (doc.BlockList[index].Lines.All(l =>
-                            l.CellMergeType == CellMergeType.Head ||
+                            l.CellMergeType == CellMergeType.Top ||
                             l.CellMergeType == CellMergeType.None))
                         {
                             startIndex = index;
@@ -919,22 +919,22 @@ namespace Max.LetatwinPro
                 {
                     if (invalidCount == 0)
                     {
-                        MessageIdExtension.Show(MessageId.LETA_825);
+                        MessageIdExtension.Show(MessageId.BlockEdit_CharInvalid);
                     }
                     invalidCount += 1;
                 };
 
                 switch (fileType)
                 {
-                    case FileType.Lmp:
+                    case FileType.LMP:
                         Lmp.Import(filePath, temp, startIndex, onInvalidData);
                         break;
 
-                    case FileType.Lmf:
+                    case FileType.LMF:
                         BFile.Import(filePath, temp, startIndex, onInvalidData);
                         break;
 
-                    case FileType.Csv:
+                    case FileType.CSV:
                         Csv.Import(filePath, temp, startIndex, fileEncoding, onInvalidData);
                         break;
 
@@ -944,15 +944,15 @@ namespace Max.LetatwinPro
 
                 // Table layout and normal layout check different pitch counts, so the check
                 // follows the clone's layout mode, which the import may have changed.
-                if ((temp.PrintFormat.LayoutMode == LayoutMode.Table && !temp.CheckTabulationPitchCount(null)) ||
-                    (temp.PrintFormat.LayoutMode != LayoutMode.Table && !temp.CheckNormalPitchCount(null)))
+                if ((temp.PrintFormat.LayoutMode == LayoutMode.Tabulation && !temp.CheckTabulationPitchCount(null)) ||
+                    (temp.PrintFormat.LayoutMode != LayoutMode.Tabulation && !temp.CheckNormalPitchCount(null)))
                 {
-                    MessageIdExtension.Show(MessageId.LETA_843);
+                    MessageIdExtension.Show(MessageId.Import_PitchOver);
                 }
                 else if (!temp.CheckNumberingCount(null) ||
                     temp.BlockList.UsedItems.Any(b => !b.CheckNumberingCount(temp.ConfigSubItems)))
                 {
-                    MessageIdExtension.Show(MessageId.LETA_842);
+                    MessageIdExtension.Show(MessageId.Import_NumberingOver);
                 }
                 else
                 {
@@ -974,7 +974,7 @@ namespace Max.LetatwinPro
             catch (Exception ex)
             {
                 Logger.Instance.Exception(ex);
-                MessageIdExtension.Show(MessageId.LETA_827);
+                MessageIdExtension.Show(MessageId.FileOpen_Corrupted);
                 result = false;
             }
             return result;
@@ -1069,7 +1069,7 @@ namespace Max.LetatwinPro
         {
             Document doc = AppModel.CurrentDoc;
             LayoutMode currentMode = doc.PrintFormat.LayoutMode;
-            bool useAutoPitch = doc.PrintFormat.AutoPitch == AutoPitch.Auto;
+            bool useAutoPitch = doc.PrintFormat.AutoPitch == AutoPitch.On;
 
             if (targetForm.ShowDialog(this) == DialogResult.OK)
             {
@@ -1086,7 +1086,7 @@ namespace Max.LetatwinPro
                     SwitchTableMode(newMode);
                 }
                 // automatic pitch switched to fixed pitch
-                if (useAutoPitch && doc.PrintFormat.AutoPitch == AutoPitch.Fix)
+                if (useAutoPitch && doc.PrintFormat.AutoPitch == AutoPitch.Off)
                 {
                     // apply the template length to all blocks
                     decimal length = doc.BlockList.Template.Length;
@@ -1143,7 +1143,7 @@ namespace Max.LetatwinPro
                 {
                     // A mask of zero makes the search find any layout error.
                     int columnIndex = doc.BlockList.SearchColumnLayoutError(0);
-                    MessageIdExtension.Show(MessageId.LETA_838);
+                    MessageIdExtension.Show(MessageId.Send_LayoutError);
                     dataGridViewEx1.SetCurrent(0, columnIndex);
                     return;
                 }
@@ -1167,11 +1167,11 @@ namespace Max.LetatwinPro
             {
                 // Sending to these printers tolerates only table-letter errors. Sending to SDP
                 // printers requires no layout error at all.
-                const LayoutError letterBlock = LayoutError.TableLetter | LayoutError.TableLetterBold;
+                const LayoutError letterBlock = LayoutError.EmptyTableCellError | LayoutError.MergedCellReferenceBlockError;
                 if ((mask & ~letterBlock) != 0)
                 {
                     int columnIndex = doc.BlockList.SearchColumnLayoutError(letterBlock);
-                    MessageIdExtension.Show(MessageId.LETA_838);
+                    MessageIdExtension.Show(MessageId.Send_LayoutError);
                     dataGridViewEx1.SetCurrent(0, columnIndex);
                     return;
                 }
@@ -1209,11 +1209,11 @@ namespace Max.LetatwinPro
             LayoutError mask = doc.BlockList.LayoutError;
             // Printing tolerates table-letter errors for both printer families. A heat-transfer
             // paper warning is shown for SDP printers, but printing continues after it.
-            const LayoutError letterBlock = LayoutError.TableLetter | LayoutError.TableLetterBold;
+            const LayoutError letterBlock = LayoutError.EmptyTableCellError | LayoutError.MergedCellReferenceBlockError;
             if ((mask & ~letterBlock) != 0)
             {
                 int columnIndex = doc.BlockList.SearchColumnLayoutError(letterBlock);
-                MessageIdExtension.Show(MessageId.LETA_824);
+                MessageIdExtension.Show(MessageId.Print_LayoutError);
                 dataGridViewEx1.SetCurrent(0, columnIndex);
                 return;
             }
@@ -1277,7 +1277,7 @@ namespace Max.LetatwinPro
             if (mask != 0)
             {
                 int columnIndex = doc.BlockList.SearchColumnLayoutError(0);
-                MessageIdExtension.Show(MessageId.LETA_822);
+                MessageIdExtension.Show(MessageId.Preview_LayoutError);
                 dataGridViewEx1.SetCurrent(0, columnIndex);
                 return;
             }
@@ -1336,7 +1336,7 @@ namespace Max.LetatwinPro
             Document doc = AppModel.CurrentDoc;
             // A length of zero means "not in auto-pitch mode". That skips the refresh after the
             // dialog even if the template length changes.
-            decimal length = (doc != null && doc.PrintFormat.AutoPitch == AutoPitch.Auto)
+            decimal length = (doc != null && doc.PrintFormat.AutoPitch == AutoPitch.On)
                 ? doc.BlockList.Template.Length
                 : 0m;
             using (ConfigForm form = new ConfigForm())
@@ -1798,7 +1798,7 @@ namespace Max.LetatwinPro
         {
             if (!dataGridViewEx1.TryInsertNewRows())
             {
-                MessageIdExtension.Show(MessageId.LETA_834);
+                MessageIdExtension.Show(MessageId.Block_InsertFailed);
             }
         }
 
@@ -1809,7 +1809,7 @@ namespace Max.LetatwinPro
         {
             if (!dataGridViewEx1.TryRemoveRows())
             {
-                MessageIdExtension.Show(MessageId.LETA_833);
+                MessageIdExtension.Show(MessageId.Block_DeleteFailed);
             }
         }
 
@@ -1990,8 +1990,8 @@ namespace Max.LetatwinPro
             {
                 { Language.Japanese, menuFileLanguageJA },
                 { Language.Korean, menuFileLanguageKO },
-                { Language.SimplifiedChinese, menuFileLanguageCN },
-                { Language.TraditionalChinese, menuFileLanguageTW },
+                { Language.ChineseSimplified, menuFileLanguageCN },
+                { Language.ChineseTraditional, menuFileLanguageTW },
                 { Language.English, menuFileLanguageEN },
                 { Language.German, menuFileLanguageDE },
                 { Language.French, menuFileLanguageFR },
@@ -2175,7 +2175,7 @@ namespace Max.LetatwinPro
                 case BlockDataId.Repeat:
                     menuEditChangeRepeat.PerformClick();
                     return;
-                case BlockDataId.PitchLength:
+                case BlockDataId.Length:
                     menuEditChangePitchLength.PerformClick();
                     return;
                 case BlockDataId.Underline:
@@ -2184,7 +2184,7 @@ namespace Max.LetatwinPro
                 case BlockDataId.InvertBW:
                     menuEditChangeInversion.PerformClick();
                     return;
-                case BlockDataId.Rotate:
+                case BlockDataId.Rotate180:
                     menuEditChangeRotation.PerformClick();
                     return;
             }
@@ -2380,15 +2380,15 @@ namespace Max.LetatwinPro
             // A single CSV file may be dropped. Several files are accepted only when every one is
             // LMP or LMF, so a CSV mixed with others rejects the whole drop.
             if (pathNames.Length == 1 &&
-                pathNames[0].GetFileType() == FileType.Csv)
+                pathNames[0].GetFileType() == FileType.CSV)
             {
                 return true;       //Csvのとき、取り込みexecute
             }
             foreach (string path in pathNames)
             {
                 FileType fileType = path.GetFileType();
-                if (fileType != FileType.Lmp &&
-                    fileType != FileType.Lmf)
+                if (fileType != FileType.LMP &&
+                    fileType != FileType.LMF)
                 {
                     return false;
                 }
@@ -2422,11 +2422,11 @@ namespace Max.LetatwinPro
             if (File.Exists(filepath))
             {
                 FileType fileType = filepath.GetFileType();
-                if (fileType == FileType.Lmp)
+                if (fileType == FileType.LMP)
                 {
                     result = Lmp.ReadPrinterModel(filepath);
                 }
-                else if (fileType == FileType.Lmf)
+                else if (fileType == FileType.LMF)
                 {
                     result = BFile.ReadPrinterModel(filepath);
                 }
@@ -2452,7 +2452,7 @@ namespace Max.LetatwinPro
         private static void ShowFileOpenLimitAlert()
         {
             // The limit of 10 matches the tab control's MaximumTabCount set in the designer.
-            MessageIdExtension.Show(MessageId.LETA_826, 10u);
+            MessageIdExtension.Show(MessageId.FileOpen_CountOver, 10u);
         }
 
         /// <summary>
@@ -2460,7 +2460,7 @@ namespace Max.LetatwinPro
         /// </summary>
         private static DialogResult ConfirmFileClosingToUser()
         {
-            return MessageIdExtension.Show(MessageId.LETA_832);
+            return MessageIdExtension.Show(MessageId.FileSave_Confirm);
         }
 
         // If there is any data that exceeds the range of the settings, further processing is unnecessary.
@@ -2475,22 +2475,22 @@ namespace Max.LetatwinPro
             // ValidateDocumentData runs first so that the layout-error flags reflect the current
             // data. Only the out-of-memory error stops the command here. Other errors are left to
             // each caller's own mask.
-            if (doc.BlockList.LayoutError.HasFlag(LayoutError.OutOfMemory))
+            if (doc.BlockList.LayoutError.HasFlag(LayoutError.CodeCountError))
             {
                 var name = menuItem.Name;
                 switch (name)
                 {
                     case nameof(menuFileSave):
-                        MessageIdExtension.Show(MessageId.LETA_837);
+                        MessageIdExtension.Show(MessageId.Save_CharEmpty);
                         break;
                     case nameof(menuFileSend):
-                        MessageIdExtension.Show(MessageId.LETA_830);
+                        MessageIdExtension.Show(MessageId.Send_CharEmpty);
                         break;
                     case nameof(menuFilePrint):
-                        MessageIdExtension.Show(MessageId.LETA_831);
+                        MessageIdExtension.Show(MessageId.Print_CharEmpty);
                         break;
                     case nameof(menuFilePreview):
-                        MessageIdExtension.Show(MessageId.LETA_829);
+                        MessageIdExtension.Show(MessageId.Preview_CharEmpty);
                         break;
 
                     default:

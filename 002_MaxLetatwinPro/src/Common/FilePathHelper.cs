@@ -85,7 +85,11 @@ namespace Max.LetatwinPro.Common
         /// <summary>
         /// 実行ファイルのパス
         /// </summary>
-        private static readonly string appExecutePath = Path.GetDirectoryName(Application.ExecutablePath);
+        /// <remarks>
+        /// The application's base folder: the folder of LetatwinPro.exe, and also the folder the
+        /// program was copied to when a test host (another executable) loads it.
+        /// </remarks>
+        private static readonly string appExecutePath = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
         /// マイドキュメントのパス

@@ -527,7 +527,7 @@ namespace Max.LetatwinPro.Common {
         /// </summary>
         /// <param name="value">Local value</param>
         /// <returns> local value</returns>
-        public static float LocalToPreview(decimal value) {
+        public static float LocalToPreview(this decimal value) {
             // Casting to float keeps about 7 significant digits, which is enough for drawing but
             // not for storing values.
             return (float)value;

@@ -167,5 +167,8 @@ namespace Max.LetatwinPro.Common
         LmfConvert_Duplex,           // MXLC004_LMF_DUPLEX_WARNING_001
         Printer_Cleaning,            // MSG35_NOT_RECEIVE_CLEANING_013
         FileSave_MakeUsbFolder,      // MSG35_MAKE_USB_FOLDER_015
+        LETA_815,                    // 製品設定のないプリンター (SDP)
+        LETA_841,                    // 熱転写紙への印刷の注意
+        W0041,                       // 結合・分割できない選択範囲
     }
 }

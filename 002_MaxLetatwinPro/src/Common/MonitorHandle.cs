@@ -6,7 +6,12 @@ namespace Max.LetatwinPro.Common {
     /// <summary>
     /// The handle value is only held here; nothing is closed or freed when it is released.
     /// </summary>
-    public class MonitorHandle : Microsoft.Win32.SafeHandles.CriticalHandleZeroOrMinusOneIsInvalid {
+    public class MonitorHandle : Microsoft.Win32.SafeHandles.SafeHandleZeroOrMinusOneIsInvalid {
+        // A SafeHandle rather than a CriticalHandle: Mono marshals only SafeHandle as the
+        // return value or argument of a native call (NativeMethods.MonitorFromWindow).
+        public MonitorHandle() : base(true) {
+        }
+
         protected override bool ReleaseHandle() {
             // ReleaseHandle only clears the value and always reports success, so disposing the
             // handle never fails.

@@ -69,6 +69,15 @@ namespace Max.LetatwinPro.Common
         }
 
         /// <summary>
+        /// Rectangle の位置を X 方向に移動します。
+        /// </summary>
+        public static void OffsetX(this ref Rectangle rect, int x)
+        {
+            // Only the position moves; the size stays the same.
+            rect.X += x;
+        }
+
+        /// <summary>
         /// Rectangleのサイズを増加した新規Rectangle構造体を返します。
         /// </summary>
         public static Rectangle Inflate(Rectangle rect, int left, int top, int right, int bottom)

@@ -147,7 +147,7 @@ namespace Max.LetatwinPro.Data
         {
             // Unknown yields null so callers return their undefined values. A category with no
             // entry, such as Label, throws instead.
-            if (key == MediaCategory.Unknown)
+            if (key == MediaCategory.Undef)
             {
                 return null;
             }
@@ -323,7 +323,7 @@ namespace Max.LetatwinPro.Data
         /// re-evaluated on every enumeration.
         /// </summary>
         protected static IEnumerable<MediaCategory> SupportCategories
-            = Enum.GetValues(typeof(MediaCategory)).Cast<MediaCategory>().Where(x => x != MediaCategory.Unknown && x != MediaCategory.Label);
+            = Enum.GetValues(typeof(MediaCategory)).Cast<MediaCategory>().Where(x => x != MediaCategory.Undef && x != MediaCategory.Label);
 
         /// <summary>
         /// ピッチ長可能な項目.

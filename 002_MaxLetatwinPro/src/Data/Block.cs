@@ -14,6 +14,9 @@ namespace Max.LetatwinPro.Data
         protected BlockTemplate Template;
         [Browsable(false)] protected PseudoLineList LinesLocal;
 
+        /// <summary>ブロックの行数 (Line1 から Line4)</summary>
+        public const uint LineCount = 4;
+
         private const int MinVertMargin = 2;
         private const int HorzLineHeight = 2;
 
@@ -1191,7 +1194,7 @@ namespace Max.LetatwinPro.Data
         private bool CanUseCharSizeMediumSmall(PrinterRegion printerRegion, PrinterModel printerModel, int lineIndex = -1)
         {
             // 5xx 系でデフォルト以外の地域は使用不可
-            if ((printerModel.Is5XX()) && (printerRegion != PrinterRegion.Default))
+            if ((printerModel.Is5XX()) && (printerRegion != PrinterRegion.JP))
             {
                 // On 5xx models, MediumSmall is refused outside the default region before any text
                 // is looked at.
@@ -1589,7 +1592,7 @@ namespace Max.LetatwinPro.Data
         /// <summary>
         /// ブロック長チェック
         /// </summary>
-        public (LayoutError, decimal) CheckPitchPrintSize(PrinterRegion region, PrinterModel model, MediaOption media, PrintFormat format)
+        public (LayoutError layoutError, decimal printLength) CheckPitchPrintSize(PrinterRegion region, PrinterModel model, MediaOption media, PrintFormat format)
         {
             if (media == null)
             {
@@ -2075,7 +2078,7 @@ namespace Max.LetatwinPro.Data
             }
 
             // 外枠あり
-            if (format.BlockFrame != BlockFrame.Off)
+            if (format.BlockFrame != BlockFrame.None)
             {
                 // 上下左右に外枠線幅 + 内枠・外枠の余白 2 短くなる
                 size.Height += (((int)format.BlockFrame * 2) + 2) * 2;

@@ -12,6 +12,11 @@ namespace Max.LetatwinPro.Data {
     /// </summary>
     public class BlockList
     {
+        /// <summary>
+        /// グリッドの行データ列の数 (ブロックの行数)。
+        /// </summary>
+        public const int LineColumnCount = (int)Block.LineCount;
+
         public int usedCountLocal;
 
         public BlockTemplate Template { get; }
@@ -45,6 +50,20 @@ namespace Max.LetatwinPro.Data {
         /// ユーザー既定値を表すクラス。
         /// </summary>
         public UserDefaults defaults => Template?.UserDefaults;
+
+        /// <summary>
+        /// ブロックデータリストを作成する。
+        /// </summary>
+        /// <param name="template">ブロックのテンプレート</param>
+        /// <param name="count">確保するブロック数。使用中のブロック数は 0 で始まる。</param>
+        public BlockList(BlockTemplate template, int count)
+        {
+            this.Template = template;
+            this.Items = new BindingList<Block>();
+            AdjustCountLocal(count);
+            // Subscribed after the blocks are created, so filling the list raises no edits.
+            this.Items.ListChanged += OnBindingListChanged;
+        }
 
         // ブロックデータのコピーを返す。
         internal BlockList Clone()
@@ -1417,7 +1436,7 @@ namespace Max.LetatwinPro.Data {
         /// <param name="rowIndex">行番号</param>
         /// <param name="colIndex">列番号</param>
         /// <returns>Index</returns>
-        static public (int top, int end) GetMergeCellsRowRange(int rowIndex, int colIndex)
+        static public (int Start, int End) GetMergeCellsRowRange(int rowIndex, int colIndex)
         {
             var none = (-1, -1);
             if (AppModel.CurrentDoc == null) { return none; }

@@ -13,6 +13,7 @@ namespace Max.LetatwinPro.Data
         Undef = -1,
         Rows = -2,
         RowFormats = -3,
+        TextCells = -4,
         Line1 = 0,
         Line2 = 1,
         Line3 = 2,
@@ -45,6 +46,7 @@ namespace Max.LetatwinPro.Data
     {
         void CopyFrom(Line line);
         void CopyTo(Line line, Action action);
+        void CopyTo(Block block, int index, Action action);
         int NumberingCount { get; }
     }
 

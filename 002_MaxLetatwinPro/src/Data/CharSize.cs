@@ -4,37 +4,6 @@ using System.Drawing;
 namespace Max.LetatwinPro.Data
 {
     /// <summary>
-    /// 文字サイズ
-    /// </summary>
-    public enum CharSize : int
-    {
-        /// <summary>
-        /// 最小
-        /// </summary>
-        Tiny,
-        /// <summary>
-        /// 小
-        /// </summary>
-        Small,
-        /// <summary>
-        /// 中の小
-        /// </summary>
-        MediumSmall,
-        /// <summary>
-        /// 中
-        /// </summary>
-        Medium,
-        /// <summary>
-        /// 最大
-        /// </summary>
-        Large,
-        /// <summary>
-        /// 拡張
-        /// </summary>
-        Huge,
-    }
-
-    /// <summary>
     /// Largest and Smallest give the two ends of the CharSize order, Tiny to Huge, so callers can
     /// clamp a size within that range.
     /// </summary>

@@ -801,7 +801,7 @@ namespace Max.LetatwinPro.Data
                     {
                         if (!MediaSupportPitchHalfCut(mediaType, mediaSize))
                         {
-                            PitchCut excludeValue = (mediaType.IsNamePlate() ? PitchCut.ChargeCopy : PitchCut.EndPlate);
+                            PitchCut excludeValue = (mediaType.IsNamePlate() ? PitchCut.Solid : PitchCut.Dot);
                             return orgItems.ExtractValue(PitchCut.Half, excludeValue);
                         }
                     }
@@ -1069,7 +1069,7 @@ namespace Max.LetatwinPro.Data
                     { PrintFont.Bold, PrintFont.Lucid, PrintFont.Square, PrintFont.Vietnam }, PrintFont.Lucid);
 
             public override ParamItems<Select69> Select69Items =>
-                new ParamItems<Select69>(new Select69[] { Select69.On });
+                new ParamItems<Select69>(new Select69[] { Select69.Underline });
 
             public override ParamRange<decimal> OffsetYRangeSDP { get; }
 

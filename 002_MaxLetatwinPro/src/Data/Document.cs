@@ -722,8 +722,8 @@ namespace Max.LetatwinPro.Data
             foreach (var block in blocks)
             {
                 var value = block.CalcTotalLength(this.Printer, mediaOption, this.PrintFormat);
-                totalLenght += value.calcedTotalLength;
-                numOfBlocks += value.numOfBlock;
+                totalLenght += value.totalLength;
+                numOfBlocks += value.count;
             }
 
             // The block-count correction is -0.3 per block and is clamped from below to the range
@@ -1065,7 +1065,7 @@ namespace Max.LetatwinPro.Data
         /// </summary>
         public static FileType GetFileType(PrinterModel printer)
         {
-            var fileType = FileType.None;
+            var fileType = FileType.Undef;
             if (printer.IsSDP() == true)
             {
                 fileType = FileType.LMP;
@@ -1178,7 +1178,7 @@ namespace Max.LetatwinPro.Data
 
                 if (this.Blocks != null)
                 {
-                    doc.BlockList.Import(this.Blocks, afterProc: false);
+                    doc.BlockList.Import(this.Blocks, doBinding: false);
                     // The stored layout error is put back instead of being recomputed, which
                     // matches the state when the snapshot was taken.
                     doc.BlockList.LayoutError = this.LayoutError;

@@ -119,6 +119,7 @@ namespace Max.LetatwinPro.Data
         MaxNamePlate,
         GenericNamePlate,
         BlockMarker,
+        HeatTransferPaper,
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Max.LetatwinPro.Common;
-using Max.LetatwinPro.Data.I18n;
 
 namespace Max.LetatwinPro.Data
 {

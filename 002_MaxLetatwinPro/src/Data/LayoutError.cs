@@ -173,4 +173,40 @@ namespace Max.LetatwinPro.Data
         /// </summary>
         EmptyTableCellError         = 1UL << 39,
     }
+
+    public static class LayoutErrorExtension
+    {
+        /// <summary>
+        /// The errors the preview shows, in the order they are looked for. Each has its own
+        /// display text.
+        /// </summary>
+        private static readonly LayoutError[] PreviewErrors =
+        {
+            LayoutError.PrintHeightError,
+            LayoutError.PitchLengthError,
+            LayoutError.PrintLengthError,
+            LayoutError.PrintBlockLengthError,
+            LayoutError.CodeCountError,
+            LayoutError.MergedCellReferenceBlockError,
+            LayoutError.EmptyTableCellError,
+        };
+
+        /// <summary>
+        /// プレビューに表示するレイアウトエラーを取得する
+        /// </summary>
+        /// <returns>最初に見つかったプレビュー表示対象のエラー 1 つ。無ければ None</returns>
+        public static LayoutError GetPreviewError(this LayoutError layoutError)
+        {
+            // A single flag is returned so that its display name can be looked up; a combination
+            // of flags has no display text.
+            foreach (var error in PreviewErrors)
+            {
+                if ((layoutError & error) != 0)
+                {
+                    return error;
+                }
+            }
+            return LayoutError.None;
+        }
+    }
 }

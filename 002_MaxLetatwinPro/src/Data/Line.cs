@@ -305,9 +305,10 @@ namespace Max.LetatwinPro.Data {
 
         /// <summary>
         /// Every numbering word needs its setting, or indexing NumberingList throws; the expanded
-        /// string may be longer than the single code it replaces.
+        /// string may be longer than the single code it replaces. Without seqIndex, the first
+        /// value of each numbering is used.
         /// </summary>
-        public WordList GetExpandedWords(int seqIndex) {
+        public WordList GetExpandedWords(int seqIndex = 0) {
             var dicOutput = new WordList();
             int numberingIndex = 0;
             foreach(var word in this.WordList) {

@@ -72,6 +72,23 @@ namespace Max.LetatwinPro.Data
 			line.SetRawString(this.Text, true, action);
 		}
 		/// <summary>
+		/// LineSerializerオブジェクトのフィールドからブロックの指定行にコピーする。
+		/// </summary>
+		/// <param name="block">コピー先のブロック。</param>
+		/// <param name="index">コピー先の行の番号 0-3。</param>
+		/// <param name="action">CopyTo(Line, Action) と同じ。</param>
+		/// <exception cref="System.ArgumentNullException" />
+		public void CopyTo(Block block, int index, Action action)
+		{
+			if (block == null)
+				throw new ArgumentNullException("block", "Parameter cannot be null.");
+
+			// The line is copied through the virtual CopyTo, so each serializer copies its own
+			// fields; the block then reports the line as changed.
+			this.CopyTo(block.Lines[index], action);
+			block.SetLinePropertyChanged(index);
+		}
+		/// <summary>
 		/// 記号カウントの行数を取得する。
 		/// </summary>
 		public virtual int NumberingCount { get { return(0); } }

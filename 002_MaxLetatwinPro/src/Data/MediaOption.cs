@@ -255,7 +255,7 @@ namespace Max.LetatwinPro.Data {
         /// sleeves.
         /// </summary>
         public decimal GetMinPitchLength(DuplexPrinting duplexPrinting) {
-            if(DuplexPrinting.None != duplexPrinting) {
+            if(DuplexPrinting.Off != duplexPrinting) {
                 return this.MinPitchLengthDuplex;
             } else {
                 return this.MinPitchLength;
@@ -263,7 +263,7 @@ namespace Max.LetatwinPro.Data {
         }
 
         public decimal GetPhysicalMargin(DuplexPrinting duplexPrinting) {
-            if(DuplexPrinting.None != duplexPrinting) {
+            if(DuplexPrinting.Off != duplexPrinting) {
                 return this.PhysicalMarginDuplex;
             } else {
                 return this.PhysicalMargin;

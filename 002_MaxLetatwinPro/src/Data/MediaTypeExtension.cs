@@ -11,8 +11,8 @@ namespace Max.LetatwinPro.Data {
         public static bool IsTube(this MediaType mediaType) {
             switch(mediaType) {
                 case MediaType.MaxTube:
-                case MediaType.FireProofTube:
-                case MediaType.FlexibleTube:
+                case MediaType.MaxGripTube:
+                case MediaType.GenericTube:
                 case MediaType.HeatShrinkTube:
                 case MediaType.OvalTube:
                     return true;

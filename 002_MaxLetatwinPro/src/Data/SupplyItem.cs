@@ -679,8 +679,9 @@ namespace Max.LetatwinPro.Data
 		{
 			// The writer is not flushed or disposed here, so any bytes it still buffers may not
 			// reach the stream. Load and save share this path, so their checksums stay consistent
-			// with each other.
-			var xmlWriter = new XmlTextWriter(ms, System.Text.Encoding.UTF8)
+			// with each other. Line breaks are fixed to CR+LF (what Windows writes anyway), so the
+			// checksum of a shipped list does not depend on the system it is checked on.
+			var xmlWriter = new XmlTextWriter(new StreamWriter(ms, System.Text.Encoding.UTF8) { NewLine = "\r\n" })
 			{
 				Formatting = Formatting.Indented
 			};

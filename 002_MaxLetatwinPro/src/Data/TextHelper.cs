@@ -528,7 +528,7 @@ namespace Max.LetatwinPro.Data
 
         #region Public static methods
 
-        public static (bool, string) ConvertToAsciiMulti(string source)
+        public static (bool NextCalculate, string AsciiText) ConvertToAsciiMulti(string source)
         {
             var succeed = true;
             var target = source;

@@ -24,6 +24,30 @@ namespace Max.LetatwinPro.Files
         private const uint UnitColumnIndex = 6;
 
         /// <summary>
+        /// Column of line 4, the last line of a block. Table mode does not import it.
+        /// </summary>
+        private static class Line4Base
+        {
+            public const uint ColumnIndex = 3;
+        }
+
+        /// <summary>
+        /// Column of the repeat count.
+        /// </summary>
+        private static class Repeat
+        {
+            public const uint ColumnIndex = 4;
+        }
+
+        /// <summary>
+        /// Column of the pitch length.
+        /// </summary>
+        private static class Pitch
+        {
+            public const uint ColumnIndex = 5;
+        }
+
+        /// <summary>
         /// Prevents a default instance of the <see cref="Csv"/> class from being created.
         /// This class has static functions only
         /// </summary>
@@ -72,7 +96,7 @@ namespace Max.LetatwinPro.Files
                             switch (mergeType)
                             {
                                 case CellMergeType.None:
-                                case CellMergeType.Left:
+                                case CellMergeType.Top:
                                     record[j] = bl.Lines[j].GetExpandedWords(index).ToString();
                                     break;
                                 // Cells merged into a neighbour are exported empty, so only the
@@ -436,14 +460,14 @@ namespace Max.LetatwinPro.Files
 
                 // Full-width digits are turned into ASCII before parsing; a repeat that does not
                 // parse leaves the block's default.
-                if (Repeat.ColumnIndex < record.Length && int.TryParse(record[Repeat.ColumnIndex].ConvertToAsciiMulti().Item2, out int rpt))
+                if (Repeat.ColumnIndex < record.Length && int.TryParse(TextHelper.ConvertToAsciiMulti(record[Repeat.ColumnIndex]).Item2, out int rpt))
                 {
                     bl.Repeat = rpt;
                 }
 
                 if (Pitch.ColumnIndex < record.Length)
                 {
-                    var len = LengthConverter.ParseDisplayText(record[Pitch.ColumnIndex].ConvertToAsciiMulti().Item2, unit);
+                    var len = LengthConverter.ParseDisplayText(TextHelper.ConvertToAsciiMulti(record[Pitch.ColumnIndex]).Item2, unit);
                     // A length outside the media's pitch range is ignored and the block keeps its
                     // default length.
                     if (lengthRange.Contains(len))
@@ -531,7 +555,7 @@ namespace Max.LetatwinPro.Files
                 return true;
             }
 
-            var len = LengthConverter.ParseDisplayText(record[index].ConvertToAsciiMulti().Item2, unit);
+            var len = LengthConverter.ParseDisplayText(TextHelper.ConvertToAsciiMulti(record[index]).Item2, unit);
 
             // Zero and negative lengths always fail, even where the configured range would allow
             // them.

@@ -419,7 +419,7 @@ namespace Max.LetatwinPro.Files
             if (!configLimits.PrintFontItems.Contains(printFormat.PrintFont))
             {
                 // 使用不可能な印刷文字指定
-                if (!(configLimits.PrintFontItems.Supported ? MessageId.LmfConvert_PrintFont_Restricted : MessageId.LmfConvert_PrintFont_FullFixed).Confirm())
+                if (!(configLimits.PrintFontItems.Supported ? MessageId.LmfConvert_PrintFont_Lucid : MessageId.LmfConvert_PrintFont_Normal).Confirm())
                 {
                     return false;
                 }

@@ -461,7 +461,7 @@ namespace Max.LetatwinPro.Files
             if (max < num) { MessageId.BlockEdit_CountOver.Show(max); }
 
             //表モードのNGチェック
-            if (document.IsTableMode && file.ParaFile.FileMode == FileModeValue.Normal)
+            if (document.IsTableMode && file.ParaFile.FileMode == LayoutMode.Normal)
             {
                 //4行目の確認
                 if (file.DocFiles[0].Block.Any(b => b.RowNum + 1 == 4)) { MessageId.TableMode_ImportLine.Show(); }

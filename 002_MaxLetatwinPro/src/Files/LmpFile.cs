@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
-using Max.LetatwinPro.Data.Mapping;
 using Max.LetatwinPro.Printer;
 
 namespace Max.LetatwinPro.Files

@@ -1,4 +1,3 @@
-using ExtensionLibrary.Common;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using System;
@@ -994,7 +993,7 @@ namespace Max.LetatwinPro.Files
                 : icsi.ZeroSlashItems.Default;
 
             // 枠囲み
-            printFormat.BlockFrame = (this.Waku == BlockFrame.NoSet) ? this.Waku :
+            printFormat.BlockFrame = (this.Waku == BlockFrame.None) ? this.Waku :
                                       icsi.BlockFrameItems.Contains(this.Waku)
                                       ? this.Waku
                                       : icsi.BlockFrameItems.Default;

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Text;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
-using Max.LetatwinPro.Data.Mapping;
 
 namespace Max.LetatwinPro.Files
 {

@@ -283,7 +283,7 @@ namespace Max.LetatwinPro.Printer
             string model;
             // Outside Japan, LM550X1 is matched against the LM-550 driver name instead of the
             // configured name.
-            if (Region.Japan != AppModel.Region && printer == PrinterModel.LM550X1)
+            if (PrinterRegion.JP != AppModel.Region && printer == PrinterModel.LM550X1)
             {
                 model = "LM-550";
             }

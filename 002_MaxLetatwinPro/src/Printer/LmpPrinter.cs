@@ -12,6 +12,20 @@ namespace Max.LetatwinPro.Printer
 {
     public abstract class LmpPrinter : IDisposable
     {
+        /// <summary>
+        /// Results of PrintFile and SendFile: the printer's reply to the status poll, or the code
+        /// for a failed connection.
+        /// </summary>
+        public enum SendResult
+        {
+            /// <summary>接続エラー</summary>
+            Disconnect = (int)PrinterStatus2.CommunicationError,
+            /// <summary>送信中</summary>
+            Sending = (int)PrinterStatus2.Processing,
+            /// <summary>送信完了</summary>
+            Complete = (int)PrinterStatus2.Done,
+        }
+
         protected const int PrinterNameOffset = 0;
         protected const int PrinterNameLength = 16;
         protected const int ModelNameOffset = 20;

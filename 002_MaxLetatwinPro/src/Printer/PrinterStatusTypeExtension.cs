@@ -12,8 +12,8 @@ namespace Max.LetatwinPro.Printer
         /// </summary>
         public static string GetName(this PrinterStatusType type)
         {
-            // Ready is shown with the OffLine name, so the two states look the same to the user.
-            if (PrinterStatusType.Ready == type)
+            // A status never read (Undef) has no name of its own and is shown as OffLine.
+            if (PrinterStatusType.Undef == type)
             {
                 type = PrinterStatusType.OffLine;
             }

@@ -27,7 +27,7 @@ namespace Max.LetatwinPro.Controls
         /// Exactly two images are required; any other array, or null, is ignored without changing
         /// anything. The list size is taken from the first image.
         /// </summary>
-        public void SetImages(Image[] images)
+        public void SetImages(params Image[] images)
         {
             if (images == null || images.Length != 2)
                 return;

@@ -39,7 +39,7 @@ namespace Max.LetatwinPro.Controls
                 if (IsTableEditMode())
                 {
                     // テーブル編集
-                    var result = GetSelectedCellsTypeAndRange(selectedCells);
+                    var result = GetSelectedCellsTypeAndRange(selectedCells, false);
                     Logger.Instance.Debug(string.Format("DataGrid.Copy.Cells: type:{0}/range:{1}", result.type, result.range));
                     if (result.type == ClipboardDataType.LineCells)
                     {
@@ -70,7 +70,7 @@ namespace Max.LetatwinPro.Controls
                                 // The selection is re-read here so that the later copy uses the
                                 // widened cell set rather than the original partial one.
                                 selectedCells = target.SelectedCells.Cast<DataGridViewCell>();
-                                result = GetSelectedCellsTypeAndRange(selectedCells);
+                                result = GetSelectedCellsTypeAndRange(selectedCells, false);
                                 tableModeCount = BlockList.GetTableModeCount(result.range.Left,
                                                                              result.range.Left + result.range.Width - 1,
                                                                              result.range.Top,
@@ -126,9 +126,9 @@ namespace Max.LetatwinPro.Controls
         {
             var dataObject = new DataObject();
             var outputData = (key: string.Empty, data: (object?)null);
-            var result = GetSelectedCellsTypeAndRange(targetRows);
+            var result = GetSelectedCellsTypeAndRange(targetRows, false);
             Logger.Instance.Debug(string.Format("DataGrid.Copy.Rows: type:{0}/range:{1}", result.type, result.range));
-            if (result.type == ClipboardDataType.NotCopy)
+            if (result.type == ClipboardDataType.Undef)
             {
                 return false;
             }
@@ -185,7 +185,7 @@ namespace Max.LetatwinPro.Controls
         {
             var dataObject = new DataObject();
             var outputData = (key: string.Empty, data: (object?)null);
-            var result = GetSelectedCellsTypeAndRange(targetCells);
+            var result = GetSelectedCellsTypeAndRange(targetCells, false);
             Logger.Instance.Debug(string.Format("DataGrid.Copy.Cells: type:{0}/range:{1}", result.type, result.range));
 
             // 明示的に指定している以外は、コピーの対象外とする
@@ -262,7 +262,7 @@ namespace Max.LetatwinPro.Controls
             var outputData = (key: string.Empty, data: (object?)null);
 
             // パターンのコピー
-            var cellsResult = GetSelectedCellsTypeAndRange(targetCells);
+            var cellsResult = GetSelectedCellsTypeAndRange(targetCells, false);
             Logger.Instance.Debug(string.Format("DataGrid.Copy.MergeCells: type:{0}/range:{1}", cellsResult.type, cellsResult.range));
 
             // 明示的に指定している以外は、コピーの対象外とする
@@ -295,8 +295,8 @@ namespace Max.LetatwinPro.Controls
             Logger.Instance.Debug("DataGrid.Copy.MergeCells: set-clipboard-data:" + outputData.key);
 
             // 行情報
-            var rowsResult = GetSelectedCellsTypeAndRange(targetRows);
-            if (rowsResult.type == ClipboardDataType.NotCopy)
+            var rowsResult = GetSelectedCellsTypeAndRange(targetRows, false);
+            if (rowsResult.type == ClipboardDataType.Undef)
             {
                 return false;
             }
@@ -459,7 +459,7 @@ namespace Max.LetatwinPro.Controls
                 // the copy-side one.
                 var result = GetSelectedCellsTypeAndRange(selectedRows, true);
                 Logger.Instance.Debug(string.Format("DataGrid.CanPaste.Rows: type:{0}/range:{1}", result.type, result.range));
-                if (result.type == ClipboardDataType.NotCopy)
+                if (result.type == ClipboardDataType.Undef)
                 {
                     return false;
                 }
@@ -476,7 +476,7 @@ namespace Max.LetatwinPro.Controls
                 var selectedCells = target.SelectedCells.Cast<DataGridViewCell>();
                 var result = GetSelectedCellsTypeAndRange(selectedCells, true);
                 Logger.Instance.Debug(string.Format("DataGrid.CanPaste.Cells: type:{0}/range:{1}", result.type, result.range));
-                if (result.type == ClipboardDataType.NotCopy)
+                if (result.type == ClipboardDataType.Undef)
                 {
                     return false;
                 }
@@ -501,7 +501,7 @@ namespace Max.LetatwinPro.Controls
             if (0 < tableModeInfo.EndPlateCount)
             {
                 // 終端が含まれている場合は貼り付け不可
-                MessageId.EndMarkIsIncluded.Show();
+                MessageId.EndPlate_Included.Show();
                 return result;
             }
 
@@ -511,7 +511,7 @@ namespace Max.LetatwinPro.Controls
                 var selectedRows = target.SelectedRows.Cast<DataGridViewRow>();
                 var resultType = GetSelectedCellsTypeAndRange(selectedRows, true);
                 Logger.Instance.Debug(string.Format("DataGrid.Paste.Rows: type:{0}/range:{1}", resultType.type, resultType.range));
-                if (resultType.type == ClipboardDataType.NotCopy)
+                if (resultType.type == ClipboardDataType.Undef)
                 {
                     return result;
                 }
@@ -539,7 +539,7 @@ namespace Max.LetatwinPro.Controls
                 var selectedCells = target.SelectedCells.Cast<DataGridViewCell>();
                 var resultType = GetSelectedCellsTypeAndRange(selectedCells, true);
                 Logger.Instance.Debug(string.Format("DataGrid.Paste.Cells: type:{0}/range:{1}", resultType.type, resultType.range));
-                if (resultType.type == ClipboardDataType.NotCopy)
+                if (resultType.type == ClipboardDataType.Undef)
                 {
                     return result;
                 }
@@ -560,14 +560,14 @@ namespace Max.LetatwinPro.Controls
             if (target.SelectedRows.Count <= 0)
             {
                 // 行選択のみ
-                MessageId.OperationRowSelect.Show();
+                MessageId.Block_NotSelected.Show();
                 return result;
             }
 
             var selectedRows = target.SelectedRows.Cast<DataGridViewRow>();
             var resultType = GetSelectedCellsTypeAndRange(selectedRows, true);
             Logger.Instance.Debug(string.Format("DataGrid.Paste.Formats: type:{0}/range:{1}", resultType.type, resultType.range));
-            if (resultType.type == ClipboardDataType.NotCopy)
+            if (resultType.type == ClipboardDataType.Undef)
             {
                 return result;
             }
@@ -581,7 +581,7 @@ namespace Max.LetatwinPro.Controls
                 if (0 < tableModeInfo.MergeCellCount ||
                     0 < tableModeInfo.NormalCellCount)
                 {
-                    MessageId.NotCopyEndMarkToNormalLine.Show();
+                    MessageId.EndPlate_Exclude.Show();
                     return result;
                 }
             }

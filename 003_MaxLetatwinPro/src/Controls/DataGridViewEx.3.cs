@@ -76,7 +76,7 @@ namespace Max.LetatwinPro.Controls
 
         public int BlockCount => dataGridView.RowCount;
 
-        private ParamItems<Rotate180> m_rotate180ItemNone = new ParamItems<Rotate180>(Rotate180.Normal);
+        private ParamItems<Rotate180> m_rotate180ItemNone = new ParamItems<Rotate180>(Rotate180.Off);
         private NumberingUndoList _numberingUndoList = new NumberingUndoList();
         protected string _currentCellString = "";
 
@@ -183,7 +183,7 @@ namespace Max.LetatwinPro.Controls
                 dataCols: 0,
 
                 pasteMethod: (BlockPasteFunc)null,
-                propertyId: BlockDataId.None,
+                propertyId: BlockDataId.Undef,
                 isMergedBlock: false
             );
 
@@ -205,7 +205,7 @@ namespace Max.LetatwinPro.Controls
             // used blocks.
             if (args.baseY > availableRowCount)
             {
-                MessageId.InvalidStart.Show();
+                MessageId.Paste_UsedOver.Show();
                 return resultValue;
             }
 
@@ -238,7 +238,7 @@ namespace Max.LetatwinPro.Controls
             {
                 if (counts.MergeCellCount == -1)
                 {
-                    MessageId.CbTablesicMulti.Show();
+                    MessageId.MergeCell_Part.Show();
                     return resultValue;
                 }
             }
@@ -246,12 +246,12 @@ namespace Max.LetatwinPro.Controls
             {
                 if (0 < counts.EndPlateCount)
                 {
-                    MessageId.CBPasteErr.Show();
+                    MessageId.EndPlate_TableOff.Show();
                     return resultValue;
                 }
                 else if (0 < counts.MergeCellCount)
                 {
-                    MessageId.CbTablesicMerge.Show();
+                    MessageId.MergeCell_TableOff.Show();
                     return resultValue;
                 }
             }
@@ -306,17 +306,17 @@ namespace Max.LetatwinPro.Controls
                 {
                     if (dataType == ClipboardDataType.RowFormats)
                     {
-                        MessageId.ScopingTateToActionWiCb.Show();
+                        MessageId.EndPlate_PasteFormat.Show();
                     }
                     else
                     {
-                        MessageId.ScopingTateToActionWiCa.Show();
+                        MessageId.EndPlate_PasteText.Show();
                     }
                     return resultValue;
                 }
                 else if (0 != range_counts.MergeCellCount)
                 {
-                    MessageId.ScopingTateDarkCa.Show();
+                    MessageId.MergeCell_Part.Show();
                     return resultValue;
                 }
             }
@@ -348,7 +348,7 @@ namespace Max.LetatwinPro.Controls
                     // Tracks the document-wide numbering total as if each target block were
                     // replaced, subtracting what the block already holds. Example: total 10, block
                     // has 2, source has 5, new total 13.
-                    constraint.docSeqNum += source.NumberingCount - block.NumberingCount;
+                    constraint.docSeqNum += (int)source.NumberingCount - (int)block.NumberingCount;
                     if (constraint.docSeqNum > constraint.docSeqLimit)
                     {
                         constraint.err = -2;
@@ -409,13 +409,13 @@ namespace Max.LetatwinPro.Controls
                 switch (constraint.err)
                 {
                     case -3:
-                        MessageId.OverflowMaxBlockRows.Show();
+                        MessageId.Nubering_TableOn.Show();
                         break;
                     case -1:
-                        MessageId.OverflowMaxScopingCount.Show(constraint.rowSeqLimit);
+                        MessageId.Nubering_BlockOver.Show(constraint.rowSeqLimit);
                         break;
                     case -2:
-                        MessageId.OverflowMaxScopingCount2.Show(constraint.docSeqLimit);
+                        MessageId.Nubering_FileOver.Show(constraint.docSeqLimit);
                         break;
                 }
                 return resultValue;
@@ -432,7 +432,7 @@ namespace Max.LetatwinPro.Controls
                     (data as IBlockSerializer).CopyTo(block, action);
 
                     // クリップペースト時には固定文字は行削除
-                    if (block.Partition == Partition.Fixed)
+                    if (block.Partition == Partition.On)
                     {
                         block.Line1Text = "";
                         block.Line2Text = "";
@@ -462,7 +462,7 @@ namespace Max.LetatwinPro.Controls
                 (y, block, data, action) =>
                 {
                     block.Repeat = (int)data;
-                    block.SetPropertyChanged(BlockDataId.RepeatNumber);
+                    block.SetPropertyChanged(BlockDataId.Repeat);
                     return true;
                 }
             );
@@ -483,11 +483,11 @@ namespace Max.LetatwinPro.Controls
                 : (dataType == ClipboardDataType.LineCells) ? pasteLineCells : null;
 
             args.propertyId = (dataType == ClipboardDataType.RowFormats) ? BlockDataId.RowFormats
-                : (dataType == ClipboardDataType.Rows) ? BlockDataId.AllDataRow
+                : (dataType == ClipboardDataType.Rows) ? BlockDataId.Rows
                 : (dataType == ClipboardDataType.LengthCells) ? BlockDataId.Length
-                : (dataType == ClipboardDataType.RepeatCells) ? BlockDataId.RepeatNumber
+                : (dataType == ClipboardDataType.RepeatCells) ? BlockDataId.Repeat
                 : (dataType == ClipboardDataType.LineCells) ? BlockDataId.TextCells
-                : BlockDataId.None;
+                : BlockDataId.Undef;
 
             if (args.pasteMethod != null)
             {
@@ -514,7 +514,7 @@ namespace Max.LetatwinPro.Controls
                         {
                             var begRow = args.baseY;
                             var endRow = args.baseY + args.copyRows - 1;
-                            args.blockItems.EqualizeCharFormats(begRow, endRow, endSave: false);
+                            args.blockItems.EqualizeCharFormats(begRow, endRow, doNotifyChanged: false);
                         }
                     }
 
@@ -851,7 +851,7 @@ namespace Max.LetatwinPro.Controls
             if (IsTableEditMode() &&
                     BlockList.IsWithinMergeBlock(selMin, -1))
             {
-                MessageId.ScopingTateDarkCa.Show();
+                MessageId.MergeCell_Part.Show();
                 // Returns true so callers treat the merge refusal as handled after the message is
                 // shown.
                 return true;
@@ -914,7 +914,7 @@ namespace Max.LetatwinPro.Controls
             if (IsTableEditMode() &&
                     BlockList.IsWithinMergeBlock(selMin, selMin + selMax - 1))
             {
-                MessageId.ScopingTateDarkCa.Show();
+                MessageId.MergeCell_Part.Show();
                 return true;
             }
 

@@ -464,7 +464,7 @@ namespace Max.LetatwinPro.Controls
       // Cells that are not available cancel the edit after the information message is shown.
       if (IsCellAvailable(e.ColumnIndex, e.RowIndex) == false)
       {
-        MessageId.InfoBlockIsNotEditable.Show();
+        MessageId.BlockEdit_Unused.Show();
         e.Cancel = true;
         return;
       }
@@ -483,9 +483,9 @@ namespace Max.LetatwinPro.Controls
           SetupPitchLengthUpDownRange(e.RowIndex);
           break;
         case ColumnIndexRepeat:
-          // The previous repeat mode defaults to Full when the cell value does not parse as an
+          // The previous repeat mode defaults to Undef when the cell value does not parse as an
           // integer. AdjustRotate180Value compares against it when the edit ends.
-          m_PrevRepeatMode = RepeatMode.Full;
+          m_PrevRepeatMode = RepeatMode.Undef;
           int repeat;
           if (Int32.TryParse((string)dataGridView[e.ColumnIndex, e.RowIndex].Value, out repeat))
           {
@@ -520,7 +520,7 @@ namespace Max.LetatwinPro.Controls
         case ColumnIndexRotate180:
           // After editing, the rotation cell gets the full option list back and the pitch cell
           // gets the column-wide limits back.
-          ResetComboBoxRotate180Items(e.RowIndex, RepeatMode.Full);
+          ResetComboBoxRotate180Items(e.RowIndex, RepeatMode.Undef);
           break;
         case ColumnIndexLength:
           ResetPitchLengthUpDownRange(e.RowIndex);
@@ -573,16 +573,16 @@ namespace Max.LetatwinPro.Controls
       ParamItems<Rotate180> rot180Items;
       switch(repeatMode)
       {
-        case RepeatMode.Double:
+        case RepeatMode.Single:
           rot180Items = m_rotate180Item2;
           break;
-        case RepeatMode.Quadruple:
+        case RepeatMode.Even:
           rot180Items = m_rotate180Item4;
           break;
-        case RepeatMode.None:
+        case RepeatMode.Odd:
           rot180Items = m_rotate180ItemNone;
           break;
-        case RepeatMode.Full:
+        case RepeatMode.Undef:
           rot180Items = m_rotate180ItemFull;
           break;
         default:
@@ -670,9 +670,9 @@ namespace Max.LetatwinPro.Controls
       // 回転コンボボックス　設定
       RepeatMode repeatMode = rep.Parse();
       bool rotateReadOnly = false;
-      // With RepeatMode.None the rotation cell becomes read-only. Its colour style is then
+      // With RepeatMode.Odd the rotation cell becomes read-only. Its colour style is then
       // refreshed so the change shows.
-      if (repeatMode == RepeatMode.None)
+      if (repeatMode == RepeatMode.Odd)
       {
         rotateReadOnly = true;
       }
@@ -689,7 +689,7 @@ namespace Max.LetatwinPro.Controls
         // When the repeat mode is Double both before and after the edit, the block's current
         // rotation is kept. In every other case it is replaced by the value GetRotate180ForUI
         // derives from the new repeat count.
-        if (repeatMode != RepeatMode.Double || m_PrevRepeatMode != RepeatMode.Double)
+        if (repeatMode != RepeatMode.Single || m_PrevRepeatMode != RepeatMode.Single)
         {
           block.Rotate180 = rotate180;
           blockList.RefreshBindingItem(rowIndex, 1);

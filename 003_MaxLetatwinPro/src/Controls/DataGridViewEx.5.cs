@@ -9,8 +9,6 @@ using Max.LetatwinPro.Controls.DataGridViewHelper;
 using Max.LetatwinPro.Controls.Helper;
 using Max.LetatwinPro.Data;
 using Document = Max.LetatwinPro.Data.Document;
-using IResourceService = Max.LetatwinPro.Resources.IResourceService;
-using ResourceService = Max.LetatwinPro.Resources.ResourceService;
 
 namespace Max.LetatwinPro.Controls
 {
@@ -53,7 +51,7 @@ namespace Max.LetatwinPro.Controls
 						max = lengthColumn.LimitMax;
 						min = lengthColumn.LimitMin;
 						Block block = doc.BlockList[rowIndex];
-						if ((block != null) && (block.Partition == Partition.EndPlate)) {
+						if ((block != null) && (block.Partition == Partition.On)) {
 							var limit = AppModel.CurrentConfigTable.GetEndPlatePitchLengthRange();
 							min = LengthConverter.LocalToAny(limit.Minimum);
 							max = LengthConverter.LocalToAny(limit.Maximum);
@@ -79,7 +77,7 @@ namespace Max.LetatwinPro.Controls
 						// fail silently unless they are blank.
 						if (IsRowAvailable(rowIndex)) {
 							if (dataGridView.Columns[colIndex] is DataGridViewUpDownColumnEx lengthColumn) {
-								MessageId.InvalidLength.Show(min, max, lengthColumn.UnitString);
+								MessageId.Settings_OutOfRange.Show(min, max, lengthColumn.UnitString);
 							}
 						} else {
 						    // Blank input on an unavailable row, such as a new row, is accepted so
@@ -326,11 +324,11 @@ namespace Max.LetatwinPro.Controls
 		            switch (mergeType) {
 		                case CellMergeType.None:  // 通常セル
 		                    break;
-		                case CellMergeType.Leader:  // 結合先頭セル描画
+		                case CellMergeType.Top:  // 結合先頭セル描画
 		                    e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.None;
 		                    bottomFrame = DataGridViewEx.CellFrameType.None;
 		                    break;
-		                case CellMergeType.InMerging:   // 結合中セル
+		                case CellMergeType.Mid:   // 結合中セル
 		                    e.CellStyle.ForeColor = Color.Transparent;
 		                    e.CellStyle.SelectionForeColor = Color.Transparent;
 		                    e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
@@ -338,7 +336,7 @@ namespace Max.LetatwinPro.Controls
 		                    topFrame = DataGridViewEx.CellFrameType.None;
 		                    bottomFrame = DataGridViewEx.CellFrameType.None;
 		                    break;
-		                case CellMergeType.Trailer: // 結合後部セル
+		                case CellMergeType.End: // 結合後部セル
 		                    e.CellStyle.ForeColor = Color.Transparent;
 		                    e.CellStyle.SelectionForeColor = Color.Transparent;
 		                    e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
@@ -401,7 +399,7 @@ namespace Max.LetatwinPro.Controls
 			// 繰り返しセルをハイライト表示
 			bool isReadOnly = IsCellReadOnly(e.ColumnIndex, e.RowIndex);
 			// Index 8 is treated as the Repeat column. It is locked when the block's Repeat mode
-			// is Table.
+			// is Odd.
 			if (!isReadOnly && e.ColumnIndex == 8) {
 				Document doc = AppModel.CurrentDoc;
 				if (doc == null) {
@@ -410,8 +408,8 @@ namespace Max.LetatwinPro.Controls
 				if (doc.BlockList[e.RowIndex] == null) {
 					return;  // データが無い場合
 				}
-				if (RepeatModeExtensions.Parse(doc.BlockList[e.RowIndex].Repeat) == RepeatMode.Table) {
-					isReadOnly = true;  // "Table" 時は "Repeat" カラムをReadOnlyにする。
+				if (RepeatModeExtensions.Parse(doc.BlockList[e.RowIndex].Repeat) == RepeatMode.Odd) {
+					isReadOnly = true;  // "Odd" 時は "Repeat" カラムをReadOnlyにする。
 				}
 				
 				bool hasError = HasDataError(e.RowIndex);

@@ -475,7 +475,7 @@ namespace Max.LetatwinPro.Controls
         {
             // With no current document or print format this returns false, so the grid behaves as
             // in non-table layout.
-            return (AppModel.CurrentDoc?.PrintFormat?.LayoutMode == LayoutMode.TABLE);
+            return (AppModel.CurrentDoc?.PrintFormat?.LayoutMode == LayoutMode.Tabulation);
         }
 
         /// <summary>
@@ -484,9 +484,9 @@ namespace Max.LetatwinPro.Controls
         /// <returns>オートピッチだったら true</returns>
         private static bool IsAutoPitchEnabled()
         {
-            // With no document or print format, AutoPitch.NONE is assumed and auto pitch counts as
+            // With no document or print format, AutoPitch.Off is assumed and auto pitch counts as
             // off.
-            return (AppModel.CurrentDoc?.PrintFormat?.AutoPitch ?? AutoPitch.NONE) != AutoPitch.NONE;
+            return (AppModel.CurrentDoc?.PrintFormat?.AutoPitch ?? AutoPitch.Off) != AutoPitch.Off;
         }
         #endregion // 共通アクセス
 
@@ -753,9 +753,9 @@ namespace Max.LetatwinPro.Controls
                 // 回転列
                 if (!rotate180DataGridViewTextBoxColumn.ReadOnly)
                 {
-                    // Column 8 is locked for rows that repeat in ascending order, and only while
+                    // Column 8 is locked for rows with an odd repeat count, and only while
                     // the rotation column itself is editable.
-                    if (GetDataGridViewRowRepeatValue(rowIndex).Parse() == RepeatMode.ASCENDING_ORDER)
+                    if (GetDataGridViewRowRepeatValue(rowIndex).Parse() == RepeatMode.Odd)
                     {
                         readonlys[8] = true;
                     }

@@ -196,7 +196,7 @@ namespace Max.LetatwinPro.Controls
                         {
                             if (invalidCount == 0)
                             {
-                                MessageId.CmdRead_InvalidPaste.Show();
+                                MessageId.BlockEdit_CharInvalid.Show();
                             }
                             invalidCount++;
                         }))

@@ -98,16 +98,16 @@ namespace Max.LetatwinPro.Controls
                     MessageId.W0041.Show();                                     // 選択範囲が正しくないので、このコマンドはサポートしません。
                     break;
                 case ErrorMerge.ErrorMaxMergeBlock:
-                    MessageId.W0103.Show(2, 128u);                              // セル結合による文章行数が、{0} 行を越えます。{1} 文字（必要な個所で Enter）以内に変更してください。
+                    MessageId.TableMode_MergeOver.Show(2, 128u);                              // セル結合による文章行数が、{0} 行を越えます。{1} 文字（必要な個所で Enter）以内に変更してください。
                     break;
                 case ErrorMerge.ErrorContainsMerge:
-                    MessageId.W0043.Show();         // 結合セルが含まれているのでマージ出来ません。
+                    MessageId.MergeCell_Part.Show();         // 結合セルが含まれているのでマージ出来ません。
                     break;
                 case ErrorMerge.ErrorContainsEndplate:
-                    MessageId.W0104.Show();                                     // 天地の文章欄はマージできません。
+                    MessageId.EndPlate_Merge.Show();                                     // 天地の文章欄はマージできません。
                     break;
                 case ErrorMerge.ErrorUnusedBlockNotEdit:
-                    MessageId.W0071.Show();                                     // 未使用のブロックは編集できません。
+                    MessageId.BlockEdit_Unused.Show();                                     // 未使用のブロックは編集できません。
                     break;
             }
             if (!canMergeCell)
@@ -199,7 +199,7 @@ namespace Max.LetatwinPro.Controls
                 }
                 // The confirmation is only reached when doCheckText is true. CanCellMerge passes
                 // false so that a state query never opens a dialog.
-                if (isWarn && !MessageId.W0042.Confirm())
+                if (isWarn && !MessageId.TableMode_MergeArea.Confirm())
                 {   // 結合範囲にある文字は認証なしで削除してしまいます。よろしいですか？
                     return (ErrorMerge.ErrorUserCancel, GridColumnCellRange.Empty);
                 }
@@ -230,7 +230,7 @@ namespace Max.LetatwinPro.Controls
                     MessageId.W0041.Show();            // 選択範囲が正しくないので、このコマンドはサポートしません。
                     break;
                 case ErrorUnmerge.ErrorContainsEndplate:
-                    MessageId.W0104.Show();         // 天地の文章欄はマージできません。
+                    MessageId.EndPlate_Merge.Show();         // 天地の文章欄はマージできません。
                     break;
                 case ErrorUnmerge.ErrorNoMerge:
                     break;
@@ -354,7 +354,7 @@ namespace Max.LetatwinPro.Controls
             {
                 return false;
             }
-            if (blockList[blockIndexEnd].Lines[lineIndex].CellMergeType != CellMergeType.Bottom)
+            if (blockList[blockIndexEnd].Lines[lineIndex].CellMergeType != CellMergeType.End)
             {
                 return false;
             }
@@ -435,7 +435,7 @@ namespace Max.LetatwinPro.Controls
             }
             if (!canEditState)
             {
-                MessageId.W0071.Show();         // 未使用のブロックは編集できません。
+                MessageId.BlockEdit_Unused.Show();         // 未使用のブロックは編集できません。
                 return false;
             }
 
@@ -453,7 +453,7 @@ namespace Max.LetatwinPro.Controls
                         // group apart.
                         if (BlockList.IsMergeCell(rowIndex, lineIndex))
                         {   // 単独でのブロック変更に対する結合セルがある場合は、アクションは実行しない。
-                            MessageId.W0045.Show();             // 結合セルが分かれてしまうので、天地指定は出来ません。
+                            MessageId.EndPlate_Merge.Show();             // 結合セルが分かれてしまうので、天地指定は出来ません。
                             return false;
                         }
                         if (block.Lines[lineIndex] != null && !string.IsNullOrEmpty(block.Lines[lineIndex].RawString))
@@ -467,7 +467,7 @@ namespace Max.LetatwinPro.Controls
             // Prediction: 文章欄が編集されたかを確認するのは厳密ではない。テンプレート付加、背景図形付加などは変更扱いとしていない。
             if (!isAllBlank)
             {
-                if (!MessageId.W0046.Confirm())         // 天地を変更すると、一部の文章欄が削除されてしまいます。よろしいですか？
+                if (!MessageId.EndPlate_TextClear.Confirm())         // 天地を変更すると、一部の文章欄が削除されてしまいます。よろしいですか？
                 {
                     return false;
                 }
@@ -788,7 +788,7 @@ namespace Max.LetatwinPro.Controls
             return true;
         }
 
-        private (ClipboardDataType dataType, Rectangle range) GetSelectedCellsTypeAndRange(IEnumerable<DataGridViewCell> targetCells, bool isPasteCommand)
+        private (ClipboardDataType type, Rectangle range) GetSelectedCellsTypeAndRange(IEnumerable<DataGridViewCell> targetCells, bool isPasteCommand)
         {
             ClipboardDataType dataType = ClipboardDataType.Undef;
             Rectangle range = Rectangle.Empty;
@@ -846,7 +846,7 @@ namespace Max.LetatwinPro.Controls
             return (dataType, range);
         }
 
-        private (ClipboardDataType dataType, Rectangle range) GetSelectedCellsTypeAndRange(IEnumerable<DataGridViewRow> targetRows, bool isPasteCommand)
+        private (ClipboardDataType type, Rectangle range) GetSelectedCellsTypeAndRange(IEnumerable<DataGridViewRow> targetRows, bool isPasteCommand)
         {
             ClipboardDataType dataType = ClipboardDataType.Rows;
             Rectangle range = Rectangle.Empty;
@@ -901,12 +901,12 @@ namespace Max.LetatwinPro.Controls
             if (dataGridView.SelectedRows.Count > 0)
             {
                 IEnumerable<DataGridViewRow> rows = grid.SelectedRows.Cast<DataGridViewRow>();
-                return GetSelectedCellsTypeAndRange(rows, false).dataType != ClipboardDataType.Undef;
+                return GetSelectedCellsTypeAndRange(rows, false).type != ClipboardDataType.Undef;
             }
             if (grid.SelectedColumns.Count > 0 || grid.SelectedCells.Count > 0)
             {
                 IEnumerable<DataGridViewCell> cells = grid.SelectedCells.Cast<DataGridViewCell>();
-                return GetSelectedCellsTypeAndRange(cells, false).dataType != ClipboardDataType.Undef;
+                return GetSelectedCellsTypeAndRange(cells, false).type != ClipboardDataType.Undef;
             }
             return false;
         }

@@ -108,7 +108,7 @@ namespace Max.LetatwinPro.Controls
 			var p = this.PointToClient(new Point(m.LParam.ToInt32()));
 			// One pixel is taken off the left and top only, so the left and top edges count as
 			// border while right and bottom edges lie just outside the client area.
-			var bounds = this.ClientRectangle.Deflate(1, 1, 0, 0);
+			var bounds = RectangleExtension.Deflate(this.ClientRectangle, 1, 1, 0, 0);
 			// A visible scroll bar sits outside ClientRectangle, so its strip is reported as
 			// scroll bar before it could be mistaken for a resize edge.
 			if (this.VScroll)

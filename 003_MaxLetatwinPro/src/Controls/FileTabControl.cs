@@ -538,7 +538,7 @@ namespace Max.LetatwinPro.Controls
                     {
                         // Shrinking by one pixel on the right and bottom keeps the one-pixel pen's
                         // right and bottom edges inside the drawn area.
-                        var borderRect = e.ClipRectangle.Deflate(0, 0, 1, 1);
+                        var borderRect = RectangleExtension.Deflate(e.ClipRectangle, 0, 0, 1, 1);
                         e.Graphics.DrawRectangle(borderPen, borderRect);
                     }
                 }
@@ -586,7 +586,7 @@ namespace Max.LetatwinPro.Controls
             /// </summary>
             protected void LayoutTextAndImage()
             {
-                drawBounds = ClientRectangle.Deflate(Padding);
+                drawBounds = RectangleExtension.Deflate(ClientRectangle, Padding);
 
                 var useImage = Image != null;
                 // The icon is dropped when the padded width is under twice the icon width, so

@@ -29,8 +29,8 @@ namespace Max.LetatwinPro.Controls
             // base OnLoad.
             this.ControlSets = new List<ControlSet>()
             {
-                new ControlSet(LayoutMode.SingleSheet, this.radioButtonItem1, this.labelItem1),
-                new ControlSet(LayoutMode.Nup, this.radioButtonItem2, this.labelItem2),
+                new ControlSet(LayoutMode.Normal, this.radioButtonItem1, this.labelItem1),
+                new ControlSet(LayoutMode.Tabulation, this.radioButtonItem2, this.labelItem2),
             };
         }
         #endregion

@@ -29,8 +29,8 @@ namespace Max.LetatwinPro.Controls
             // in the base OnLoad.
             this.ControlSets = new List<ControlSet>()
             {
-                new ControlSet(AutoPitch.Normal, this.radioButtonItem1, this.labelItem1),
-                new ControlSet(AutoPitch.Always, this.radioButtonItem2, this.labelItem2),
+                new ControlSet(AutoPitch.Off, this.radioButtonItem1, this.labelItem1),
+                new ControlSet(AutoPitch.On, this.radioButtonItem2, this.labelItem2),
             };
         }
         #endregion

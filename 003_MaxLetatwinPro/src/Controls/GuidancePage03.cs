@@ -42,10 +42,10 @@ namespace Max.LetatwinPro.Controls
             // button and caption, and only the Item3 entry also carries the width combo box.
             ControlSets = new List<ControlSet>()
             {
-                new ControlSet(AutoCharSize.Item1, radioButtonItem1, labelItem1),
-                new ControlSet(AutoCharSize.Item2, radioButtonItem2, labelItem2),
-                new ControlSet(AutoCharSize.Item3, radioButtonItem3, labelItem3, comboBoxItem1),
-                new ControlSet(AutoCharSize.OFF,   radioButtonItem4, labelItem4),
+                new ControlSet(AutoCharSize.Normal, radioButtonItem1, labelItem1),
+                new ControlSet(AutoCharSize.Extension, radioButtonItem2, labelItem2),
+                new ControlSet(AutoCharSize.AutoWidth, radioButtonItem3, labelItem3, comboBoxItem1),
+                new ControlSet(AutoCharSize.Off,   radioButtonItem4, labelItem4),
             };
         }
 
@@ -110,7 +110,7 @@ namespace Max.LetatwinPro.Controls
                         break;
                     }
 
-                    // The base width is written for whichever mode is checked, OFF included.
+                    // The base width is written for whichever mode is checked, Off included.
                     printFormat.AutoCharWidthBaseSize = (CharSize)comboBoxItem1.SelectedItem;
                     break;
                 }

@@ -41,10 +41,10 @@ namespace Max.LetatwinPro.Controls
             // button and caption.
             ControlSets = new List<ControlSet>()
             {
-                new ControlSet(PitchCut.Item1, radioButtonItem1, labelItem1),
-                new ControlSet(PitchCut.Item2, radioButtonItem2, labelItem2),
-                new ControlSet(PitchCut.Item3, radioButtonItem3, labelItem3),
-                new ControlSet(PitchCut.OFF,   radioButtonItem4, labelItem4),
+                new ControlSet(PitchCut.Half, radioButtonItem1, labelItem1),
+                new ControlSet(PitchCut.Solid, radioButtonItem2, labelItem2),
+                new ControlSet(PitchCut.Dot, radioButtonItem3, labelItem3),
+                new ControlSet(PitchCut.None,   radioButtonItem4, labelItem4),
             };
         }
 

@@ -41,10 +41,10 @@ namespace Max.LetatwinPro.Controls
             // and each value is tied to its button and caption.
             ControlSets = new List<ControlSet>()
             {
-                new ControlSet(CharSpan.Item1, radioButtonItem1, labelItem1),
-                new ControlSet(CharSpan.Item2, radioButtonItem2, labelItem2),
-                new ControlSet(CharSpan.Item3, radioButtonItem3, labelItem3),
-                new ControlSet(CharSpan.Item4, radioButtonItem4, labelItem4),
+                new ControlSet(CharSpan.Normal, radioButtonItem1, labelItem1),
+                new ControlSet(CharSpan.Narrow, radioButtonItem2, labelItem2),
+                new ControlSet(CharSpan.None, radioButtonItem3, labelItem3),
+                new ControlSet(CharSpan.Wide, radioButtonItem4, labelItem4),
             };
         }
 

@@ -41,10 +41,10 @@ namespace Max.LetatwinPro.Controls
             // and each value is tied to its button and caption.
             ControlSets = new List<ControlSet>()
             {
-                new ControlSet(LineSpan.Item1, radioButtonItem1, labelItem1),
-                new ControlSet(LineSpan.Item2, radioButtonItem2, labelItem2),
-                new ControlSet(LineSpan.Item3, radioButtonItem3, labelItem3),
-                new ControlSet(LineSpan.Item4, radioButtonItem4, labelItem4),
+                new ControlSet(LineSpan.Normal, radioButtonItem1, labelItem1),
+                new ControlSet(LineSpan.Narrow, radioButtonItem2, labelItem2),
+                new ControlSet(LineSpan.None, radioButtonItem3, labelItem3),
+                new ControlSet(LineSpan.Wide, radioButtonItem4, labelItem4),
             };
         }
 

@@ -49,10 +49,10 @@ namespace Max.LetatwinPro.Controls
             ControlSets = new List<ControlSet>
             {
                 new ControlSet(PrintFont.Normal, radioButtonItem1, labelItem1),
-                new ControlSet(PrintFont.Barcode, radioButtonItem2, labelItem2),
-                new ControlSet(PrintFont.OCRB, radioButtonItem3, labelItem3),
-                new ControlSet(PrintFont.OCR, radioButtonItem4, labelItem4),
-                new ControlSet(PrintFont.JumboNumber, radioButtonItem5, labelItem5)
+                new ControlSet(PrintFont.Bold, radioButtonItem2, labelItem2),
+                new ControlSet(PrintFont.Lucid, radioButtonItem3, labelItem3),
+                new ControlSet(PrintFont.Square, radioButtonItem4, labelItem4),
+                new ControlSet(PrintFont.Vietnam, radioButtonItem5, labelItem5)
             };
         }
 

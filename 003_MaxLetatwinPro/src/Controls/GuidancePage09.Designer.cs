@@ -44,9 +44,9 @@ namespace Max.LetatwinPro.Controls
             // 画面要素情報の初期化
             ControlSets = new List<ControlSet>
             {
-                new ControlSet(Select69.Off, radioButtonItem1, labelItem1),
-                new ControlSet(Select69.Examin, radioButtonItem2, labelItem2),
-                new ControlSet(Select69.Transfer, radioButtonItem3, labelItem3)
+                new ControlSet(Select69.None, radioButtonItem1, labelItem1),
+                new ControlSet(Select69.Underline, radioButtonItem2, labelItem2),
+                new ControlSet(Select69.Dot, radioButtonItem3, labelItem3)
             };
         }
 

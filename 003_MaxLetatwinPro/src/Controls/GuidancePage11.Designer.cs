@@ -42,10 +42,10 @@ namespace Max.LetatwinPro.Controls
             // 画面要素情報の初期化
             ControlSets = new System.Collections.Generic.List<ControlSet>
             {
-                new ControlSet(BlockFrame.Off, radioButtonItem1, labelItem1),
-                new ControlSet(BlockFrame.Input, radioButtonItem2, labelItem2, comboBoxItem1),
-                new ControlSet(BlockFrame.HW, radioButtonItem2, labelItem2, comboBoxItem1),
-                new ControlSet(BlockFrame.Kozin, radioButtonItem2, labelItem2, comboBoxItem1)
+                new ControlSet(BlockFrame.None, radioButtonItem1, labelItem1),
+                new ControlSet(BlockFrame.Narrow, radioButtonItem2, labelItem2, comboBoxItem1),
+                new ControlSet(BlockFrame.Normal, radioButtonItem2, labelItem2, comboBoxItem1),
+                new ControlSet(BlockFrame.Wide, radioButtonItem2, labelItem2, comboBoxItem1)
             };
         }
 

@@ -42,8 +42,8 @@ namespace Max.LetatwinPro.Controls
             // 画面要素情報の初期化
             ControlSets = new List<ControlSet>
             {
-                new ControlSet(NumberingOrder.OrderByPage, radioButtonItem1, labelItem1),
-                new ControlSet(NumberingOrder.OrderByHandwriting, radioButtonItem2, labelItem2)
+                new ControlSet(NumberingOrder.PriorRepeat, radioButtonItem1, labelItem1),
+                new ControlSet(NumberingOrder.PriorSequence, radioButtonItem2, labelItem2)
             };
         }
 

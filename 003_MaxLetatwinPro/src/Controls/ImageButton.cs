@@ -33,7 +33,7 @@ namespace Max.LetatwinPro.Controls
 
 		/// <summary>イメージを設定する。</summary>
 		/// <param name="images">無効のイメージと有効のイメージ。</param>
-		public void SetImages(System.Drawing.Image[] images)
+		public void SetImages(params System.Drawing.Image[] images)
 		{
 			// Exactly two images are needed: index 0 for disabled and index 1 for enabled;
 			// anything else leaves the button unchanged.

@@ -1167,7 +1167,7 @@ namespace Max.LetatwinPro.Controls
 
             var hasBorder = borderColor != Color.Empty && borderColor != Color.Transparent && borderSizes != Padding.Empty;
 
-            var baseBounds = hasBorder ? bounds.Deflate(borderSizes) : bounds;
+            var baseBounds = hasBorder ? RectangleExtension.Deflate(bounds, borderSizes) : bounds;
             if (hasBorder)
             {
                 Region baseRegion = null, borderRegion = null;
@@ -1469,7 +1469,7 @@ namespace Max.LetatwinPro.Controls
 
             if (!string.IsNullOrEmpty(e.Header.Text))
             {
-                var textBounds = e.Bounds.Deflate(DrawHeaderPadding);
+                var textBounds = RectangleExtension.Deflate(e.Bounds, DrawHeaderPadding);
                 DrawItemText(e.Graphics, e.Header.Text, HeaderFont, textBounds, headerTextColor, this.HeaderStringFormat);
             }
         }
@@ -1520,7 +1520,7 @@ namespace Max.LetatwinPro.Controls
             {
                 if (!normalBackColor.IsEmpty)
                 {
-                    var baseBounds = e.Bounds.Deflate(0, 0, 0, this.HorizontalGridWidth - 1);
+                    var baseBounds = RectangleExtension.Deflate(e.Bounds, 0, 0, 0, this.HorizontalGridWidth - 1);
                     FillItemBackground(e.Graphics, baseBounds, normalBackColor);
                 }
             }
@@ -1545,9 +1545,9 @@ namespace Max.LetatwinPro.Controls
                 bounds.Width = e.Item.SubItems[1].Bounds.X - 1 - bounds.X;
             }
 
-            var baseBounds = bounds.Deflate(DrawItemPadding);
+            var baseBounds = RectangleExtension.Deflate(bounds, DrawItemPadding);
 
-            var baseCullRect = Rectangle.Intersect(baseBounds, bounds.Deflate(
+            var baseCullRect = Rectangle.Intersect(baseBounds, RectangleExtension.Deflate(bounds,
                 (e.Item.Selected && FullRowSelect)
                 ? new Padding(HighlightBorderWidth)
                 : new Padding(0, 0, 0, this.HorizontalGridWidth - 1)));
@@ -1678,7 +1678,7 @@ namespace Max.LetatwinPro.Controls
             {
                 if (normalBackColor.IsEmpty == false && normalBackColor != e.Item.BackColor && normalBackColor != this.BackColor)
                 {
-                    var baseBounds = e.Bounds.Deflate(0, 0, 0, this.HorizontalGridWidth - 1);
+                    var baseBounds = RectangleExtension.Deflate(e.Bounds, 0, 0, 0, this.HorizontalGridWidth - 1);
 
                     if (this.UseItemGridLines && (this.GridStyle & CustomGridStyle.Vertical) != 0)
                         RectangleExtension.Deflate(ref baseBounds, 0, 0, this.VerticalGridWidth, 0);
@@ -1700,7 +1700,7 @@ namespace Max.LetatwinPro.Controls
             if (e == null)
                 throw new ArgumentNullException(nameof(e), "Parameter cannot be null.");
 
-            var baseBounds = e.Bounds.Deflate(DrawItemPadding);
+            var baseBounds = RectangleExtension.Deflate(e.Bounds, DrawItemPadding);
 
             var selected = e.Item.Selected;
 

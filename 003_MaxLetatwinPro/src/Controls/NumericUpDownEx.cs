@@ -166,7 +166,7 @@ namespace Max.LetatwinPro.Controls
 		/// <summary>
 		/// 上限値と下限値を単位付き文字列に変換する
 		/// </summary>
-		public (string, string) RangeToString()
+		public (string minimum, string maximum) RangeToString()
 		{
 			// Integer displays report the raw limits. ToString follows the current culture.
 			decimal minValue = this.minimumValue;
@@ -323,5 +323,73 @@ namespace Max.LetatwinPro.Controls
 			// the typed text is committed.
 			UpdateValue();
 		}
+
+		#region "なで回数"/"数値" 操作 (UpDownControlHelper)
+
+		/// <summary>
+		/// 回数の範囲と初期値を設定する
+		/// </summary>
+		public void SetCounterRange(Common.ParamRange<int> countRange)
+		{
+			Helper.UpDownControlHelper.SetCounterRange(this, countRange);
+		}
+
+		/// <summary>
+		/// 回数の範囲と初期値を設定する（小数部は切り捨て）
+		/// </summary>
+		public void SetCounterRange(Common.ParamRange<decimal> countRange)
+		{
+			Helper.UpDownControlHelper.SetCounterRange(this, countRange);
+		}
+
+		/// <summary>
+		/// 回数を範囲に収めて設定する
+		/// </summary>
+		public void SetCounterValue(int count)
+		{
+			Helper.UpDownControlHelper.SetCounterValue(this, count);
+		}
+
+		/// <summary>
+		/// 範囲に収めた回数を取得する
+		/// </summary>
+		public int GetCounterValue()
+		{
+			return Helper.UpDownControlHelper.GetCounterValue(this);
+		}
+
+		/// <summary>
+		/// 長さ（ローカル単位）の範囲と初期値を表示単位で設定する
+		/// </summary>
+		public void SetLengthRange(Common.ParamRange<decimal> lengthRange)
+		{
+			Helper.UpDownControlHelper.SetLengthRange(this, lengthRange);
+		}
+
+		/// <summary>
+		/// 長さ（ローカル単位）を表示単位で設定する
+		/// </summary>
+		public void SetLengthValue(decimal valueRaw)
+		{
+			Helper.UpDownControlHelper.SetLengthValue(this, valueRaw);
+		}
+
+		/// <summary>
+		/// 表示中の長さをローカル単位で取得する
+		/// </summary>
+		public decimal GetLengthValue()
+		{
+			return Helper.UpDownControlHelper.GetLengthValue(this);
+		}
+
+		/// <summary>
+		/// フォーカスを移し、テキストを全選択する
+		/// </summary>
+		public void SetFocus()
+		{
+			Helper.UpDownControlHelper.SetFocus(this);
+		}
+
+		#endregion
 	}
 }

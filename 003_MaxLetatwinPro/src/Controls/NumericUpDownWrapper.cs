@@ -84,7 +84,7 @@ namespace Max.LetatwinPro.Controls
             if (numericUpDown.ValidateRange(min, max) == false)
             {
                 // The message uses the unit label's text, and focus returns to the box.
-                MessageId.CmdStatus2_InputOutOfRange.Show(min, max, this.labelUnit.Text);
+                MessageId.Settings_OutOfRange.Show(min, max, this.labelUnit.Text);
                 numericUpDown.SetFocus();
                 return false;
             }

@@ -797,11 +797,11 @@ namespace Max.LetatwinPro.Controls
                     font = this.myUmlautFont;
                     color = RichTextBoxConstants.UmlautTextColor;
                     break;
-                case WordType.NumSeq:
+                case WordType.Numbering:
                     font = this.mySymbolFont;
                     color = RichTextBoxConstants.NumSeqTextColor;
                     break;
-                case WordType.None:
+                case WordType.Undef:
                     break;
             }
             if (font != null)
@@ -832,17 +832,17 @@ namespace Max.LetatwinPro.Controls
             if (codeLength == 0 || this.characters.Count == 0)
                 return;
             var range = this.characters.CharRangeFromCodeRange(codeIndex, codeLength);
-            SetTextFormatInternal(WordType.None, range.DispRange);
+            SetTextFormatInternal(WordType.Undef, range.DispRange);
 
             int chartype_start = codeIndex;
             int chartype_length = 0;
-            var chartype = WordType.None;
+            var chartype = WordType.Undef;
             for (int i = 0; i < codeLength; i++)
             {
                 var elem = this.characters[codeIndex + i];
                 if (chartype != elem.Type)
                 {
-                    if (chartype != WordType.None)
+                    if (chartype != WordType.Undef)
                     {
                         var _dispRange = this.characters.CharRangeFromCodeRange(chartype_start, chartype_length);
                         SetTextFormatInternal(chartype, _dispRange.DispRange);
@@ -859,7 +859,7 @@ namespace Max.LetatwinPro.Controls
 
             // The loop only flushes a run when the type changes, so the last run is formatted
             // here.
-            if (chartype != WordType.None)
+            if (chartype != WordType.Undef)
             {
                 var _dispRange = this.characters.CharRangeFromCodeRange(chartype_start, chartype_length);
                 SetTextFormatInternal(chartype, _dispRange.DispRange);

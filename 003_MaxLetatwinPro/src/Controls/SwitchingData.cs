@@ -61,7 +61,7 @@ namespace Max.LetatwinPro.Controls
         {
             // Falls back to None when no user settings exist. ClearAll then replaces None with the
             // default model.
-            PrinterModel printerModel = PrinterModel.None;
+            PrinterModel printerModel = PrinterModel.Undef;
             if (AppModel.UserSettings != null)
             {
                 printerModel = AppModel.UserSettings.Product.SelectModel;
@@ -111,7 +111,7 @@ namespace Max.LetatwinPro.Controls
         /// <param name="model"></param>
         private void ClearAll(PrinterModel model, bool resetMediaOption = true)
         {
-            if (model == PrinterModel.None)
+            if (model == PrinterModel.Undef)
             {
                 model = PrinterTableFactory.DefaultPrinterModel;
             }

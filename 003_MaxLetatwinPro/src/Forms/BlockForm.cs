@@ -61,8 +61,8 @@ namespace Max.LetatwinPro.Forms
             BlockDataId.Repeat,
             BlockDataId.Length,
             BlockDataId.Underline,
-            BlockDataId.Invert,
-            BlockDataId.Rotation
+            BlockDataId.InvertBW,
+            BlockDataId.Rotate180
         };
         private static readonly int BlockListColumnCount = BlockListColumnIDs.Length;
 
@@ -606,7 +606,7 @@ namespace Max.LetatwinPro.Forms
             // The dialog may close only when at least one block is checked.
             if(!HasCheckedAny)
 			{
-                MessageId.M0062_ChooseBlockNumber.Show();
+                MessageId.Block_NotSelected.Show();
                 closePermission = false;
 			}
         }
@@ -824,7 +824,7 @@ namespace Max.LetatwinPro.Forms
                     {
                         // As preview font size is set to 10f, displaying the previews with proper visual sizes requires
                         // a little offsetting.
-                        Rectangle textBounds = e.Bounds.Deflate(BlockItemDrawOffset);
+                        Rectangle textBounds = RectangleExtension.Deflate(e.Bounds, BlockItemDrawOffset);
 
                         SimplePreviewRenderer.DrawCotnent(e.Graphics, textBounds, line.WordList, e.SubItem.Font);
                     }

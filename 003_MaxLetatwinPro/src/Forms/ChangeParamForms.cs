@@ -118,7 +118,7 @@ namespace Max.LetatwinPro.Forms
             // ここでは横中央と横右に相当する回転値は表示しない
             var rotateItems = new ParamItems<Rotate180>(
                 AppModel.CurrentConfigSubItems.Rotate180Items.Values
-                .Where(x => x == Rotate180.Left || x != Rotate180.Right)
+                .Where(x => x == Rotate180.Off || x != Rotate180.On)
                 .ToArray());
 
             // The default is taken from the filtered list, not from Rotate180Items, so it is

@@ -11,10 +11,10 @@ namespace Max.LetatwinPro.Forms
         /// <summary>両面印刷</summary>
         public DuplexPrinting DuplexPrinting
         {
-            // Any state other than item 2 being checked reads as Inside, including neither button
+            // Any state other than item 2 being checked reads as Off, including neither button
             // being checked.
-            get => radioButtonItem2.Checked ? DuplexPrinting.Outside : DuplexPrinting.Inside;
-            set => radioButtonItem2.Checked = value == DuplexPrinting.Outside;
+            get => radioButtonItem2.Checked ? DuplexPrinting.On : DuplexPrinting.Off;
+            set => radioButtonItem2.Checked = value == DuplexPrinting.On;
         }
 
         public DuplexForm()
@@ -28,8 +28,8 @@ namespace Max.LetatwinPro.Forms
 
             // The ControlSet instances are not kept; they are only constructed, once for each
             // radio button and label pair.
-            _ = new ControlSet(DuplexPrinting.Inside, radioButtonItem1, labelItem1);
-            _ = new ControlSet(DuplexPrinting.Outside, radioButtonItem2, labelItem2);
+            _ = new ControlSet(DuplexPrinting.Off, radioButtonItem1, labelItem1);
+            _ = new ControlSet(DuplexPrinting.On, radioButtonItem2, labelItem2);
         }
     }
 }

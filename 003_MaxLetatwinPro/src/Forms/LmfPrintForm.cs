@@ -34,14 +34,14 @@ namespace Max.LetatwinPro.Forms
             dicControls = new Dictionary<PrintPattern, RadioButton>()
             {
                 { PrintPattern.Normal, radioButtonNomalPrint },
-                { PrintPattern.Inverse, radioButton180RotatePrint },
+                { PrintPattern.Rotation180, radioButton180RotatePrint },
             };
 
             // UIマッピング
             dicPrintParamControls = new Dictionary<Enum, ImageRadioButton>()
             {
                 { PrintSpeed.Normal, radioButtonSpeedOff },
-                { PrintSpeed.Slow, radioButtonSpeedOn },
+                { PrintSpeed.Low, radioButtonSpeedOn },
                 { PrintFirstFeed.Off, radioButtonTopFeedOff },
                 { PrintFirstFeed.On, radioButtonTopFeedOn },
             };
@@ -258,8 +258,8 @@ namespace Max.LetatwinPro.Forms
 
             printerOptions.BlockStart = upDownStartBlock.GetCounterValue();
             printerOptions.BlockEnd = upDownEndBlock.GetCounterValue();
-            // Inverse is taken only from the rotate button. Any other state yields Normal.
-            printerOptions.PrintPattern = radioButton180RotatePrint.Checked ? PrintPattern.Inverse : PrintPattern.Normal;
+            // Rotation180 is taken only from the rotate button. Any other state yields Normal.
+            printerOptions.PrintPattern = radioButton180RotatePrint.Checked ? PrintPattern.Rotation180 : PrintPattern.Normal;
 
             // 印刷オプションの値取得
             printerOptions.PrintOption = GetPrintOptionValues();
@@ -340,7 +340,7 @@ namespace Max.LetatwinPro.Forms
                 // numbers the control enforces.
                 var (min, max) = upDownCopies.RangeToString();
                 // 「印刷部数の値は1以上2000000以下にしてください。」
-                MessageId.I0060.Show(min, max, string.Empty);
+                MessageId.Print_FieldCheck.Show(min, max, string.Empty);
                 upDownCopies.SetFocus();
                 return false;
             }
@@ -352,7 +352,7 @@ namespace Max.LetatwinPro.Forms
                 {
                     var (min, max) = ctrl.RangeToString();
                     // 「印刷開始ブロックNo.（または、終了）の値は1以上30以下にしてください。」
-                    MessageId.I0060.Show(min, max, string.Empty);
+                    MessageId.Print_FieldCheck.Show(min, max, string.Empty);
                     ctrl.SetFocus();
                     return false;
                 }
@@ -366,7 +366,7 @@ namespace Max.LetatwinPro.Forms
             if (blockEnd < blockStart)
             {
                 // 「印刷範囲に設定されている値が適切でありません。」
-                MessageId.I0100.Show();
+                MessageId.Print_BlockOrder.Show();
                 upDownStartBlock.SetFocus();
                 return false;
             }
@@ -381,7 +381,7 @@ namespace Max.LetatwinPro.Forms
             if (!doc.CheckSinglePrintLength(printLength, targetMediaOption))
             {
                 // 「印刷長さがテープ長さを超えていますが印刷を実行しますか。」
-                MessageId.I0125.Show();
+                MessageId.Print_PartOverallLength.Show();
                 // The over-length case moves focus to Cancel instead of a field, because no single
                 // input here fixes it.
                 buttonCancel.Focus();
@@ -393,7 +393,7 @@ namespace Max.LetatwinPro.Forms
             if (!doc.CheckMultiPrintLength(printLength, copies, targetMediaOption))
             {
                 // 「設定部数が作成できる最大テープ長さを超えているため、最大部数を超えた分を印刷せず終了しますが、よろしいでしょうか。」
-                MessageId.I0123.Show();
+                MessageId.Print_CopiesOverallLength.Show();
                 upDownCopies.SetFocus();
                 return false;
             }
@@ -409,7 +409,7 @@ namespace Max.LetatwinPro.Forms
                 if (!upDownLength.ValidateRange(calcMin, calcMax))
                 {
                     // 「印刷長さ補正の値は-{0}以上{1}以下{2}にしてください。」
-                    MessageId.I0060.Show(calcMin, calcMax, AppModel.LengthUnit.GetDisplayName());
+                    MessageId.Print_FieldCheck.Show(calcMin, calcMax, AppModel.LengthUnit.GetDisplayName());
                     upDownLength.SetFocus();
                     return false;
                 }
@@ -426,7 +426,7 @@ namespace Max.LetatwinPro.Forms
                 {
                     var (min, max) = ctrl.RangeToString();
                     // "{0}の値は{1}以上{2}以下にしてください。"
-                    MessageId.I0060.Show(min, max, option.suffix);
+                    MessageId.Print_FieldCheck.Show(min, max, option.suffix);
                     ctrl.SetFocus();
                     return false;
                 }

@@ -70,7 +70,7 @@ namespace Max.LetatwinPro.Forms
             m_UseAsciiOnly = false;
             // These two models take only printable ASCII names. The same flag hides the symbol
             // button and tightens the check in buttonOk_Click.
-            if (doc.Printer == PrinterModel.LM8800Plus || doc.Printer == PrinterModel.LMR009)
+            if (doc.Printer == PrinterModel.LM550X1 || doc.Printer == PrinterModel.LM500X1)
             {
                 m_UseAsciiOnly = true;
             }
@@ -177,11 +177,11 @@ namespace Max.LetatwinPro.Forms
                     {
                         if (m_UseAsciiOnly)
                         {
-                            MessageId.InvalidCharatcter1.Show();
+                            MessageId.File_NameAscii.Show();
                         }
                         else
                         {
-                            MessageId.InvalidDocumentName.Show();
+                            MessageId.File_NameInvalid.Show();
                         }
                         this.richTextBoxDocName.Focus();
                         return;
@@ -190,7 +190,7 @@ namespace Max.LetatwinPro.Forms
                 if (UpDownControlHelper.ValidateRange(this.upDownDocNumber) == false)
                 {
                     var range = this.upDownDocNumber.RangeToString();
-                    MessageId.InvalidNumericRange.Show(range.minimum, range.maximum, string.Empty);
+                    MessageId.Send_FieldCheck.Show(range.minimum, range.maximum, string.Empty);
                     UpDownControlHelper.SetFocus(this.upDownDocNumber);
                     return;
                 }

@@ -172,15 +172,15 @@ namespace Max.LetatwinPro.Forms
                 this._selectPrinter = chkPrinter;
 
                 //プリンタ状態を「未接続」に変更する
-                this._selectPrinter.Status = PrinterStatusType.NotConnected;
+                this._selectPrinter.Status = PrinterStatusType.OffLine;
 
                 switch (this._selectPrinter.Connection)
                 {
-                    case PrinterConnectType.Usb:
+                    case PrinterConnectType.USB:
                         this.Printer = new UsbLmpPrinter(this._selectPrinter);
                         break;
-                    case PrinterConnectType.Tcp:
-                    case PrinterConnectType.TcpTu:
+                    case PrinterConnectType.LAN:
+                    case PrinterConnectType.WiFi:
                         this.Printer = new TcpLmpPrinter(this._selectPrinter);
                         break;
                     default:
@@ -259,11 +259,11 @@ namespace Max.LetatwinPro.Forms
                 }
             }
 
-            // After a disconnect the selected entry is marked NotConnected until a later status
+            // After a disconnect the selected entry is marked OffLine until a later status
             // poll reports otherwise.
             if (this._selectPrinter != null && result == (int)LmpPrinter.SendResult.Disconnect)
             {
-                this._selectPrinter.Status = PrinterStatusType.NotConnected;
+                this._selectPrinter.Status = PrinterStatusType.OffLine;
 
                 //ステータスを「未接続」に更新する
                 this.PrinterComboBoxUpdate();
@@ -291,7 +291,7 @@ namespace Max.LetatwinPro.Forms
             get
             {
                 ConnectPrinter printer = this.GetSelectPrinter();
-                return printer?.Status ?? PrinterStatusType.NotConnected;
+                return printer?.Status ?? PrinterStatusType.OffLine;
             }
         }
 
@@ -389,7 +389,7 @@ namespace Max.LetatwinPro.Forms
                 this.PrinterComboBoxUpdate();
             }
 
-            if (this._selectPrinter.Status != PrinterStatusType.NotConnected)
+            if (this._selectPrinter.Status != PrinterStatusType.OffLine)
             {
                 //モニタリング情報をとる
                 if (printer.SaveMonitoringInfoFlag == false)

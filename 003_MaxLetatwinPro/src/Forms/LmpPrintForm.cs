@@ -72,7 +72,7 @@ namespace Max.LetatwinPro.Forms
             radioButtonAppSettings.Checked = true;
 
             // ??????????????
-            if (document.PrintFormat.DuplexPrinting == DuplexPrinting.TwoSides)
+            if (document.PrintFormat.DuplexPrinting == DuplexPrinting.On)
             {
                 // ?????D???T?C?h?????X?g????
                 // 1?????Œ蓙?n
@@ -93,7 +93,7 @@ namespace Max.LetatwinPro.Forms
 
             // ???Œ蒷
             if (document.PrintFormat.AutoPitch == AutoPitch.On ||
-                document.PrintFormat.DuplexPrinting == DuplexPrinting.TwoSides)
+                document.PrintFormat.DuplexPrinting == DuplexPrinting.On)
             {
                 // ???Œ蒷????
                 upDownLength.Enabled = false;
@@ -284,7 +284,7 @@ namespace Max.LetatwinPro.Forms
             if (!upDownCopies.ValidateRange())
             {
                 var (min, max) = upDownCopies.RangeToString();
-                MessageId.MSI_060.Show(min, max, string.Empty);
+                MessageId.Print_FieldCheck.Show(min, max, string.Empty);
                 UpDownControlHelper.SetFocus(upDownCopies);
                 return false;
             }
@@ -299,7 +299,7 @@ namespace Max.LetatwinPro.Forms
             // ?P???̖{?̒?
             if (!document.CheckSinglePrintLength(totalLength))
             {
-                MessageId.MSI_125.Show();
+                MessageId.Print_PartOverallLength.Show();
                 buttonCancel.Focus();
                 return false;
             }
@@ -308,7 +308,7 @@ namespace Max.LetatwinPro.Forms
             // ?????????????̖{?̒?
             if (!document.CheckMultiPrintLength(totalLength, copies))
             {
-                MessageId.MSI_123.Show();
+                MessageId.Print_CopiesOverallLength.Show();
                 UpDownControlHelper.SetFocus(upDownCopies);
                 return false;
             }
@@ -323,7 +323,7 @@ namespace Max.LetatwinPro.Forms
 
                 if (!upDownLength.ValidateRange(minAdjusted, maxAdjusted))
                 {
-                    MessageId.MSI_060.Show(minAdjusted, maxAdjusted, AppModel.LengthUnit.GetDisplayName());
+                    MessageId.Print_FieldCheck.Show(minAdjusted, maxAdjusted, AppModel.LengthUnit.GetDisplayName());
                     UpDownControlHelper.SetFocus(upDownLength);
                     return false;
                 }

@@ -11,6 +11,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 
 namespace Max.LetatwinPro.Forms
 {
@@ -126,10 +127,10 @@ namespace Max.LetatwinPro.Forms
         /// </summary>
         private void GetFolderLists()
         {
-            // Folders are fetched only while the printer is Idle. Otherwise this returns with
+            // Folders are fetched only while the printer is Ready. Otherwise this returns with
             // ListFolders still null, and ChangeStatus starts another fetch once the status
-            // becomes Idle.
-            if (StatusType != PrinterStatusType.Idle)
+            // becomes Ready.
+            if (StatusType != PrinterStatusType.Ready)
             {
                 //この時点では取得できないので、ステータスの取得待ちをする
                 return;
@@ -138,7 +139,7 @@ namespace Max.LetatwinPro.Forms
             LmpPrinter printer = GetLmpPrinter();
             // A non-null ListFolders means the list was already fetched for this printer, so no
             // second request is sent. A null result from the printer leaves it null so a later
-            // Idle status can try again.
+            // Ready status can try again.
             if ((null != printer) && (null == ListFolders))
             {
                 List<string> folders = printer.GetFolders();
@@ -259,19 +260,19 @@ namespace Max.LetatwinPro.Forms
                 folderName = folderName.Trim();
                 if (string.IsNullOrEmpty(folderName))
                 {
-                    MessageId.Id88.Show();              // フォルダ名が空
+                    MessageId.Folder_NameEmpty.Show();              // フォルダ名が空
                     ret = false;
                 }
                 else if (TextHelper.IsValidName(folderName) == false)
                 {
-                    MessageId.Id54.Show();              // 使用できない文字
+                    MessageId.Folder_NameInvalid.Show();              // 使用できない文字
                     ret = false;
                 }
                 else if (MAX_LENGTH_FOLDERNAME < folderName.Length)
                 {
                     // The text box MaxLength is also 50, so this length check matters only for
                     // text that reaches the box some other way.
-                    MessageId.Id89.Show(MAX_LENGTH_FOLDERNAME);
+                    MessageId.Folder_NameOver.Show(MAX_LENGTH_FOLDERNAME);
                     ret = false;
                 }
                 else
@@ -289,7 +290,7 @@ namespace Max.LetatwinPro.Forms
                     }
                     // The comparison is exact and case-sensitive, so a name that differs only in
                     // case does not ask for confirmation.
-                    if (folProc && (MessageId.Id55.Confirm() == false))
+                    if (folProc && (MessageId.Folder_NameExists.Confirm() == false))
                     {
                         ret = false;
                     }
@@ -308,7 +309,7 @@ namespace Max.LetatwinPro.Forms
                 // SelectedIndex is -1 when the folder list is empty, so nothing is selected.
                 if (0 > selIndex)
                 {
-                    MessageId.Id88.Show();              // フォルダ名が空
+                    MessageId.Folder_NameEmpty.Show();              // フォルダ名が空
                     return;
                 }
 
@@ -325,17 +326,17 @@ namespace Max.LetatwinPro.Forms
             ret = true;
             if (string.IsNullOrEmpty(fileName))
             {
-                MessageId.Id90.Show();                  // ファイル名が空
+                MessageId.File_NameEmpty.Show();                  // ファイル名が空
                 ret = false;
             }
             else if (TextHelper.IsValidName(fileName) == false)
             {
-                MessageId.Id24.Show();                  // 使用できない文字
+                MessageId.File_NameInvalid.Show();                  // 使用できない文字
                 ret = false;
             }
             else if (MAX_LENGTH_FILENAME < fileName.Length)
             {
-                MessageId.Id91.Show(MAX_LENGTH_FILENAME);
+                MessageId.File_NameOver.Show(MAX_LENGTH_FILENAME);
                 ret = false;
             }
 
@@ -355,7 +356,7 @@ namespace Max.LetatwinPro.Forms
             // CommentForm closes, so the 100-character limit is checked again here.
             if (MAX_LENGTH_FILECOMMENT < comment.Length)
             {
-                MessageId.Id52.Show(MAX_LENGTH_FILECOMMENT);
+                MessageId.Comment_CountOver.Show(MAX_LENGTH_FILECOMMENT);
                 return;
             }
 
@@ -472,18 +473,18 @@ namespace Max.LetatwinPro.Forms
             ChangeButtonEnabled();
             switch (StatusType)
             {
-                case PrinterStatusType.NoPrint:
+                case PrinterStatusType.MemoryError:
                     //空のリストにする
                     if (null == ListFolders)
                     {
-                        // A NoPrint printer gets an empty list rather than null. This disables the
-                        // existing-folder choice, forces "new folder", and stops any fetch from
-                        // being started for it.
+                        // A printer without USB memory gets an empty list rather than null. This
+                        // disables the existing-folder choice, forces "new folder", and stops any
+                        // fetch from being started for it.
                         ListFolders = new List<string>();
                     }
                     break;
 
-                case PrinterStatusType.Idle:
+                case PrinterStatusType.Ready:
                     if (null == ListFolders)
                     {
                         //プリンターアイドル時にフォルダ一覧を取得
@@ -501,9 +502,9 @@ namespace Max.LetatwinPro.Forms
             //別スレッドからの操作を回避する
             MethodInvoker func = new MethodInvoker(() =>
             {
-                // Sending is allowed only in the Idle state. Because ChangeStatus calls this on
+                // Sending is allowed only in the Ready state. Because ChangeStatus calls this on
                 // every status change, the button tracks the printer state.
-                bool buttonEnabled = (StatusType == PrinterStatusType.Idle) ? true : false;
+                bool buttonEnabled = (StatusType == PrinterStatusType.Ready) ? true : false;
                 buttonSend.Enabled = buttonEnabled;
             });
             if (InvokeRequired)

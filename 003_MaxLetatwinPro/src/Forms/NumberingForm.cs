@@ -151,7 +151,7 @@ namespace Max.LetatwinPro.Forms
             if (!result.TryUpdate(mode, output, textBoxStart.Text, textBoxEnd.Text))
             {
                 var (start, end) = Numbering.RangeToString(mode);
-                MessageId.Numbering_Error_Message.Show(start, end, string.Empty);
+                MessageId.Settings_OutOfRange.Show(start, end, string.Empty);
                 result = null;
             }
 
@@ -206,17 +206,17 @@ namespace Max.LetatwinPro.Forms
             NumberingOutput output = numbering.Output;
 
             // This rejects only when start and end are the same number and that number has the
-            // parity the output keeps. EvenOnly with 4 to 4 fails, and 4 to 6 passes.
-            if (NumberingOutput.EvenOnly == output && start % 2 == 0 && end % 2 == 0 && start == end)
+            // parity the output keeps. Even with 4 to 4 fails, and 4 to 6 passes.
+            if (NumberingOutput.Even == output && start % 2 == 0 && end % 2 == 0 && start == end)
             {
                 // 同じ番号の偶数しか出力設定がされていません。
-                MessageId.EvenOdd_Even_Message.Show();
+                MessageId.Numbering_Even.Show();
                 return false;
             }
-            else if (NumberingOutput.OddOnly == output && start % 2 == 1 && end % 2 == 1 && start == end)
+            else if (NumberingOutput.Odd == output && start % 2 == 1 && end % 2 == 1 && start == end)
             {
                 // 同じ番号の奇数しか出力設定がされていません。
-                MessageId.EvenOdd_Odd_Message.Show();
+                MessageId.Numbering_Odd.Show();
                 return false;
             }
 
@@ -333,7 +333,7 @@ namespace Max.LetatwinPro.Forms
 
             // Changing the mode resets Output to Both. This is why ResetNumberingControls sets
             // Format before Output.
-            comboBoxOutput.SelectedItem = NumberingOutput.Both;
+            comboBoxOutput.SelectedItem = NumberingOutput.All;
             this.UpdateControls();
         }
 
@@ -361,7 +361,7 @@ namespace Max.LetatwinPro.Forms
             var richText = richTextBox.GetTextEx();
             var selRange = e.NewSelRange;
 
-            var tmpResult = richText.ContainsNumberingCode(selRange);
+            (bool Result, List<int> NumberingList) tmpResult = richText.ContainsNumberingCode(selRange);
 
             // Only a selection holding exactly one code can be edited, and NumberingList[0] is its
             // index in _numberingList. A selection with no code or with several codes returns to

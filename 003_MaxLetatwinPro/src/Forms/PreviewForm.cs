@@ -45,7 +45,7 @@ namespace Max.LetatwinPro.Forms
             // 設定されているページ構成に合わせてプレビューを決定する
             var doc = AppModel.CurrentDoc;
             // Any layout other than Table is shown with the pitch preview.
-            if (doc.PrintFormat.LayoutMode == LayoutMode.Table)
+            if (doc.PrintFormat.LayoutMode == LayoutMode.Tabulation)
             {
                 // テーブル形式
                 tableWholePreview.UpdatePreview(doc);
@@ -79,12 +79,12 @@ namespace Max.LetatwinPro.Forms
             toolTip.SetToolTip(buttonFitHeight, Resources.ToolTip_FitHeight);
 
             // ピッチ形式の設定
-            radioRepeat.Checked = doc.PrintFormat.NumberingOrder == NumberingOrder.Repeat;
+            radioRepeat.Checked = doc.PrintFormat.NumberingOrder == NumberingOrder.PriorRepeat;
             // The numbering order applies only to pitch layout, so in table layout both options
             // show the saved order but cannot be changed.
-            radioRepeat.Enabled = doc.PrintFormat.LayoutMode == LayoutMode.Pitch;
-            radioSequence.Checked = doc.PrintFormat.NumberingOrder == NumberingOrder.Sequence;
-            radioSequence.Enabled = doc.PrintFormat.LayoutMode == LayoutMode.Pitch;
+            radioRepeat.Enabled = doc.PrintFormat.LayoutMode == LayoutMode.Normal;
+            radioSequence.Checked = doc.PrintFormat.NumberingOrder == NumberingOrder.PriorSequence;
+            radioSequence.Enabled = doc.PrintFormat.LayoutMode == LayoutMode.Normal;
 
             // プレビュー・フォームが属するディスプレイの状態を記録
             _hMonitor = NativeMethods.MonitorFromWindow(
@@ -212,10 +212,10 @@ namespace Max.LetatwinPro.Forms
         private void OnRadioRepeat_Click(object sender, EventArgs e)
         {
             var numberingOrder = AppModel.CurrentDoc.PrintFormat.NumberingOrder;
-            if (numberingOrder != NumberingOrder.Repeat)
+            if (numberingOrder != NumberingOrder.PriorRepeat)
             {
                 // 変更する
-                AppModel.CurrentDoc.PrintFormat.NumberingOrder = NumberingOrder.Repeat;
+                AppModel.CurrentDoc.PrintFormat.NumberingOrder = NumberingOrder.PriorRepeat;
                 // The new order is written to the shared document before the preview redraws, so
                 // the change persists after the dialog closes, even on Cancel.
                 pitchWholePreview.UpdatePreview(AppModel.CurrentDoc);  // プレビューを更新する
@@ -228,10 +228,10 @@ namespace Max.LetatwinPro.Forms
         private void OnRadioSequence_Click(object sender, EventArgs e)
         {
             var numberingOrder = AppModel.CurrentDoc.PrintFormat.NumberingOrder;
-            if (numberingOrder != NumberingOrder.Sequence)
+            if (numberingOrder != NumberingOrder.PriorSequence)
             {
                 // 変更する
-                AppModel.CurrentDoc.PrintFormat.NumberingOrder = NumberingOrder.Sequence;
+                AppModel.CurrentDoc.PrintFormat.NumberingOrder = NumberingOrder.PriorSequence;
                 pitchWholePreview.UpdatePreview(AppModel.CurrentDoc);  // プレビューを更新する
             }
         }

@@ -370,7 +370,7 @@ namespace Max.LetatwinPro.Forms
                     if (string.IsNullOrEmpty(name))
                     {
                         // プリンタ名称は入力必須です
-                        MessageId.M0092.Show();
+                        MessageId.Printer_NameEmpty.Show();
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexName, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -378,7 +378,7 @@ namespace Max.LetatwinPro.Forms
                     else if (Constants.MaxPrinterNameLength < name.Length)
                     {
                         // プリンタ名称は、{0}文字以内で入力してください
-                        MessageId.M0093.Show(Constants.MaxPrinterNameLength);
+                        MessageId.Printer_NameOver.Show(Constants.MaxPrinterNameLength);
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexName, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -386,7 +386,7 @@ namespace Max.LetatwinPro.Forms
                     else if (!CheckName(name, index))
                     {
                         // プリンタ名称が重複しています
-                        MessageId.M0053.Show();
+                        MessageId.Printer_Duplicate.Show();
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexName, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -400,7 +400,7 @@ namespace Max.LetatwinPro.Forms
                     else
                     {
                         // プリンタのIPアドレスは正しい形式の値を入力してください
-                        MessageId.M0094.Show();
+                        MessageId.Printer_IpAddress.Show();
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexIpAddress, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -409,7 +409,7 @@ namespace Max.LetatwinPro.Forms
                     if (timeout < 0)
                     {
                         // タイムアウト値は整数で入力してください
-                        MessageId.M0095.Show();
+                        MessageId.Printer_TimeoutInvalid.Show();
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexTimeout, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -417,7 +417,7 @@ namespace Max.LetatwinPro.Forms
                     else if (!Constants.TimeoutRange_TCP.Contains(timeout))
                     {
                         // {0}～{1}の範囲で入力してください
-                        MessageId.M0096.Show(Constants.TimeoutRange_TCP.Minimum, Constants.TimeoutRange_TCP.Maximum);
+                        MessageId.Printer_TimeoutRange.Show(Constants.TimeoutRange_TCP.Minimum, Constants.TimeoutRange_TCP.Maximum);
                         dataGridViewTcp.CurrentCell = dataGridViewTcp[TcpIndexTimeout, index];
                         dataGridViewTcp.BeginEdit(true);
                         return;
@@ -556,7 +556,7 @@ namespace Max.LetatwinPro.Forms
                 if (string.IsNullOrEmpty(name))
                 {
                     // プリンタ名称は入力必須です
-                    MessageId.M0092.Show();
+                    MessageId.Printer_NameEmpty.Show();
                     dataGridViewUsb.CurrentCell = dataGridViewUsb[UsbIndexName, index];
                     dataGridViewUsb.BeginEdit(true);
                     return;
@@ -564,7 +564,7 @@ namespace Max.LetatwinPro.Forms
                 else if (Constants.MaxPrinterNameLength < name.Length)
                 {
                     // プリンタ名称は、{0}文字以内で入力してください
-                    MessageId.M0093.Show(Constants.MaxPrinterNameLength);
+                    MessageId.Printer_NameOver.Show(Constants.MaxPrinterNameLength);
                     dataGridViewUsb.CurrentCell = dataGridViewUsb[UsbIndexName, index];
                     dataGridViewUsb.BeginEdit(true);
                     return;
@@ -572,7 +572,7 @@ namespace Max.LetatwinPro.Forms
                 else if (!CheckName(name, -1))
                 {
                     // プリンタ名称が重複しています
-                    MessageId.M0053.Show();
+                    MessageId.Printer_Duplicate.Show();
                     dataGridViewUsb.CurrentCell = dataGridViewUsb[UsbIndexName, index];
                     dataGridViewUsb.BeginEdit(true);
                     return;
@@ -581,7 +581,7 @@ namespace Max.LetatwinPro.Forms
                 if(timeout < 0)
                 {
                     // タイムアウト値は整数で入力してください
-                    MessageId.M0095.Show();
+                    MessageId.Printer_TimeoutInvalid.Show();
                     dataGridViewUsb.CurrentCell = dataGridViewUsb[UsbIndexTimeout, index];
                     dataGridViewUsb.BeginEdit(true);
                     return;
@@ -589,7 +589,7 @@ namespace Max.LetatwinPro.Forms
                 else if (!Constants.TimeoutRange_USB.Contains(timeout))
                 {
                     // {0}～{1}の範囲で入力してください
-                    MessageId.M0096.Show(Constants.TimeoutRange_USB.Minimum, Constants.TimeoutRange_USB.Maximum);
+                    MessageId.Printer_TimeoutRange.Show(Constants.TimeoutRange_USB.Minimum, Constants.TimeoutRange_USB.Maximum);
                     dataGridViewUsb.CurrentCell = dataGridViewUsb[UsbIndexTimeout, index];
                     dataGridViewUsb.BeginEdit(true);
                     return;

@@ -56,7 +56,7 @@ namespace Max.LetatwinPro.Forms
             richTextBox.TextChangedEx += richTextBox_TextChangedEx;
 
             _numberingList = new List<Numbering>(originLine.NumberingList);
-            _maxNumberingCount = capacity + originLine.NumberingCount;
+            _maxNumberingCount = capacity + (int)originLine.NumberingCount;
 
             richTextBox.Text = originLine.RawString;
         }
@@ -254,7 +254,7 @@ namespace Max.LetatwinPro.Forms
         }
         private void SetDiacritic()
         {
-            IEnumerable<int> imageList = AppModel.CurrentDoc.TextHelper.SupportedUmlauts.SupportedItems[SymbolKind.Diacr];
+            IEnumerable<int> imageList = AppModel.CurrentDoc.TextHelper.SupportedUmlauts.SupportedItems[SymbolKind.Diacritic];
             
             SetImageList(imageList);
         }

@@ -40,40 +40,40 @@ namespace Max.LetatwinPro.Layers
 
             this.upDownRepeatControls = new Dictionary<MediaCategory, NumericUpDownEx>
             {
-                { MediaCategory.Tube, this.upDownRepeatTube },
-                { MediaCategory.Marker, this.upDownRepeatMarker }, 
-                { MediaCategory.Id, this.upDownRepeatId }, 
+                { MediaCategory.TubeOrSleeve, this.upDownRepeatTube },
+                { MediaCategory.MarkerPlate, this.upDownRepeatMarker }, 
+                { MediaCategory.IdPlate, this.upDownRepeatId }, 
                 { MediaCategory.Tape, this.upDownRepeatTape }, 
-                { MediaCategory.Name, this.upDownRepeatName }, 
-                { MediaCategory.Block, this.upDownRepeatBlock }, 
+                { MediaCategory.NamePlate, this.upDownRepeatName }, 
+                { MediaCategory.BlockMarker, this.upDownRepeatBlock }, 
             };
 
             this.updownLengthControls = new Dictionary<MediaCategory, NumericUpDownEx>
             {
-                { MediaCategory.Tube, this.upDownPitchTube },
-                { MediaCategory.Marker, this.upDownPitchMarker },
-                { MediaCategory.Id, this.upDownPitchId },
+                { MediaCategory.TubeOrSleeve, this.upDownPitchTube },
+                { MediaCategory.MarkerPlate, this.upDownPitchMarker },
+                { MediaCategory.IdPlate, this.upDownPitchId },
                 { MediaCategory.Tape, this.upDownPitchTape },
-                { MediaCategory.Name, this.upDownPitchName },
-                { MediaCategory.End, this.upDownPitchEnd },
+                { MediaCategory.NamePlate, this.upDownPitchName },
+                { MediaCategory.EndPlate, this.upDownPitchEnd },
             };
 
             this.dicCharSizeControls = new Dictionary<CharSize, ImageRadioButton>
             {
-                { CharSize.S13, this.radioButtonSize13 },
-                { CharSize.S20, this.radioButtonSize20 },
-                { CharSize.S24, this.radioButtonSize24 },
-                { CharSize.S30, this.radioButtonSize30 },
-                { CharSize.S40, this.radioButtonSize40 },
-                { CharSize.S60, this.radioButtonSize60 },
+                { CharSize.Tiny, this.radioButtonSize13 },
+                { CharSize.Small, this.radioButtonSize20 },
+                { CharSize.MediumSmall, this.radioButtonSize24 },
+                { CharSize.Medium, this.radioButtonSize30 },
+                { CharSize.Large, this.radioButtonSize40 },
+                { CharSize.Huge, this.radioButtonSize60 },
             };
 
             this.dicCharWidthControls = new Dictionary<CharWidth, ImageRadioButton>
             {
-                { CharWidth.W50, this.radioButtonWidth050 },
-                { CharWidth.W75, this.radioButtonWidth075 },
-                { CharWidth.W100, this.radioButtonWidth100 },
-                { CharWidth.W200, this.radioButtonWidth200 },
+                { CharWidth.Half, this.radioButtonWidth050 },
+                { CharWidth.ThreeQuarters, this.radioButtonWidth075 },
+                { CharWidth.Normal, this.radioButtonWidth100 },
+                { CharWidth.Double, this.radioButtonWidth200 },
             };
             
             foreach (var charSize in this.dicCharSizeControls)
@@ -205,7 +205,7 @@ namespace Max.LetatwinPro.Layers
                         // The min and max shown in the message are the control's own range as
                         // text, in the control's format.
                         var (min, max) = control.RangeToString();
-                        MessageId.E060.Show(min, max, tuple.Item2);
+                        MessageId.Settings_OutOfRange.Show(min, max, tuple.Item2);
                         UpDownControlHelper.SetFocus(control);
                         return false;
                     }
@@ -298,10 +298,10 @@ namespace Max.LetatwinPro.Layers
                     var control = kp.Value;
 
                     // The End pitch does not map to a media type. It is enabled only when the
-                    // config table's layout modes include Slave.
-                    if (category == MediaCategory.End)
+                    // config table's layout modes include Tabulation.
+                    if (category == MediaCategory.EndPlate)
                     {
-                        control.Enabled = configTable.LayoutModeItems.Contains(LayoutMode.Slave);
+                        control.Enabled = configTable.LayoutModeItems.Contains(LayoutMode.Tabulation);
                     }
                     else
                     {
@@ -334,7 +334,7 @@ namespace Max.LetatwinPro.Layers
 
             // SDP models outside China show the sleeve labels in place of the tube labels. The
             // tube controls themselves stay the same.
-            var isSDP = this.switchingData.PrinterModel.IsSDP() && AppModel.Region != PrinterRegion.China;
+            var isSDP = this.switchingData.PrinterModel.IsSDP() && AppModel.Region != PrinterRegion.CN;
             this.labelRepeatSleeve.Visible = isSDP;
             this.labelPitchSleeve.Visible = isSDP;
             this.labelRepeatTube.Visible = !isSDP;
@@ -345,7 +345,7 @@ namespace Max.LetatwinPro.Layers
         {
             // Outside China the Block repeat row is shown. In China the control is hidden but is
             // still loaded, checked and saved.
-            var isNotChinaRegion = AppModel.Region != PrinterRegion.China;
+            var isNotChinaRegion = AppModel.Region != PrinterRegion.CN;
             this.labelRepeatBlock.Visible = isNotChinaRegion;
             this.labelRepeatUnit5.Visible = isNotChinaRegion;
             this.upDownRepeatBlock.Visible = isNotChinaRegion;

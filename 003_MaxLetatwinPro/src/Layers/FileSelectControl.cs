@@ -6,8 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Controls;
+using ListControlElements = Max.LetatwinPro.Controls.ListControlElements;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Files;
 using Max.LetatwinPro.Forms;
@@ -117,22 +119,22 @@ namespace Max.LetatwinPro.Layers
 
         private readonly List<FileTypeInfo> _fileTypesALL = new List<FileTypeInfo>()
         {
-            new FileTypeInfo(FileType.Printer),
-            new FileTypeInfo(FileType.BDP),
-            new FileTypeInfo(FileType.Text),
+            new FileTypeInfo(FileType.LMP),
+            new FileTypeInfo(FileType.LMF),
+            new FileTypeInfo(FileType.CSV),
         };
 
 
         private readonly List<FileTypeInfo> _fileTypes5XX = new List<FileTypeInfo>()
         {
-            new FileTypeInfo(FileType.BDP),
-            new FileTypeInfo(FileType.Text),
+            new FileTypeInfo(FileType.LMF),
+            new FileTypeInfo(FileType.CSV),
         };
 
         private readonly List<FileTypeInfo> _fileTypesSDP = new List<FileTypeInfo>()
         {
-            new FileTypeInfo(FileType.Printer),
-            new FileTypeInfo(FileType.Text),
+            new FileTypeInfo(FileType.LMP),
+            new FileTypeInfo(FileType.CSV),
         };
         private string _initialDirectory = "";
         private string _fileName = "";
@@ -285,14 +287,14 @@ namespace Max.LetatwinPro.Layers
                 {
                     switch (fileType.Type)
                     {
-                        case FileType.Text:
+                        case FileType.CSV:
                             break;
 
-                        case FileType.Printer:
+                        case FileType.LMP:
                             nameLimit = 50;
                             break;
 
-                        case FileType.BDP:
+                        case FileType.LMF:
                             nameLimit = 8;
                             break;
 
@@ -321,11 +323,11 @@ namespace Max.LetatwinPro.Layers
                     UpdateFileList(fileType.Extension);
 
                     // TEXT選択時はエンコード選択を有効化
-                    comboBoxEncode.Enabled = (fileType.Type == FileType.Text);
+                    comboBoxEncode.Enabled = (fileType.Type == FileType.CSV);
 
                     // On SDP models the printer can't be chosen while Text is selected.
                     if (AppModel.CurrentPrinterModel.IsSDP())
-                        comboBoxPrinter.Enabled = !(fileType.Type == FileType.Text);
+                        comboBoxPrinter.Enabled = !(fileType.Type == FileType.CSV);
 
                 }
                 UpdateMaxLength();
@@ -488,7 +490,7 @@ namespace Max.LetatwinPro.Layers
 
             var fileType = (FileTypeInfo)comboBoxType.SelectedItem;
             // Only printer files carry a comment. For other types the box stays empty.
-            if (fileType.Type == FileType.Printer)
+            if (fileType.Type == FileType.LMP)
             {
                 var comment = Lmp.ReadFileComment(filepath);
                 if (comment != null)
@@ -504,11 +506,11 @@ namespace Max.LetatwinPro.Layers
             if (File.Exists(filepath))
             {
                 var fileType = (FileTypeInfo)comboBoxType.SelectedItem;
-                if (fileType.Type == FileType.Printer)
+                if (fileType.Type == FileType.LMP)
                 {
                     labelPrinter.Text = Lmp.ReadPrinterModel(filepath);
                 }
-                else if (fileType.Type == FileType.BDP)
+                else if (fileType.Type == FileType.LMF)
                 {
                     labelPrinter.Text = BFile.ReadPrinterModel(filepath);
                 }
@@ -526,7 +528,7 @@ namespace Max.LetatwinPro.Layers
                     _initialDirectory = pickDialog.SelectedPath;
 
                     if ((_fileSelectMode == FileSelectMode.Save) &&
-                        FileType == FileType.Printer && IsUSB(_initialDirectory) &&
+                        FileType == FileType.LMP && IsUSB(_initialDirectory) &&
                         TryMakeUsbFolder(_initialDirectory, out var path))
                     {
                         _initialDirectory = path;
@@ -566,7 +568,7 @@ namespace Max.LetatwinPro.Layers
                 return ret;
             }
 
-            if (!MessageId.CreateUsbRootFolder.Confirm())
+            if (!MessageId.FileSave_MakeUsbFolder.Confirm())
             {
                 return ret;
             }
@@ -640,9 +642,9 @@ namespace Max.LetatwinPro.Layers
                 comboBoxPrinter.ValueMember = "PrinterModel";
 
                 var currentPrinterModel = AppModel.CurrentPrinterModel;
-                // Only LP_5800 offers the whole supported-printer list. Every other model gets
+                // Only SDP offers the whole supported-printer list. Every other model gets
                 // just its own entry, and the combo is locked.
-                if (currentPrinterModel == PrinterModel.LP_5800)
+                if (currentPrinterModel == PrinterModel.SDP)
                 {
                     comboBoxPrinter.DataSource = pTable.SupportedPrinters;
                     comboBoxPrinter.SelectedValue = currentPrinterModel;
@@ -740,7 +742,7 @@ namespace Max.LetatwinPro.Layers
 
             if (isSaveMode && string.IsNullOrEmpty(textBoxFile.Text) && listViewFileList.SelectedItems.Count == 0)
             {
-                MessageId.SelectFile.Show();
+                MessageId.File_NameEmpty.Show();
                 return false;
             }
 
@@ -750,26 +752,26 @@ namespace Max.LetatwinPro.Layers
                 //新規保存時の名前はファイル名入力からファイル名生成
                 var fileName = textBoxFile.Text;
 
-                if (!fileName.IsValidName())
+                if (!TextHelper.IsValidName(fileName))
                 {
-                    MessageId.ErrorFileName.Show();
+                    MessageId.File_NameInvalid.Show();
                     return false;
                 }
 
                 int nameMax = textBoxFile.MaxLength;    //制限なしの場合は0
                 if ((0 < nameMax) && (nameMax < fileName.Length))
                 {
-                    MessageId.ErrorFileNameMaxLength.Show(nameMax);
+                    MessageId.File_NameOver.Show(nameMax);
                     return false;
                 }
 
-                if (IsUSB(_initialDirectory) && (FileType == FileType.BDP))
+                if (IsUSB(_initialDirectory) && (FileType == FileType.LMF))
                 {
                     //USB上の新規ファイル名チェック
                     // 半角英数字か
                     if (fileName.Any(ch => (ch < ' ') || ('~' < ch)))
                     {
-                        MessageId.InvalidFileUsb.Show();
+                        MessageId.File_NameAscii.Show();
                         return false;
                     }
                 }
@@ -860,7 +862,7 @@ namespace Max.LetatwinPro.Layers
                     case FileSelectMode.Save:
                         ret = true;
                         //レイアウトデータ(.LMF)保存時の変換可否の確認
-                        if ((FileType == FileType.BDP) &&
+                        if ((FileType == FileType.LMF) &&
                             PrinterModel.Is5XX() &&
                             (AppModel.CurrentDoc.Printer != PrinterModel))
                         {
@@ -873,13 +875,13 @@ namespace Max.LetatwinPro.Layers
                             {
                                 // Declining the overwrite cancels the save. When the file exists,
                                 // the count check below is skipped because no new file is added.
-                                if (!MessageId.FileOverwrite.Confirm(fullPath))
+                                if (!MessageId.FileSave_Overwrite.Confirm(fullPath))
                                 {
                                     //ファイル自体存在すればあとのチェック不要
                                     ret = false;
                                 }
                             }
-                            else if (IsUSB(_initialDirectory) && FileType == FileType.Printer)
+                            else if (IsUSB(_initialDirectory) && FileType == FileType.LMP)
                             {
                                 //新規保存した時に100検証する
                                 var files = Directory.GetFiles(_initialDirectory, "*" + Resources.FileExtension_LMP);
@@ -887,7 +889,7 @@ namespace Max.LetatwinPro.Layers
                                 // folder already holds 100 files with that extension.
                                 if (100 <= files.Length)
                                 {
-                                    MessageId.MaximumFileUsb.Show(100u);
+                                    MessageId.File_CountOver.Show(100u);
                                     ret = false;
                                 }
                             }
@@ -1022,9 +1024,9 @@ namespace Max.LetatwinPro.Layers
                     //印刷機種選択なし時は現在対象機種で判定する
                     printer = AppModel.CurrentPrinterModel;
                 }
-                // LP_5800 needs depth 3 (MaxFolderDepthLMP). Every other model needs depth 2
+                // SDP needs depth 3 (MaxFolderDepthLMP). Every other model needs depth 2
                 // (MaxFolderDepthLMF).
-                if (printer == PrinterModel.LP_5800)
+                if (printer == PrinterModel.SDP)
                 {
                     if (currentFolderDepth == MaxFolderDepthLMP)
                     {

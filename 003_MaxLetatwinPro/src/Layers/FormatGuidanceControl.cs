@@ -264,9 +264,9 @@ namespace Max.LetatwinPro.Layers
             // Fixed pitch cannot be combined with any automatic character sizing; values are read
             // from the pages first so the check sees what the user entered, not the last stored
             // format.
-            if (printFormat.AutoPitch == AutoPitch.Fixed && printFormat.AutoCharSize != AutoCharSize.None)
+            if (printFormat.AutoPitch == AutoPitch.Off && printFormat.AutoCharSize != AutoCharSize.Off)
             {
-                MessageId.I0083.Show();
+                MessageId.Exclusive_AutoPitch.Show();
                 return false;
             }
             return true;

@@ -31,50 +31,50 @@ namespace Max.LetatwinPro.Layers
             dicControls = new Dictionary<Enum, ImageRadioButton>
             {
                 // レイアウトモード://
-                {LayoutMode.Off, radioButtonModeOff},
-                {LayoutMode.On, radioButtonModeOn},
+                {LayoutMode.Normal, radioButtonModeOff},
+                {LayoutMode.Tabulation, radioButtonModeOn},
                 // オートピッチ制御://
                 {AutoPitch.On, radioButtonPitchAuto},
                 {AutoPitch.Off, radioButtonPitchNone},
                 // オート文字サイズ//
                 {AutoCharSize.Normal, radioButtonCharSizeNormal},
                 {AutoCharSize.Extension, radioButtonCharSizeExtension},
-                {AutoCharSize.Width, radioButtonCharSizeWidth},
+                {AutoCharSize.AutoWidth, radioButtonCharSizeWidth},
                 {AutoCharSize.Off, radioButtonCharSizeOff},
                 // ピッチカット//
-                {PitchCut.Values, radioButtonPitchcutHalf},
+                {PitchCut.Half, radioButtonPitchcutHalf},
                 {PitchCut.Solid, radioButtonPitchcutSolid},
-                {PitchCut.Dots, radioButtonPitchcutDot},
-                {PitchCut.Off, radioButtonPitchcutOff},
+                {PitchCut.Dot, radioButtonPitchcutDot},
+                {PitchCut.None, radioButtonPitchcutOff},
                 // 文字方向//
                 {TextDirection.Horizontal, radioButtonDirectionHorz},
                 {TextDirection.Vertical, radioButtonDirectionVert},
                 // 文字間//
-                {CharSpan.Standard, radioButtonCharSpaceStandard},
-                {CharSpan.Close, radioButtonCharSpaceClose},
-                {CharSpan.Contact, radioButtonCharSpaceContact},
+                {CharSpan.Normal, radioButtonCharSpaceStandard},
+                {CharSpan.Narrow, radioButtonCharSpaceClose},
+                {CharSpan.None, radioButtonCharSpaceContact},
                 {CharSpan.Wide, radioButtonCharSpaceWide},
                 // 行間//
-                {LineSpan.Standard, radioButtonLineSpaceStandard},
-                {LineSpan.Close, radioButtonLineSpaceClose},
-                {LineSpan.Contact, radioButtonLineSpaceContact},
+                {LineSpan.Normal, radioButtonLineSpaceStandard},
+                {LineSpan.Narrow, radioButtonLineSpaceClose},
+                {LineSpan.None, radioButtonLineSpaceContact},
                 {LineSpan.Wide, radioButtonLineSpaceWide},
                 // 印字フォント//
-                {PrintFont.Standard, radioButtonFontStandard},
+                {PrintFont.Normal, radioButtonFontStandard},
                 {PrintFont.Square, radioButtonFontSquare},
                 {PrintFont.Bold, radioButtonFontBold},
-                {PrintFont.Vietname, radioButtonFontVietname},
-                {PrintFont.Clear, radioButtonFontClear},
+                {PrintFont.Vietnam, radioButtonFontVietname},
+                {PrintFont.Lucid, radioButtonFontClear},
                 // セレクトナンバー//
-                {Select69.Off, radioButtonSelectOff},
-                {Select69.Dots, radioButtonSelectDot},
+                {Select69.None, radioButtonSelectOff},
+                {Select69.Dot, radioButtonSelectDot},
                 {Select69.Underline, radioButtonSelectUnderline},
                 // ゼロ表記スラッシュ//
                 {ZeroSlash.Off, radioButtonSlashOff},
                 {ZeroSlash.On, radioButtonSlashOn},
                 // 印字順//
-                {NumberingOrder.Normal, radioButtonOrderRepeat},
-                {NumberingOrder.Sequence, radioButtonOrderSequence},
+                {NumberingOrder.PriorRepeat, radioButtonOrderRepeat},
+                {NumberingOrder.PriorSequence, radioButtonOrderSequence},
             };
             // The order of this list sets the index passed with IconClicked. Reordering it changes
             // which help topic each icon opens.
@@ -184,7 +184,7 @@ namespace Max.LetatwinPro.Layers
             // style is not Off. With a single Off entry the page shows Off even though the stored
             // format says on.
             if (usebf && configItems.BlockFrameItems.Count <= 1)
-                usebf = configItems.BlockFrameItems.Values.FirstOrDefault() != BlockFrame.Off;
+                usebf = configItems.BlockFrameItems.Values.FirstOrDefault() != BlockFrame.None;
             if (usebf)
                 radioButtonFrameOn.Checked = true;
             else
@@ -279,15 +279,15 @@ namespace Max.LetatwinPro.Layers
             // rejected with a message.
             if (dicControls[AutoPitch.On].Checked && !dicControls[AutoCharSize.Off].Checked)
             {
-                MessageId.FC001000.Show();
+                MessageId.Exclusive_AutoPitch.Show();
                 return false;
             }
 
             // The table-mode check runs only when the PrintFormat flag is set in the validation
             // mask. It uses the layout mode as currently checked, not as stored.
-            if (switchingData.Validation.HasBitFlag(SettingValidation.PrintFormat))
+            if (switchingData.Validation.HasBitFlag(SettingValidation.PrintFormat.SwitchTableMode))
             {
-                if (!Document.IsSwitchTableMode(dicControls[LayoutMode.On].Checked ? LayoutMode.On : LayoutMode.Off))
+                if (!Document.IsSwitchTableMode(dicControls[LayoutMode.Tabulation].Checked ? LayoutMode.Tabulation : LayoutMode.Normal))
                     return false;
             }
             return true;

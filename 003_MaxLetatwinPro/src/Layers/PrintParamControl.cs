@@ -243,7 +243,7 @@ namespace Max.LetatwinPro.Layers
             var clFormat = this.switchingData.PrintFormat;
             var ktFormat = this.switchingData.MediaOption;
             var configSubItems = configTable.GetSubItems(clFormat, ktFormat);
-            const LengthRoundingMode roundContext = LengthRoundingMode.ByValueForListView;
+            const LengthRoundingMode roundContext = LengthRoundingMode.Auto;
 
             string cutPositionText = LengthConverter.MakeDisplayText(configSubItems.CutPositionRange, option.CutPosition, roundContext);
             string offsetYText = LengthConverter.MakeDisplayText(configSubItems.OffsetYRangeSDP, option.OffsetY, roundContext);
@@ -340,7 +340,7 @@ namespace Max.LetatwinPro.Layers
             if (0 < keyMax && keyMax < option.Name.Length)
             {
                 // 文字列数判定
-                MessageId.KeyMax.Show(keyMax);
+                MessageId.PrintParam_NameOver.Show(keyMax);
                 return false;
             }
             // The count limit applies only to new names; overwriting an existing one needs
@@ -351,11 +351,11 @@ namespace Max.LetatwinPro.Layers
                 // With a limit of 0 every new name is refused.
                 if (listMax <= this.listView.Items.Count)
                 {
-                    MessageId.ListMax.Show(listMax);
+                    MessageId.PrintParam_RegistOver.Show(listMax);
                     return false;
                 }
             }
-            else if (!MessageId.RegistrationConfirm.Confirm())
+            else if (!MessageId.PrintParam_Overwrite.Confirm())
             {
                 return false;
             }
@@ -388,7 +388,7 @@ namespace Max.LetatwinPro.Layers
                 }
             }
 
-            if (MessageId.TheKeywordIsNotRegistered.Confirm())
+            if (MessageId.PrintParam_NotRegistered.Confirm())
             {
                 // 未登録のキーワードで続行しようとしているとき
                 return true;

@@ -130,7 +130,7 @@ namespace Max.LetatwinPro.Layers
                 if ( !UpDownControlHelper.ValidateRange( upDownCtrl ) )
                 {
                     ( string min, string max ) = upDownCtrl.RangeToString();
-                    MessageId.S60.Show( min, max, unitName );
+                    MessageId.Settings_OutOfRange.Show( min, max, unitName );
 
                     UpDownControlHelper.SetFocus( upDownCtrl );
 
@@ -312,7 +312,7 @@ namespace Max.LetatwinPro.Layers
             if ( sender == groupCutPosition )
                 popupHelp = PopupHelp.CutPos;
             else if ( sender == groupHeadPosition )
-                popupHelp = printerModel.IsSDP() ? PopupHelp.OffsetYSDP : PopupHelp.OffsetY5XX;
+                popupHelp = printerModel.IsSDP() ? PopupHelp.HeadPos : PopupHelp.HeadPosDot;
             else if ( sender == groupFeedPosition )
                 popupHelp = PopupHelp.FeedPos;
             else if ( sender == groupCopyMargin )
@@ -324,7 +324,7 @@ namespace Max.LetatwinPro.Layers
             else if ( sender == groupTopFeed )
                 popupHelp = PopupHelp.TopFeed;
             else if ( sender == groupPrintDensity )
-                popupHelp = printerModel.IsSDP() ? PopupHelp.PrintDensitySDP : PopupHelp.PrintDensity5XX;
+                popupHelp = printerModel.IsSDP() ? PopupHelp.PrintDensity9 : PopupHelp.PrintDensity8;
 
             // Senders not listed above show nothing.
             if ( popupHelp != PopupHelp.Undef ) popupHelp.Show();

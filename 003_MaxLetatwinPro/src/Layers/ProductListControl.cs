@@ -139,10 +139,10 @@ namespace Max.LetatwinPro.Layers
 
                 // The checks run in a fixed order and only the first matching flag is evaluated. A
                 // failed CanChange check stops the change before any supply prompt appears.
-                if (switchingData.Validation.HasBitFlag(SettingValidation.Product.CanChange)
+                if (switchingData.Validation.HasBitFlag(SettingValidation.Product.LimitPrinter)
                     && CanChange(currentPrinter, printer) == false)
                 {
-                    MessageId.Msg120010.Show();
+                    MessageId.Product_OldPrinter.Show();
                     return false;
                 }
                 else if (
@@ -151,7 +151,7 @@ namespace Max.LetatwinPro.Layers
                 {
                     return false;
                 }
-                else if (switchingData.Validation.HasBitFlag(SettingValidation.Product.MaxBlock))
+                else if (switchingData.Validation.HasBitFlag(SettingValidation.Product.BlockCount))
                 {
                     // The CSV row count takes priority when the document has one; otherwise the
                     // number of used blocks is used. For example, with 0 CSV rows and 12 used
@@ -163,7 +163,7 @@ namespace Max.LetatwinPro.Layers
                     // the change goes ahead.
                     if (maxCount < blockCount)
                     {
-                        MessageId.Msg110018.Show(maxCount);
+                        MessageId.BlockEdit_CountOver.Show(maxCount);
                     }
                 }
             }
@@ -189,11 +189,11 @@ namespace Max.LetatwinPro.Layers
                 {
                     var selectTable = AppModel.GetSupplyTable(selectPrinter);
                     var supply = selectTable.FindItem(currentMedia.MediaType, currentMedia.MediaSize,
-                        MediaColor.White, MediaStandard.RoHs);
+                        MediaColor.White, MediaStandard.UL224);
                     // True when the item is missing (null) or reported as unsupported.
                     if (supply?.IsSupported != true)
                     {
-                        if (MessageId.Msg120011.Confirm() == false)
+                        if (MessageId.Product_HeatShrinkTube.Confirm() == false)
                         {
                             return false;
                         }
@@ -206,7 +206,7 @@ namespace Max.LetatwinPro.Layers
                 }
                 else if (currentMedia.MediaType.IsOvalTube())
                 {
-                    if (MessageId.Msg110004.Confirm() == false)
+                    if (MessageId.Product_OvalTube.Confirm() == false)
                     {
                         return false;
                     }
@@ -220,7 +220,7 @@ namespace Max.LetatwinPro.Layers
                 else if (currentMedia.MediaType.IsLabel())
                 {
                     // Labels cannot be carried over in this transition, so the change is refused.
-                    MessageId.Msg110001.Show();
+                    MessageId.Product_Label.Show();
                     return false;
                 }
             }
@@ -228,7 +228,7 @@ namespace Max.LetatwinPro.Layers
             {
                 if (currentMedia.MediaType.IsNamePlate() || currentMedia.MediaType.IsLabel())
                 {
-                    MessageId.Msg110017.Show();
+                    MessageId.Product_MediaType.Show();
                     return false;
                 }
             }

@@ -148,7 +148,7 @@ namespace Max.LetatwinPro.Layers
                 cb.Enabled = enabled;
                 if (enabled)
                 {
-                    if (autoCharSize == AutoCharSize.No)
+                    if (autoCharSize == AutoCharSize.Off)
                     {
                         var items = AppModel.CurrentConfigSubItems.CharSizeItems.Values;
                         cb.DataSource = items;
@@ -188,7 +188,7 @@ namespace Max.LetatwinPro.Layers
                 cb.Enabled = enabled;
                 if (enabled)
                 {
-                    if (autoCharSize == AutoCharSize.No)
+                    if (autoCharSize == AutoCharSize.Off)
                     {
                         var items = AppModel.CurrentConfigSubItems.CharWidthItems.Values;
                         cb.DataSource = items;
@@ -250,7 +250,7 @@ namespace Max.LetatwinPro.Layers
             if (line != null)
             {
                 // セル結合の場合特別な処理する。
-                if (AppModel.CurrentDoc.PrintFormat.AutoCharSize == AutoCharSize.No &&
+                if (AppModel.CurrentDoc.PrintFormat.AutoCharSize == AutoCharSize.Off &&
                     comboBoxCharSize.SelectedItem != null)
                 {
                     // Row 0 is passed as the first argument to SearchTopRow and SearchEndRow. A
@@ -294,7 +294,7 @@ namespace Max.LetatwinPro.Layers
             if (line != null)
             {
                 // セル結合の場合特別な処理する。
-                if (AppModel.CurrentDoc.PrintFormat.AutoCharSize == AutoCharSize.No &&
+                if (AppModel.CurrentDoc.PrintFormat.AutoCharSize == AutoCharSize.Off &&
                     comboBoxCharWidth.SelectedItem != null)
                 {
                     var topRow = doc.BlockList.SearchTopRow(0, _currentRow);

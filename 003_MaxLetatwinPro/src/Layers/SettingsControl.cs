@@ -172,11 +172,11 @@ namespace Max.LetatwinPro.Layers
         private void NavigateTabControl_SupplyChanged(object sender, SwitchingPageEventArgs e)
         {
             // Update button state when media type is changed.
-            var cartridge = (MediaType)(e.Value ?? MediaType.None);
+            var cartridge = (MediaType)(e.Value ?? MediaType.Undef);
 
             // Button texts are rebuilt only when the generic state flips, since only that changes
             // the page count in the supply modes.
-            bool newState = cartridge == MediaType.Generic;
+            bool newState = cartridge == MediaType.GenericLabel;
             if (isGenericLabel != newState)
             {
                 isGenericLabel = newState;
@@ -184,7 +184,7 @@ namespace Max.LetatwinPro.Layers
             }
 
             // The OK button is disabled when media type is none. 
-            buttonPositive.Enabled = cartridge != MediaType.None;
+            buttonPositive.Enabled = cartridge != MediaType.Undef;
         }
 
         private void OnSelectedIndexChanged(object sender, EventArgs e)
@@ -407,7 +407,7 @@ namespace Max.LetatwinPro.Layers
             AppModel.UserSettings.Supply.RemakeFavoriteData(view.FavoriteNames);
 
             // Save label option values.
-            if (switchingData.MediaOption.MediaType == MediaType.Generic)
+            if (switchingData.MediaOption.MediaType == MediaType.GenericLabel)
             {
                 // The size is stored only for a Generic supply, so other supplies leave the last
                 // saved size untouched. GenericLabelMargin is stored as LabelPitch.

@@ -139,9 +139,9 @@ namespace Max.LetatwinPro.Layers
             // Limits come from the current printer model, the same source InitData uses.
             var list = new List<(NumericUpDownEx upDown, ParamRange<decimal> range, MessageId message)>
             {
-                (upDownLabelWidth, info.GenericLabelWidthRange, MessageId.E_ParamScope_LabelPrimWidth),
-                (upDownLabelLength, info.GenericLabelLengthRange, MessageId.E_ParamScope_LabelLength),
-                (upDownLabelPitch, info.GenericLabelMarginRange, MessageId.E_ParamScope_LabelMargin),
+                (upDownLabelWidth, info.GenericLabelWidthRange, MessageId.Label_WidthRange),
+                (upDownLabelLength, info.GenericLabelLengthRange, MessageId.Label_LengthRange),
+                (upDownLabelPitch, info.GenericLabelMarginRange, MessageId.Label_PitchRange),
             };
             // Checks run in width, length, pitch order. The first field out of range shows its
             // message with the limits in the display unit, takes the focus and ends the check.
@@ -149,8 +149,8 @@ namespace Max.LetatwinPro.Layers
             {
                 if (!UpDownControlHelper.ValidateRange(upDown, range.Minimum, range.Maximum))
                 {
-                    string min = LengthConverter.MakeDisplayText(range.Minimum, displayUnit, LengthRoundingMode.Type1);
-                    string max = LengthConverter.MakeDisplayText(range.Maximum, displayUnit, LengthRoundingMode.Type1);
+                    string min = LengthConverter.MakeDisplayText(range.Minimum, displayUnit, LengthRoundingMode.Auto);
+                    string max = LengthConverter.MakeDisplayText(range.Maximum, displayUnit, LengthRoundingMode.Auto);
                     message.Show(min, max, displayUnit.GetDisplayName());
 
                     UpDownControlHelper.SetFocus(upDown);

@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Controls;
+using ListControlElements = Max.LetatwinPro.Controls.ListControlElements;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Properties;
 
@@ -160,7 +161,7 @@ namespace Max.LetatwinPro.Layers
 
         public MediaType SelectedCategory
         {
-            // A combo with no selection (index -1) is read as index 0, the X_All entry.
+            // A combo with no selection (index -1) is read as index 0, the Undef (all) entry.
             // categoryItems is null until InitSupplyTable runs, so this getter must not be used
             // earlier.
             get { return categoryItems[Math.Max(0, categoryComboBox.SelectedIndex)]; }
@@ -169,7 +170,7 @@ namespace Max.LetatwinPro.Layers
 
         public MediaStandard SelectedStandard
         {
-            // Same -1 to 0 fallback as SelectedCategory; index 0 is always MediaStandard.X_All.
+            // Same -1 to 0 fallback as SelectedCategory; index 0 is always MediaStandard.Undef.
             get { return standardsItems[Math.Max(0, standardsComboBox.SelectedIndex)]; }
             set { SelectStandard(value); }
         }
@@ -228,12 +229,12 @@ namespace Max.LetatwinPro.Layers
             //
             // categoryComboBox の初期化
             //
-            categoryItems = new List<MediaType> { MediaType.X_All, MediaType.X_Favorite };
-            categoryItems.AddRange(from x in originalSupplyTable.GetCategories() where x != MediaType.X_All select x);
+            categoryItems = new List<MediaType> { MediaType.Undef, MediaType.X_Favorite };
+            categoryItems.AddRange(from x in originalSupplyTable.GetCategories() where x != MediaType.Undef select x);
             categoryComboBox.Items.Clear();
             foreach (var category in categoryItems)
             {
-                categoryComboBox.Items.Add((category == MediaType.X_All) ? Resources.MediaType_X_All : category.GetDisplayName());
+                categoryComboBox.Items.Add((category == MediaType.Undef) ? Resources.MediaType_X_All : category.GetDisplayName());
             }
             // Setting the index while events are suspended does not trigger ExtractSupplyItems;
             // the full table is loaded below instead.
@@ -242,13 +243,13 @@ namespace Max.LetatwinPro.Layers
             //
             // standardsComboBox の初期化
             //
-            standardsItems = new List<MediaStandard> { MediaStandard.X_All };
-            standardsItems.AddRange(from x in originalSupplyTable.GetStandards() where x != MediaStandard.X_All select x);
-            standardsItems.Add(MediaStandard.X_Favorite);
+            standardsItems = new List<MediaStandard> { MediaStandard.Undef };
+            standardsItems.AddRange(from x in originalSupplyTable.GetStandards() where x != MediaStandard.Undef select x);
+            standardsItems.Add(MediaStandard.X_Others);
             standardsComboBox.Items.Clear();
             foreach (var standard in standardsItems)
             {
-                standardsComboBox.Items.Add((standard == MediaStandard.X_All) ? Resources.MediaStandard_X_All : standard.GetDisplayName());
+                standardsComboBox.Items.Add((standard == MediaStandard.Undef) ? Resources.MediaStandard_X_All : standard.GetDisplayName());
             }
             standardsComboBox.SelectedIndex = 0;
 
@@ -268,7 +269,7 @@ namespace Max.LetatwinPro.Layers
             SelectListViewItem(lvItem, scrollToItem);
         }
 
-        public void SelectItem(MediaType type, MediaSize size, MediaColor color = MediaColor.X_All, MediaStandard standard = MediaStandard.X_All,
+        public void SelectItem(MediaType type, MediaSize size, MediaColor color = MediaColor.Undef, MediaStandard standard = MediaStandard.Undef,
             bool scrollToItem = false)
         {
             var lvItem = FindListViewItem(type, size, color, standard);
@@ -342,9 +343,9 @@ namespace Max.LetatwinPro.Layers
             //
             var bitmap = new Bitmap(SupplyIconSize.Width, SupplyIconSize.Height);
             var color =
-                (supplyItem.MediaColor == MediaColor.Silver) ? Color.Silver :
-                (supplyItem.MediaColor == MediaColor.Gold) ? Color.Gold :
-                (supplyItem.MediaColor == MediaColor.Blank) ? Color.DimGray :
+                (supplyItem.MediaColor == MediaColor.Transparent) ? Color.Silver :
+                (supplyItem.MediaColor == MediaColor.Yellow) ? Color.Gold :
+                (supplyItem.MediaColor == MediaColor.Black) ? Color.DimGray :
                 (supplyItem.MediaColor == MediaColor.White) ? Color.SkyBlue :
                 Color.LightPink;
             using (var g = Graphics.FromImage(bitmap))
@@ -459,17 +460,16 @@ namespace Max.LetatwinPro.Layers
             {
                 querySupplies = querySupplies.ExtractFavorites(favoriteDict);
             }
-            else if (category != MediaType.X_All)
+            else if (category != MediaType.Undef)
             {
                 querySupplies = querySupplies.ExtractItems(category);
             }
-            // The favourite standard is not a real standard, so it is mapped to the X_All standard
-            // filter.
-            if (standard == MediaStandard.X_Favorite)
+            // X_Others is not a real standard; it lists the items that have no standard (Undef).
+            if (standard == MediaStandard.X_Others)
             {
-                querySupplies = querySupplies.ExtractItems(MediaStandard.X_All);
+                querySupplies = querySupplies.ExtractItems(MediaStandard.Undef);
             }
-            else if (standard != MediaStandard.X_All)
+            else if (standard != MediaStandard.Undef)
             {
                 querySupplies = querySupplies.ExtractItems(standard);
             }
@@ -635,7 +635,7 @@ namespace Max.LetatwinPro.Layers
 
         protected ListViewItem FindListViewItem(
             MediaType type, MediaSize size,
-            MediaColor color = MediaColor.X_All, MediaStandard standard = MediaStandard.X_All)
+            MediaColor color = MediaColor.Undef, MediaStandard standard = MediaStandard.Undef)
         {
             foreach (ListViewItem item in suppliesListView.Items)
             {
@@ -980,7 +980,7 @@ namespace Max.LetatwinPro.Layers
             // サポートされていない場合はエラー表示して無効
             if (!supplyItem.IsSupported)
             {
-                MessageId.W290_UnsupportedSupplyMediaType.Show();
+                MessageId.Supply_NotSupported.Show();
                 return false;
             }
 
@@ -996,14 +996,14 @@ namespace Max.LetatwinPro.Layers
                 // 帳票を初めて開いた直後に用紙が行列方向を切替え機能がブロックなし・テーブルモード有効となるので、その対策
                 // Validation メンバーの表記はこの機能のために追加されているもの
                 //
-                if (switchingData.Validation.HasBitFlag(SettingValidation.Supply.TableModeEnabled) && doc.IsTableMode)
+                if (switchingData.Validation.HasBitFlag(SettingValidation.Supply.TableMode) && doc.IsTableMode)
                 {
                     if (!mediaOption.MediaType.IsTableModeSupport())
                     {
-                        var yes = Document.IsSwitchTableMode(LayoutMode.Form);
+                        var yes = Document.IsSwitchTableMode(LayoutMode.Normal);
                         if (!yes) return false;
 
-                        doc.PrintFormat.LayoutMode = LayoutMode.Form;
+                        doc.PrintFormat.LayoutMode = LayoutMode.Normal;
                     }
                 }
 
@@ -1014,10 +1014,10 @@ namespace Max.LetatwinPro.Layers
                 {
                     // Duplex is turned off without asking when the new media cannot print both
                     // sides.
-                    if (doc.PrintFormat.DuplexPrinting == DuplexPrinting.Both &&
+                    if (doc.PrintFormat.DuplexPrinting == DuplexPrinting.On &&
                         !mediaOption.MediaType.IsDuplexPrintingSupport())
                     {
-                        doc.PrintFormat.DuplexPrinting = DuplexPrinting.None;
+                        doc.PrintFormat.DuplexPrinting = DuplexPrinting.Off;
                     }
                 }
 
@@ -1037,7 +1037,7 @@ namespace Max.LetatwinPro.Layers
                 //
                 // ブロック数
                 //
-                if (switchingData.Validation.HasBitFlag(SettingValidation.Supply.BlockLimit))
+                if (switchingData.Validation.HasBitFlag(SettingValidation.Supply.BlockCount))
                 {
                     // The CSV row count wins when there is one; otherwise used blocks are counted.
                     // Going over the limit only warns and still returns true.
@@ -1045,7 +1045,7 @@ namespace Max.LetatwinPro.Layers
                     var limit = AppModel.GetMaxBlockCount(printer, mediaOption.MediaType);
                     if (limit < count)
                     {
-                        MessageId.W510_BlockLimit.Show(limit);
+                        MessageId.BlockEdit_CountOver.Show(limit);
                     }
                 }
             }

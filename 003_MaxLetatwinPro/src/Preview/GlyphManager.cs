@@ -40,11 +40,9 @@ namespace Max.LetatwinPro.Preview
         {
             switch (region)
             {
-                case PrinterRegion.Japan:
-                case PrinterRegion.JapanExport:
+                case PrinterRegion.JP:
                     return VertCharsJis;
-                case PrinterRegion.Taiwan:
-                case PrinterRegion.HongKong:
+                case PrinterRegion.TW:
                     return VertCharsBig5;
                 default:
                     return VertCharsGb;
@@ -103,15 +101,15 @@ namespace Max.LetatwinPro.Preview
             // font falls back to A and then C.
             switch (this.Font)
             {
-                case PrintFont.A:
-                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.C, this.Vertical));
+                case PrintFont.Normal:
+                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.Vietnam, this.Vertical));
                     break;
-                case PrintFont.C:
-                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.A, this.Vertical));
+                case PrintFont.Vietnam:
+                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.Normal, this.Vertical));
                     break;
                 default:
-                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.A, this.Vertical));
-                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.C, this.Vertical));
+                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.Normal, this.Vertical));
+                    searchList.Add(this.MakeResourceName(iUtf32, PrintFont.Vietnam, this.Vertical));
                     break;
             }
 
@@ -135,7 +133,7 @@ namespace Max.LetatwinPro.Preview
                 {
                     // On 5XXX2 printers, font B always gets the slashed zero, whatever the
                     // ZeroSlash setting.
-                    if (this.TextHelper.Printer.Is5XXX2() && font == PrintFont.B)
+                    if (this.TextHelper.Printer.Is5XXX2() && font == PrintFont.Bold)
                     {
                         key += PostfixSlash;
                     }
@@ -146,7 +144,7 @@ namespace Max.LetatwinPro.Preview
                 }
                 else if (FullwidthDigitSix == code || FullwidthDigitNine == code)
                 {
-                    if (this.Select69 == Select69.StraightLoopTail)
+                    if (this.Select69 == Select69.Dot)
                     {
                         key += PostfixDot;
                     }
@@ -157,7 +155,7 @@ namespace Max.LetatwinPro.Preview
                 }
                 else if (FullwidthLatainSmallLetterG == code)
                 {
-                    if (font != PrintFont.C && this.Region == PrinterRegion.Japan)
+                    if (font != PrintFont.Vietnam && this.Region == PrinterRegion.JP)
                     {
                         key += PostfixLooptail;
                     }

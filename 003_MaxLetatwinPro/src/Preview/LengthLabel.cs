@@ -62,7 +62,7 @@ namespace Max.LetatwinPro.Preview
 
                 pe.Graphics.DrawStringAntiAlias(this._unit, boldFont, brush, unitX, _unitTop);
 
-                string length = LengthConverter.MakeDisplayText((decimal)Length, LengthRoundingMode.None);
+                string length = LengthConverter.MakeDisplayText((decimal)Length, LengthRoundingMode.Auto);
 
                 pe.Graphics.DrawStringAntiAlias(length, boldFont, brush, distanceFromTitleToLength + _titleToLength, this._titlePosition.Y);
             }
@@ -75,7 +75,7 @@ namespace Max.LetatwinPro.Preview
             using (var boldFont = new Font(font.Name, font.Size, FontStyle.Bold, font.Unit))
             {
                 var titleWidth = graphics.MeasureString(this.Text, boldFont).Width;
-                var lengthWidth = graphics.MeasureString(LengthConverter.MakeDisplayText((decimal)length, LengthRoundingMode.None), boldFont).Width;
+                var lengthWidth = graphics.MeasureString(LengthConverter.MakeDisplayText((decimal)length, LengthRoundingMode.Auto), boldFont).Width;
                 var unitWidth = graphics.MeasureString(this._unit, boldFont).Width;
                 var adjustedWidth = titleWidth + lengthWidth + unitWidth;
 

@@ -258,7 +258,7 @@ namespace Max.LetatwinPro.Preview
 		{
 			get
 			{
-				return this.Format.NumberingOrder == NumberingOrder.Collate;
+				return this.Format.NumberingOrder == NumberingOrder.PriorSequence;
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace Max.LetatwinPro.Preview
 					if (this.Collate == true)
 					{
 						seq = r % count;
-						if (this.Blocks[i].Rotate180 != Rotate180.Off && this.Blocks[i].Rotate180 != Rotate180.None)
+						if (this.Blocks[i].Rotate180 != Rotate180.Off)
 						{
 							seq = (r / 2) % count;
 						}
@@ -518,11 +518,11 @@ namespace Max.LetatwinPro.Preview
 					}
 
 					var rotate180 = this.Blocks[i].GetRotate180ForCommand();
-					// Even and odd copies rotate differently. DisableEmptyBlock turns only the odd
-					// copies, OverFont only the even ones, and Off or None turns neither.
+					// Even and odd copies rotate differently. Back turns only the odd copies, Front
+					// only the even ones, and Off turns neither.
 					int angle = (r % 2 == 0)
-						? ((rotate180 == Rotate180.Off || rotate180 == Rotate180.DisableEmptyBlock || rotate180 == Rotate180.None) ? 0 : 180)
-						: ((rotate180 == Rotate180.Off || rotate180 == Rotate180.OverFont || rotate180 == Rotate180.None) ? 0 : 180);
+						? ((rotate180 == Rotate180.Off || rotate180 == Rotate180.Back) ? 0 : 180)
+						: ((rotate180 == Rotate180.Off || rotate180 == Rotate180.Front) ? 0 : 180);
 					if (this.VerticalWriting == true && this.MediaSideways == false)
 					{
 						angle -= 90;
@@ -647,19 +647,19 @@ namespace Max.LetatwinPro.Preview
 					switch (line.CharWidth)
 					{
 					// 1/2倍角
-					case CharWidth.Px50:
+					case CharWidth.Half:
 						// Half width rounds down on SDP printers and up on others. For example, a
 						// width of 7 becomes 3 on SDP and 4 elsewhere.
 						charSizes[i].Width = (this.CurrentDocument.Printer.IsSDP())
 							? charSizes[i].Width / 2 : (charSizes[i].Width + 1) / 2;
 						break;
 					// 3/4倍角
-					case CharWidth.Px75:
+					case CharWidth.ThreeQuarters:
 						charSizes[i].Width *= 3;
 						charSizes[i].Width /= 4;
 						break;
 					// 2倍角
-					case CharWidth.Px200:
+					case CharWidth.Double:
 						charSizes[i].Width *= 2;
 						break;
 					}
@@ -980,7 +980,7 @@ namespace Max.LetatwinPro.Preview
 				}
 			}
 
-			var s = LengthConverter.MakeDisplayText(length, Common.LengthRoundingMode.Up);
+			var s = LengthConverter.MakeDisplayText(length, Common.LengthRoundingMode.Ceiling);
 
 			using (var font = new Font(this.Font.Name, 9))
 			{

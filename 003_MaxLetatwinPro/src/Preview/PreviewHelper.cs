@@ -31,7 +31,7 @@ namespace Max.LetatwinPro.Preview
         /// <summary>
         /// プレビュー画面ピクセル値計算
         /// </summary>
-        public static float MillimetersToPixels(float mm, float dpi)
+        public static float MillimetersToPixels(this float mm, float dpi)
         {
             // There are 25.4 mm per inch, so for example 10 mm at 96 dpi is about 37.8 px.
             return mm * dpi / 25.4f;
@@ -40,7 +40,7 @@ namespace Max.LetatwinPro.Preview
         /// <summary>
         /// プレビュー画面ピクセル値計算
         /// </summary>
-        public static float MillimetersToPixels(decimal mm, float dpi)
+        public static float MillimetersToPixels(this decimal mm, float dpi)
         {
             // The decimal length is first passed through LengthConverter.LocalToPreview, and the
             // result is treated as millimetres.

@@ -384,8 +384,8 @@ namespace Max.LetatwinPro.Preview
 
 						// スタックに入れる行の条件
 						// 連結しない行、または連結を開始する行
-						if (mergedBlock[j].Lines[i].CellMergeType == CellMergeType.Disconnect ||
-						    mergedBlock[j].Lines[i].CellMergeType == CellMergeType.Partial)
+						if (mergedBlock[j].Lines[i].CellMergeType == CellMergeType.None ||
+						    mergedBlock[j].Lines[i].CellMergeType == CellMergeType.Top)
 						{
 							// セルの左上の座標
 							var x = prevBlockRight.MillimetersToPixels(Constants.HardwareDpi);
@@ -394,7 +394,7 @@ namespace Max.LetatwinPro.Preview
 
 						// スタックから行を取り出す条件
 						// 連結しない行、または連結を終了する行
-						if (mergedBlock[j].Lines[i].CellMergeType == CellMergeType.Disconnect ||
+						if (mergedBlock[j].Lines[i].CellMergeType == CellMergeType.None ||
 						    mergedBlock[j].Lines[i].CellMergeType == CellMergeType.End)
 						{
 							// 出力用
@@ -472,18 +472,18 @@ namespace Max.LetatwinPro.Preview
 		{
 			var charHeightWidth = line.CharSize.GetStepSize();
 
-			// Width ratio scales the glyph cell: W50 halves it, W75 takes three quarters with
-			// integer arithmetic (10 becomes 7), W200 doubles it; other values keep the step size.
+			// Width ratio scales the glyph cell: Half halves it, ThreeQuarters takes three quarters with
+			// integer arithmetic (10 becomes 7), Double doubles it; other values keep the step size.
 			switch (line.CharWidth)
 			{
-				case CharWidth.W50:
+				case CharWidth.Half:
 					charHeightWidth.Width /= 2;
 					break;
-				case CharWidth.W75:
+				case CharWidth.ThreeQuarters:
 					charHeightWidth.Width *= 3;
 					charHeightWidth.Width /= 4;
 					break;
-				case CharWidth.W200:
+				case CharWidth.Double:
 					charHeightWidth.Width *= 2;
 					break;
 			}
@@ -715,7 +715,7 @@ namespace Max.LetatwinPro.Preview
 					var linesChecked = b.Lines.Take(3);
 
 					// 連結の開始ブロック、または単独のブロックなら新しい集合を始める
-					if (linesChecked.All(l => l.CellMergeType == CellMergeType.Partial || l.CellMergeType == CellMergeType.Disconnect))
+					if (linesChecked.All(l => l.CellMergeType == CellMergeType.Top || l.CellMergeType == CellMergeType.None))
 					{
 						blockBuffer = new List<Block>();
 					}
@@ -724,7 +724,7 @@ namespace Max.LetatwinPro.Preview
 					// null here.
 					blockBuffer.Add(b);
 
-					if (linesChecked.All(l => l.CellMergeType == CellMergeType.End || l.CellMergeType == CellMergeType.Disconnect))
+					if (linesChecked.All(l => l.CellMergeType == CellMergeType.End || l.CellMergeType == CellMergeType.None))
 					{
 						MergedBlocks.Add(blockBuffer);
 						blockBuffer = null;
@@ -749,13 +749,13 @@ namespace Max.LetatwinPro.Preview
 					var firstIndex = document.BlockList.UsedItems
 						.Select((b, i) => (Block: b, Index: i))
 						.Take(document.BlockList.CurrentBlockIndex + 1)
-						.Last(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.Disconnect || l.CellMergeType == CellMergeType.Partial)).Index;
+						.Last(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.Top)).Index;
 
 					// 纏まっているブロックのうち、一番最後のブロックを探す
 					var lastIndex = document.BlockList.UsedItems
 						.Select((b, i) => (Block: b, Index: i))
 						.Skip(document.BlockList.CurrentBlockIndex)
-						.FirstOrDefault(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.Disconnect || l.CellMergeType == CellMergeType.End))
+						.FirstOrDefault(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.End))
 						.Index;
 					// If no closing block is found after the current block, FirstOrDefault gives
 					// index 0, which is below the current index, so the group runs to the last

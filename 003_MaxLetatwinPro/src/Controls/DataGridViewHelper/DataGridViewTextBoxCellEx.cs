@@ -373,7 +373,7 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
 
             Rectangle borderWidths = BorderWidths(advancedBorderStyle);
             Rectangle contentBounds = cellBounds;
-            contentBounds = contentBounds.Deflate(borderWidths.X, borderWidths.Y, borderWidths.Right, borderWidths.Bottom);
+            contentBounds = RectangleExtension.Deflate(contentBounds, borderWidths.X, borderWidths.Y, borderWidths.Right, borderWidths.Bottom);
             // In right-to-left layout the content is mirrored, so the horizontal offset comes from
             // Padding.Right. Example: padding left 4, top 2, right 6, bottom 2 in left-to-right
             // layout moves the area by (4,2) and shrinks it by 10 x 4.

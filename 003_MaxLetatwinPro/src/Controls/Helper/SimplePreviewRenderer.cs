@@ -117,7 +117,7 @@ namespace Max.LetatwinPro.Controls.Helper
                         _brush = BrushUmlautText;
                         break;
 
-                    case WordType.NumSeq:
+                    case WordType.Numbering:
                         // Number sequences are drawn as a fixed mark, not their own code.
                         _code = TextHelper.AltNumSeqMarkStr;
                         _font = context.SymbolFont;
@@ -368,7 +368,7 @@ namespace Max.LetatwinPro.Controls.Helper
                 case WordType.Umlaut:
                     return TextHelper.TryGetSymbolImage(word.Code, out image, false);
 
-                case WordType.NumSeq:
+                case WordType.Numbering:
                     return TextHelper.TryGetNumberingMarkImage(out image);
             }
 

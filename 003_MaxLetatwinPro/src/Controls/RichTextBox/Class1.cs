@@ -50,7 +50,7 @@ namespace Max.LetatwinPro.Controls.RichTextBox
                 {
                     // The limit notice runs on a worker task so the parse returns without waiting
                     // on it.
-                    System.Threading.Tasks.Task.Run(() => Common.MessageId.WordsLimit.Check());
+                    System.Threading.Tasks.Task.Run(() => Common.MessageId.Comment_CountOver.Check());
                 });
             return str;
         }
@@ -223,7 +223,7 @@ namespace Max.LetatwinPro.Controls.RichTextBox
         /// Each numbering mark gets its ordinal among all marks, so the list is always 0,1,2… up to
         /// the mark count.
         /// </summary>
-        public (bool Contains, List<int> NumberingIndexes) ContainsNumberingCode()
+        public (bool IsExists, List<int> Indexes) ContainsNumberingCode()
         {
             var numberingIndexes = new List<int>();
             var numberingIndex = 0;
@@ -238,7 +238,7 @@ namespace Max.LetatwinPro.Controls.RichTextBox
             return (numberingIndexes.Count > 0, numberingIndexes);
         }
 
-        public (bool Contains, List<int> NumberingIndexes) ContainsNumberingCode(RichEditCharRange range)
+        public (bool IsExists, List<int> Indexes) ContainsNumberingCode(RichEditCharRange range)
         {
             if (range is null)
                 throw new ArgumentNullException(nameof(range), "Parameter cannot be null.");
@@ -250,7 +250,7 @@ namespace Max.LetatwinPro.Controls.RichTextBox
         /// Returns the document-wide ordinals of the marks inside the range, e.g. marks before the
         /// range count first, so a range holding the third and fourth marks yields 2 and 3.
         /// </summary>
-        public (bool Contains, List<int> NumberingIndexes) ContainsNumberingCode(int codeStart, int codeLength)
+        public (bool IsExists, List<int> Indexes) ContainsNumberingCode(int codeStart, int codeLength)
         {
             if (codeStart < 0)
                 throw new ArgumentOutOfRangeException(nameof(codeStart));

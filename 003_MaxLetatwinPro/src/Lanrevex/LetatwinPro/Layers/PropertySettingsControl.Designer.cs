@@ -1,4 +1,4 @@
-namespace Lanrevex.LetatwinPro.Layers
+namespace Max.LetatwinPro.Layers
 {
   partial class PropertySettingsControl
   {
@@ -162,7 +162,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // 
       resources.ApplyResources(this.buttonProduct, "buttonProduct");
       this.buttonProduct.FlatAppearance.BorderSize = 0;
-      this.buttonProduct.Image = global::Lanrevex.LetatwinPro.Properties.Resources.TB_SETTING;
+      this.buttonProduct.Image = global::Max.LetatwinPro.Properties.Resources.TB_SETTING;
       this.buttonProduct.Name = "buttonProduct";
       this.buttonProduct.UseVisualStyleBackColor = true;
       this.buttonProduct.Click += new System.EventHandler(this.buttonProduct_Click);
@@ -179,7 +179,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // 
       resources.ApplyResources(this.buttonSupply, "buttonSupply");
       this.buttonSupply.FlatAppearance.BorderSize = 0;
-      this.buttonSupply.Image = global::Lanrevex.LetatwinPro.Properties.Resources.TB_SETTING;
+      this.buttonSupply.Image = global::Max.LetatwinPro.Properties.Resources.TB_SETTING;
       this.buttonSupply.Name = "buttonSupply";
       this.buttonSupply.UseVisualStyleBackColor = true;
       this.buttonSupply.Click += new System.EventHandler(this.buttonSupply_Click);
@@ -190,7 +190,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // 
       resources.ApplyResources(this.buttonFormat, "buttonFormat");
       this.buttonFormat.FlatAppearance.BorderSize = 0;
-      this.buttonFormat.Image = global::Lanrevex.LetatwinPro.Properties.Resources.TB_SETTING;
+      this.buttonFormat.Image = global::Max.LetatwinPro.Properties.Resources.TB_SETTING;
       this.buttonFormat.Name = "buttonFormat";
       this.buttonFormat.UseVisualStyleBackColor = true;
       this.buttonFormat.Click += new System.EventHandler(this.buttonFormat_Click);
@@ -201,7 +201,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // 
       resources.ApplyResources(this.buttonComment, "buttonComment");
       this.buttonComment.FlatAppearance.BorderSize = 0;
-      this.buttonComment.Image = global::Lanrevex.LetatwinPro.Properties.Resources.TB_COMMENT;
+      this.buttonComment.Image = global::Max.LetatwinPro.Properties.Resources.TB_COMMENT;
       this.buttonComment.Name = "buttonComment";
       this.buttonComment.UseVisualStyleBackColor = true;
       this.buttonComment.Click += new System.EventHandler(this.buttonComment_Click);
@@ -453,7 +453,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // 
       resources.ApplyResources(this.buttonDuplex, "buttonDuplex");
       this.buttonDuplex.FlatAppearance.BorderSize = 0;
-      this.buttonDuplex.Image = global::Lanrevex.LetatwinPro.Properties.Resources.TB_SETTING;
+      this.buttonDuplex.Image = global::Max.LetatwinPro.Properties.Resources.TB_SETTING;
       this.buttonDuplex.Name = "buttonDuplex";
       this.buttonDuplex.UseVisualStyleBackColor = true;
       this.buttonDuplex.Click += new System.EventHandler(this.buttonDuplex_Click);

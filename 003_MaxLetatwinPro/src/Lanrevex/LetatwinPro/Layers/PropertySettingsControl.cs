@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lanrevex.LetatwinPro.Common;
-using Lanrevex.LetatwinPro.Controls.Helper;
-using Lanrevex.LetatwinPro.Data;
-using Lanrevex.LetatwinPro.Properties;
+using Max.LetatwinPro.Common;
+using Max.LetatwinPro.Controls.Helper;
+using Max.LetatwinPro.Data;
+using Max.LetatwinPro.Properties;
 
-namespace Lanrevex.LetatwinPro.Layers
+namespace Max.LetatwinPro.Layers
 {
   public partial class PropertySettingsControl : UserControl, IApplyResources
   {
@@ -146,7 +146,7 @@ namespace Lanrevex.LetatwinPro.Layers
       PrinterRegion region = AppModel.Region;
       PrinterModel model = AppModel.CurrentPrinterModel;
       // An undefined model shows as blank rather than "-".
-      this.valueProduct.Text = model != PrinterModel.Undefined ? PrinterTableFactory.GetPrinterName(region, model) : string.Empty;
+      this.valueProduct.Text = model != PrinterModel.Undef ? PrinterTableFactory.GetPrinterName(region, model) : string.Empty;
     }
 
     public void SetMedia()
@@ -157,7 +157,7 @@ namespace Lanrevex.LetatwinPro.Layers
       // place.
       if (mod?.MediaType == MediaType.GenericLabel)
       {
-        this.valueMediaSize.Text = string.Format(Resources.GenericLabelFormat, LengthConverter.MakeDisplayText(mod.GenericLabelWidth, LengthUnit.mm, LengthRoundingMode.DecimalPlace1), LengthConverter.MakeDisplayText(mod.GenericLabelLength, LengthUnit.mm, LengthRoundingMode.DecimalPlace1));
+        this.valueMediaSize.Text = string.Format(Resources.GenericLabelFormat, LengthConverter.MakeDisplayText(mod.GenericLabelWidth, LengthUnit.Millimeter, LengthRoundingMode.Round), LengthConverter.MakeDisplayText(mod.GenericLabelLength, LengthUnit.Millimeter, LengthRoundingMode.Round));
       }
       else
       {
@@ -205,9 +205,9 @@ namespace Lanrevex.LetatwinPro.Layers
         this.formatParams[FormatId.ZeroSlash].Value = activeZeroSlash ? prmFormat.ZeroSlash.GetDisplayName() : "-";
       }
 
-      // The auto-layout fields mean something only in AutoLayout mode. In any other mode they stay
+      // The auto-layout fields mean something only in Normal mode. In any other mode they stay
       // "-".
-      if (prmFormat != null && prmFormat.LayoutMode == Data.LayoutMode.AutoLayout)
+      if (prmFormat != null && prmFormat.LayoutMode == Data.LayoutMode.Normal)
       {
         this.formatParams[FormatId.AutoCharSize].Value = prmFormat.AutoCharSize.GetDisplayName();
         this.formatParams[FormatId.AutoPitch].Value = prmFormat.AutoPitch.GetDisplayName();

@@ -1,0 +1,77 @@
+using System;
+using System.Globalization;
+using System.Resources;
+using Max.LetatwinPro.Common;
+using Max.LetatwinPro.Data;
+using Xunit;
+
+namespace Max.LetatwinPro.Tests.Common
+{
+    /// <summary>
+    /// The texts the program reads from Properties/Resources.resx by a computed key.
+    /// </summary>
+    public class ResourceTextTests
+    {
+        private static readonly ResourceManager Resources =
+            new ResourceManager("Max.LetatwinPro.Properties.Resources", typeof(EnumExtension).Assembly);
+
+        /// <summary>
+        /// The enums whose display names fill combo boxes and lists. Undef and the diacritic
+        /// group are never listed.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(CharSize))]
+        [InlineData(typeof(CharWidth))]
+        [InlineData(typeof(AutoCharSize))]
+        [InlineData(typeof(Underline))]
+        [InlineData(typeof(InvertBW))]
+        [InlineData(typeof(Rotate180))]
+        [InlineData(typeof(NumberingFormat))]
+        [InlineData(typeof(NumberingOutput))]
+        [InlineData(typeof(BlockFrame))]
+        [InlineData(typeof(FileEncoding))]
+        [InlineData(typeof(SymbolKind))]
+        [InlineData(typeof(MediaType))]
+        [InlineData(typeof(MediaSize))]
+        [InlineData(typeof(MediaStandard))]
+        [InlineData(typeof(PrintSpeed))]
+        [InlineData(typeof(PrintTearOff))]
+        [InlineData(typeof(PrintFirstFeed))]
+        [InlineData(typeof(PrintCopiesMargin))]
+        public void EveryListedEnumValueHasDisplayName(Type enumType)
+        {
+            foreach (Enum value in Enum.GetValues(enumType))
+            {
+                string name = value.ToString();
+                if (name == "Undef" || (enumType == typeof(SymbolKind) && name == "Diacritic"))
+                {
+                    continue;
+                }
+
+                string text = Resources.GetString(enumType.Name + "." + name, CultureInfo.InvariantCulture);
+                Assert.False(string.IsNullOrEmpty(text), enumType.Name + "." + name);
+                Assert.False(string.IsNullOrEmpty(value.GetDisplayName()), enumType.Name + "." + name);
+            }
+        }
+
+        [Fact]
+        public void CharSizeHasInchTextForEveryValue()
+        {
+            foreach (CharSize value in Enum.GetValues(typeof(CharSize)))
+            {
+                Assert.False(string.IsNullOrEmpty(Resources.GetString("CharSizeInch." + value, CultureInfo.InvariantCulture)), value.ToString());
+            }
+        }
+
+        [Fact]
+        public void EveryMessageIdHasText()
+        {
+            foreach (MessageId id in Enum.GetValues(typeof(MessageId)))
+            {
+                string text = Resources.GetString("MessageId." + id, CultureInfo.InvariantCulture);
+                Assert.False(string.IsNullOrEmpty(text), id.ToString());
+                Assert.Equal(text, id.GetDisplayName());
+            }
+        }
+    }
+}
