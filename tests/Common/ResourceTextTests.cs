@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Resources;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
+using Max.LetatwinPro.Printer;
 using Xunit;
 
 namespace Max.LetatwinPro.Tests.Common
@@ -16,8 +17,8 @@ namespace Max.LetatwinPro.Tests.Common
             new ResourceManager("Max.LetatwinPro.Properties.Resources", typeof(EnumExtension).Assembly);
 
         /// <summary>
-        /// The enums whose display names fill combo boxes and lists. Undef and the diacritic
-        /// group are never listed.
+        /// The enums whose display names fill combo boxes and lists, with the values they never
+        /// list.
         /// </summary>
         [Theory]
         [InlineData(typeof(CharSize))]
@@ -30,27 +31,27 @@ namespace Max.LetatwinPro.Tests.Common
         [InlineData(typeof(NumberingOutput))]
         [InlineData(typeof(BlockFrame))]
         [InlineData(typeof(FileEncoding))]
-        [InlineData(typeof(SymbolKind))]
-        [InlineData(typeof(MediaType))]
-        [InlineData(typeof(MediaSize))]
-        [InlineData(typeof(MediaStandard))]
+        [InlineData(typeof(SymbolKind), "Undef", "Diacritic")]
+        [InlineData(typeof(MediaType), "Undef")]
+        [InlineData(typeof(MediaSize), "Undef")]
+        [InlineData(typeof(MediaStandard), "Undef")]
         [InlineData(typeof(PrintSpeed))]
         [InlineData(typeof(PrintTearOff))]
         [InlineData(typeof(PrintFirstFeed))]
         [InlineData(typeof(PrintCopiesMargin))]
-        public void EveryListedEnumValueHasDisplayName(Type enumType)
+        [InlineData(typeof(PrinterStatusType))]
+        public void EveryListedEnumValueHasDisplayName(Type enumType, params string[] notListed)
         {
             foreach (Enum value in Enum.GetValues(enumType))
             {
-                string name = value.ToString();
-                if (name == "Undef" || (enumType == typeof(SymbolKind) && name == "Diacritic"))
+                string key = enumType.Name + "." + value;
+                if (Array.IndexOf(notListed, value.ToString()) >= 0)
                 {
                     continue;
                 }
 
-                string text = Resources.GetString(enumType.Name + "." + name, CultureInfo.InvariantCulture);
-                Assert.False(string.IsNullOrEmpty(text), enumType.Name + "." + name);
-                Assert.False(string.IsNullOrEmpty(value.GetDisplayName()), enumType.Name + "." + name);
+                Assert.False(string.IsNullOrEmpty(Resources.GetString(key, CultureInfo.InvariantCulture)), key);
+                Assert.False(string.IsNullOrEmpty(value.GetDisplayName()), key);
             }
         }
 

@@ -159,6 +159,9 @@ namespace Max.LetatwinPro.Files
             // closing it; the caller must dispose the returned stream.
             using (var sw = new StreamWriter(ms, encoding.GetEncoding(), 1024, true))
             {
+                // Records end with CR LF, the only line end ReadRecord accepts, whatever the
+                // platform's own new line is.
+                sw.NewLine = new string(new[] { Cr, Lf });
                 foreach (var record in records)
                 {
                     var fields = new string[record.Length];

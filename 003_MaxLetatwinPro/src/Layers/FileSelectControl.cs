@@ -781,7 +781,10 @@ namespace Max.LetatwinPro.Layers
                 var fileExt = FileType.GetFileExtension().ToUpper();
                 if (inputExt != fileExt)
                 {
-                    fileName += fileExt;
+                    // The extension as the file type names it: the upper-cased one is only for
+                    // the comparison, and the list's "*.lmp" filter would miss a ".LMP" file
+                    // where names are case-sensitive.
+                    fileName += FileType.GetFileExtension();
                 }
 
                 selectedPath = Path.Combine(_initialDirectory, fileName);
