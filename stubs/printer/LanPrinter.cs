@@ -62,7 +62,6 @@ namespace PrinterStandIn
         private const int MaxFiles = 100;
         private const int MaxFolders = 100;
 
-        public const int StatusProcessing = 1;
         public const int StatusDone = 2;
         public const int ChecksumError = -1;
         public const int InvalidFileSize = -2;
@@ -135,9 +134,9 @@ namespace PrinterStandIn
                 throw new ArgumentException("region is a two-letter code", nameof(region));
             }
             Region = region;
+            // No address reuse: under Mono it would let a second stand-in listen on the same port
+            // and take some of the connections.
             _listener = new TcpListener(IPAddress.Loopback, port);
-            // A stand-in stopped and started again (as the tests do) takes its port back at once.
-            _listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             _acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "printer accept" };

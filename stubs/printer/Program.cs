@@ -22,7 +22,15 @@ namespace PrinterStandIn
             }
 
             var printer = new LanPrinter { Log = Console.Out };
-            printer.Start(port, region);
+            try
+            {
+                printer.Start(port, region);
+            }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                Console.Error.WriteLine($"cannot listen on 127.0.0.1:{port}: {ex.Message}");
+                return 1;
+            }
             Console.WriteLine($"Printer stand-in '{printer.Name}' (LAN, model SDP), region {printer.Region}, listening on 127.0.0.1:{printer.Port}. Ctrl+C stops it.");
 
             var stop = new ManualResetEvent(false);

@@ -33,15 +33,25 @@ namespace Max.LetatwinPro.Tests.Printer
             var data = new TcpPrinterData { Name = "stand-in", IpAddress = "127.0.0.1", Timeout = 5 };
             _printer = new TcpLmpPrinter(new ConnectPrinter(data));
 
-            var model = PrinterModel.SDP;
-            var media = new MediaOption(model, MediaType.MaxTube, MediaSize.MaxTube032);
-            _doc = AppModel.CreateDocument(model, media, AppModel.GetUserDefaults(model), comment: "stand-in test");
+            _doc = NewDocument(PrinterModel.SDP);
         }
 
         public void Dispose()
         {
             _printer.Dispose();
             _standIn.Stop();
+            AppModel.SelectDocument(null);
+        }
+
+        /// <summary>A current document of the printer with one block of text.</summary>
+        private static Document NewDocument(PrinterModel model)
+        {
+            var defaults = AppModel.GetUserDefaults(model);
+            var doc = AppModel.CreateDocument(model, new MediaOption(model, MediaType.MaxTube, MediaSize.MaxTube032),
+                defaults, defaults.PrintFormat.Clone(), comment: "stand-in test");
+            AppModel.SelectDocument(doc);
+            doc.BlockList.InsertNewBlock(0, new[] { "CABLE-01", "PANEL A" });
+            return doc;
         }
 
         private LmpPrintParam PrintParam()
@@ -117,9 +127,7 @@ namespace Max.LetatwinPro.Tests.Printer
         [Fact]
         public void SpoolerDataOfLm5xxCarriesPjlHeaderAndLmfBytes()
         {
-            var model = PrinterModel.LM550X3;
-            var media = new MediaOption(model, MediaType.MaxTube, MediaSize.MaxTube032);
-            var doc = AppModel.CreateDocument(model, media, AppModel.GetUserDefaults(model));
+            var doc = NewDocument(PrinterModel.LM550X3);
 
             using var lmf = BFile.GetLmfStream(doc);
             using var send = LmfCommand.CreateSendData(doc, false, 3);
