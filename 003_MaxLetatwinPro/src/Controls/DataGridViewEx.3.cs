@@ -347,8 +347,9 @@ namespace Max.LetatwinPro.Controls
                     }
                     // Tracks the document-wide numbering total as if each target block were
                     // replaced, subtracting what the block already holds. Example: total 10, block
-                    // has 2, source has 5, new total 13.
-                    constraint.docSeqNum += (int)source.NumberingCount - (int)block.NumberingCount;
+                    // has 2, source has 5, new total 13. Rows past the blank row are made used only
+                    // by the paste itself, so here they have no block yet and hold nothing.
+                    constraint.docSeqNum += (int)source.NumberingCount - (int)(block?.NumberingCount ?? 0);
                     if (constraint.docSeqNum > constraint.docSeqLimit)
                     {
                         constraint.err = -2;
@@ -502,6 +503,10 @@ namespace Max.LetatwinPro.Controls
                     {
                         // 指定の行を更新
                         args.pasteMethod(y, block, data, action);
+                        // Binding events are held back here, so the row is reported to the list
+                        // directly; a row pasted past the used ones becomes used, and the next
+                        // row can then be reached.
+                        args.blockItems.SetBindingItemChanged(y, args.propertyId);
                         return true;
                     }
                 );

@@ -65,7 +65,9 @@ namespace Max.LetatwinPro.Controls.Helper
         private LinkedList<UndoData> _redoList = new LinkedList<UndoData>();
 
         private int undoLimitLocal = 30;
-        private int _undoListCapacity {  get { return undoLimitLocal; } }
+        // The head is the current state, so one snapshot more than the limit is kept, as the
+        // document's undo list does; the text box's UndoLimit steps can then all be undone.
+        private int _undoListCapacity {  get { return undoLimitLocal + 1; } }
 
         /// <summary>
         /// アンドゥリストの深さ
@@ -106,8 +108,8 @@ namespace Max.LetatwinPro.Controls.Helper
             List<Numbering> listData = null;
             Logger.Instance.Debug($"Numbering.Undo.Run undo={_undoList.Count}/redo={_redoList.Count}");
 
-            // CanUndo only checks that one snapshot exists. If the only entry is the current
-            // state, First.Next is null and ExtractUndoDataLocal throws on it.
+            // CanUndo only checks that one snapshot exists. The text box undoes at most UndoLimit
+            // steps and one snapshot more is kept, so an earlier entry exists for each of them.
             if (CanUndo)
             {
                 // The state to return is the second entry. The head, being the current state,
@@ -163,9 +165,8 @@ namespace Max.LetatwinPro.Controls.Helper
             Logger.Instance.Debug($"Numbering.MakeUndo.Run undo={_undoList.Count}/redo={_redoList.Count}");
             var undoData = CreateUndoDataLocal(list);
             _undoList.AddFirst(undoData);
-            // With a limit of 30, the oldest snapshot is dropped once the 31st is added. A limit
-            // of 0 or less still keeps the newest entry only for a moment, since the count is
-            // checked after the add.
+            // With a limit of 30, the oldest snapshot is dropped once the 32nd is added: the
+            // current state and 30 earlier ones stay.
             if (_undoList.Count > _undoListCapacity)
             {
                 _undoList.RemoveLast();
