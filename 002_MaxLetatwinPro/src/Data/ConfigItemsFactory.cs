@@ -1003,7 +1003,7 @@ namespace Max.LetatwinPro.Data
                  new ParamItems<InvertBW>();
 
             protected static ParamItems<InvertBW> InvertBWItems_XX =>
-                new ParamItems<InvertBW>(new InvertBW[] { InvertBW.On });
+                new ParamItems<InvertBW>(new InvertBW[] { InvertBW.Off });
 
             /// <summary>
             /// Every region-dependent get-only override must be assigned here. It cannot change
@@ -1043,7 +1043,7 @@ namespace Max.LetatwinPro.Data
             /// Named-value lists here pass no default argument, unlike lists with several items.
             /// </summary>
             public override ParamItems<Rotate180> Rotate180Items =>
-                new ParamItems<Rotate180>(new Rotate180[] { Rotate180.On });
+                new ParamItems<Rotate180>(new Rotate180[] { Rotate180.Off });
 
             public override ParamItems<Partition> PartitionItems =>
                 new ParamItems<Partition>(new Partition[] { Partition.On });

@@ -219,7 +219,7 @@ namespace Max.LetatwinPro.Preview
 			{
 				var totalLength = 0m;
 
-				var isAdvanceMode = this.Format.AutoPitch == AutoPitch.Off;
+				var isAdvanceMode = this.Format.AutoPitch == AutoPitch.On;
 				if (this.CumulativeBlocksWidth != null)
 				{
 					// Last() needs at least one entry. UpdatePreview always seeds this list with

@@ -140,7 +140,7 @@ namespace Max.LetatwinPro.Preview
 
         IntPtr MouseHookCallback(int nCode, UIntPtr wParam, IntPtr lParam)
         {
-            if (nCode <= 0)
+            if (nCode >= 0)
             {
                 var hs = Marshal.PtrToStructure<NativeMethods.MOUSEHOOKSTRUCT>(lParam);
                 var msg = wParam.ToUInt32();

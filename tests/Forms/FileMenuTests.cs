@@ -1,0 +1,204 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Max.LetatwinPro.Common;
+using Max.LetatwinPro.Data;
+using Max.LetatwinPro.Forms;
+using Max.LetatwinPro.Preview;
+using Xunit;
+
+namespace Max.LetatwinPro.Tests.Forms
+{
+    /// <summary>
+    /// The File menu's preview, product, settings, printer registration, unit and document-tab
+    /// jobs, run through the code their menu handlers call, on documents made like File > New.
+    /// </summary>
+    [Collection(nameof(AppModel))]
+    public class FileMenuTests : IDisposable
+    {
+        public FileMenuTests()
+        {
+            AppModel.LoadModelSetting();
+            AppModel.LoadUserSettings();
+            AppModel.LoadAllSupplyTables();
+        }
+
+        public void Dispose()
+        {
+            AppModel.SelectDocument(null);
+        }
+
+        // Like MainForm.CreateFileLocal with the start dialog's first supply, plus one typed line.
+        private static Document NewDocument(PrinterModel printer, string text)
+        {
+            var supply = AppModel.GetSupplyTable(printer).Items.First();
+            var media = new MediaOption(AppModel.GetMediaTable(printer), supply);
+            var defaults = AppModel.GetUserDefaults(printer);
+            var doc = AppModel.CreateDocument(printer, media, defaults, defaults.PrintFormat.Clone());
+            doc.FileName = doc.LocalFileName = doc.FileTabName = "NEW1";
+            AppModel.SelectDocument(doc);
+            doc.AdjustBlockCountToLimit();
+            doc.BlockList.InsertNewBlock(0);
+            doc.BlockList.CurrentBlock.Lines[0].SetRawString(text);
+            doc.BlockList.CurrentBlock.CorrectFields(Block.CorrectTypes.Normal);
+            return doc;
+        }
+
+        [Fact]
+        public void PreviewTotalLengthOfAutoPitchIsRoundedLikeThePrinter()
+        {
+            var doc = NewDocument(PrinterModel.LM550X3, "A");
+            doc.PrintFormat.AutoPitch = AutoPitch.On;
+            decimal exact = doc.BlockList.CurrentBlock.CalcTotalLength(doc.Printer, doc.MediaOption, doc.PrintFormat).totalLength;
+
+            using var preview = new PitchWholePreview();
+            preview.UpdatePreview(doc);
+            var label = preview.Controls.Cast<Control>().Single(c => c.GetType().Name == "LengthLabel");
+            var length = (float)label.GetType().GetProperty("Length").GetValue(label);
+
+            Assert.NotEqual(exact, Math.Ceiling(exact * 10) / 10);
+            Assert.Equal((float)(Math.Ceiling(exact * 10) / 10), length);
+        }
+
+        [Fact]
+        public void NewLm550DocumentPassesTheLayoutCheckOfPrintAndSend()
+        {
+            var doc = NewDocument(PrinterModel.LM550X3, "LM550");
+
+            Assert.Equal(LayoutError.None, doc.DoFieldCheck());
+            Assert.Equal(InvertBW.Off, doc.BlockList.CurrentBlock.InvertBW);
+        }
+
+        [Fact]
+        public void SendDialogOf550OffersTheDocumentNameCutToTenCharacters()
+        {
+            var doc = NewDocument(PrinterModel.LM550X3, "LM550");
+            doc.LocalFileName = "CABLE-TRAY-07";
+
+            using var form = new LmfSendForm();
+            form.Show();
+
+            Assert.Equal("CABLE-TRAY", form.Controls.Find("richTextBoxDocName", true).Single().Text);
+        }
+
+        [Fact]
+        public void ProductChangeFrom550ToSdpSwitchesTablesAndKeepsTheName()
+        {
+            var doc = NewDocument(PrinterModel.LM550X3, "ABC");
+            doc.LocalFileName = "TAG01";
+            Assert.False(LimitPrinterModel.CanChange(PrinterModel.LM550X3, PrinterModel.LM550X2));
+
+            doc.ResetPrinterModel(PrinterModel.SDP, doc.MediaOption, doc.PrintFormat);
+
+            Assert.Equal(PrinterModel.SDP, doc.Printer);
+            Assert.Same(AppModel.GetConfigTable(PrinterModel.SDP), doc.ConfigTable);
+            Assert.Same(AppModel.GetTextHelper(PrinterModel.SDP), doc.TextHelper);
+            Assert.Equal("NEW1", doc.LocalFileName);
+        }
+
+        [Fact]
+        public void ConfirmedSettingsReachTheSharedDefaultsAndTheirFile()
+        {
+            var printer = PrinterModel.SDP;
+            var saved = AppModel.GetUserDefaults(printer).Clone(true);
+            try
+            {
+                var edited = AppModel.GetUserDefaults(printer).Clone(true);
+                int repeat = edited.BasicOption.GetMediaRepeatCount(MediaCategory.TubeOrSleeve) + 1;
+                edited.BasicOption.SetMediaRepeatCount(MediaCategory.TubeOrSleeve, repeat);
+
+                AppModel.ApplyUserDefaults(printer, edited, true);
+                AppModel.SaveAppCache();
+
+                Assert.Equal(repeat, AppModel.GetUserDefaults(printer).BasicOption.GetMediaRepeatCount(MediaCategory.TubeOrSleeve));
+                Assert.Equal(repeat, UserDefaults.LoadFromFile(printer).BasicOption.GetMediaRepeatCount(MediaCategory.TubeOrSleeve));
+            }
+            finally
+            {
+                AppModel.ApplyUserDefaults(printer, saved, true);
+                AppModel.SaveAppCache();
+            }
+        }
+
+        [Fact]
+        public void RegisteredLanPrinterIsKeptInTheSettingsWhenTheDialogCloses()
+        {
+            var list = AppModel.UserSettings.Printer.TcpList;
+            var before = list.ToList();
+            try
+            {
+                list.Clear();
+                using var form = new PrinterForm();
+                form.Show();
+                var grid = (DataGridView)form.Controls.Find("dataGridViewTcp", true).Single();
+
+                ((Button)form.Controls.Find("buttonAddTcp", true).Single()).PerformClick();
+                grid.EndEdit();
+                grid.Rows[0].Cells[1].Value = "192.168.0.10";
+                ((Button)form.Controls.Find("buttonRegisterTcp", true).Single()).PerformClick();
+                form.Close();
+
+                var entry = Assert.Single(AppModel.UserSettings.Printer.TcpList);
+                Assert.Equal(Constants.DefPrinterName_TCP, entry.Name);
+                Assert.Equal("192.168.0.10", entry.IpAddress);
+                Assert.Equal(Constants.TimeoutRange_TCP.Default, entry.Timeout);
+            }
+            finally
+            {
+                list.Clear();
+                list.AddRange(before);
+            }
+        }
+
+        [Fact]
+        public void SwitchingTheUnitShowsLengthsInInches()
+        {
+            decimal length = LengthConverter.MmToLocal(20m);
+            var unit = AppModel.LengthUnit;
+            try
+            {
+                if (AppModel.IsLengthUnitInch)
+                {
+                    AppModel.SwitchLengthUnit();
+                }
+                Assert.Equal("20.0", LengthConverter.MakeDisplayText(length));
+
+                AppModel.SwitchLengthUnit();
+
+                Assert.Equal("0.79", LengthConverter.MakeDisplayText(length));
+            }
+            finally
+            {
+                if (AppModel.LengthUnit != unit)
+                {
+                    AppModel.SwitchLengthUnit();
+                }
+            }
+        }
+
+        [Fact]
+        public void OpenDocumentsStopAtTheLimit()
+        {
+            var docs = new System.Collections.Generic.List<Document>();
+            try
+            {
+                while (AppModel.CanCreateDocument)
+                {
+                    var doc = NewDocument(PrinterModel.SDP, "A");
+                    Assert.True(AppModel.AppendDocument(doc));
+                    docs.Add(doc);
+                }
+                Assert.False(AppModel.AppendDocument(NewDocument(PrinterModel.SDP, "B")));
+
+                AppModel.RemoveDocument(docs[0]);
+
+                Assert.True(AppModel.CanCreateDocument);
+                Assert.False(AppModel.AppendDocument(docs[1]));
+            }
+            finally
+            {
+                docs.ForEach(AppModel.RemoveDocument);
+            }
+        }
+    }
+}
