@@ -1961,8 +1961,8 @@ namespace Max.LetatwinPro
             if (editable) // Paste
             {
                 // Paste is enabled only if some clipboard format can be pasted into the rich text
-                // box.
-                foreach (string formatText in Clipboard.GetDataObject()?.GetFormats())
+                // box. An empty clipboard may give no data object at all.
+                foreach (string formatText in Clipboard.GetDataObject()?.GetFormats() ?? Array.Empty<string>())
                 {
                     if (RichTextBoxEx.CanPaste(formatText))
                     {

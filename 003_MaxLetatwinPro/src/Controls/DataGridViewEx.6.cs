@@ -43,6 +43,10 @@ namespace Max.LetatwinPro.Controls
 
                 if (changedRows.Count > 0)
                 {
+                    // The editor box is reloaded from the cleared block, as EndPlate does, so it
+                    // doesn't keep the old text and write it back on the next key.
+                    SetupCurrentCellBinding();
+
                     // The event reports the lowest changed row and the number of changed rows. It
                     // does not report the span between them. For example, changed rows 3, 4 and 7
                     // give start 3 and count 3, which covers rows 3 to 5.
