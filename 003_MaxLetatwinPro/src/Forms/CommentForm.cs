@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Controls;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Properties;
@@ -12,9 +13,6 @@ namespace Max.LetatwinPro.Forms
     /// </summary>
     public partial class CommentForm : DialogBase
     {
-        /// <summary>コメントの最大文字数</summary>
-        private const int MaxLengthComment = 100;
-
         /// <summary>
         /// ファイルコメント ダイアログの新しいインスタンスを初期化します。
         /// </summary>
@@ -32,7 +30,7 @@ namespace Max.LetatwinPro.Forms
         {
             base.OnLoad(e);
 
-            textBoxComment.MaxLength = MaxLengthComment;
+            textBoxComment.MaxLength = (int)Constants.MaxFileComment;
             textBoxComment.InputLengthVisible = true;
             textBoxComment.Text = AppModel.CurrentDoc?.Comments ?? string.Empty;
             textBoxComment.UpdateLabelContent();
