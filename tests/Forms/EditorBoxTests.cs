@@ -10,7 +10,8 @@ using Xunit;
 namespace Max.LetatwinPro.Tests.Forms
 {
     /// <summary>
-    /// The editor box above the grid ("Block 1, Line 1") against the grid's own edit commands.
+    /// The editor box above the grid ("Block 1, Line 1") against the grid's own edit commands, and
+    /// the grid's own in-place editing.
     /// </summary>
     [Collection(nameof(AppModel))]
     public class EditorBoxTests : IDisposable
@@ -24,8 +25,7 @@ namespace Max.LetatwinPro.Tests.Forms
 
         public void Dispose() => AppModel.SelectDocument(null);
 
-        [Fact]
-        public void ClearInTheGridEmptiesTheEditorBoxOfTheCurrentCell()
+        private static Document NewDocument()
         {
             var printer = PrinterModel.LM550X3;
             var defaults = AppModel.GetUserDefaults(printer);
@@ -33,15 +33,30 @@ namespace Max.LetatwinPro.Tests.Forms
             var doc = AppModel.CreateDocument(printer, media, defaults, defaults.PrintFormat.Clone());
             AppModel.SelectDocument(doc);
             doc.AdjustBlockCountToLimit();
-            doc.BlockList.InsertNewBlock(0);
-            doc.BlockList[0].SetLine(0, "ABC");
+            return doc;
+        }
 
-            // The main window's font reaches the box, which sets its letter font from it.
-            using var form = new Form { Font = new Font("Segoe UI", 10f) };
+        // The grid as the main window holds it; the window's font reaches the editor box, which sets
+        // its letter font from it.
+        private static DataGridViewEx ShowGrid(Form form)
+        {
             var grid = new DataGridViewEx { Dock = DockStyle.Fill };
+            form.Font = new Font("Segoe UI", 10f);
             form.Controls.Add(grid);
             form.Show();
             grid.OnDocumentSelectionChanged();
+            return grid;
+        }
+
+        [Fact]
+        public void ClearInTheGridEmptiesTheEditorBoxOfTheCurrentCell()
+        {
+            var doc = NewDocument();
+            doc.BlockList.InsertNewBlock(0);
+            doc.BlockList[0].SetLine(0, "ABC");
+
+            using var form = new Form();
+            var grid = ShowGrid(form);
             var box = (RichTextBoxEx)typeof(DataGridViewEx)
                 .GetField("cellEditingTextBoxEx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
             Assert.Equal("ABC", box.Text);
@@ -51,6 +66,24 @@ namespace Max.LetatwinPro.Tests.Forms
 
             Assert.Equal("", doc.BlockList[0].Lines[0].RawString);
             Assert.Equal("", box.Text);
+        }
+
+        [Fact]
+        public void TextTypedIntoAGridCellReachesTheDocumentsLine()
+        {
+            var doc = NewDocument();
+            using var form = new Form();
+            var grid = ShowGrid(form);
+            var cells = (DataGridView)typeof(DataGridViewEx)
+                .GetField("dataGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+
+            // Block 1, line 1, as a click on the current cell or a key typed in the grid starts it
+            cells.CurrentCell = cells[0, 0];
+            Assert.True(cells.BeginEdit(false));
+            cells.EditingControl.Text = "AB12";
+            Assert.True(cells.EndEdit());
+
+            Assert.Equal("AB12", doc.BlockList[0].Lines[0].RawString);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,6 +11,11 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         private DataGridViewConstants()
         {
         }
+
+        /// <summary>
+        /// Mono's DataGridView has no editing panel: it places the editing control straight on the grid.
+        /// </summary>
+        public static readonly bool HasEditingPanel = Type.GetType("Mono.Runtime") == null;
 
         public static readonly int RowHeaderPaddingRight = 0;
 

@@ -264,7 +264,10 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             // 嫌な枠線を表示させないようにする
-            EditingPanel.BorderStyle = BorderStyle.None;
+            if (DataGridViewConstants.HasEditingPanel)
+            {
+                EditingPanel.BorderStyle = BorderStyle.None;
+            }
 
             base.OnEditingControlShowing(e);
         }

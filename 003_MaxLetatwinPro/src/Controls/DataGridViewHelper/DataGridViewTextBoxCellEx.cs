@@ -442,6 +442,11 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         /// </summary>
         public override void PositionEditingControl(bool setLocation, bool setSize, Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle, bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
         {
+            if (!DataGridViewConstants.HasEditingPanel)
+            {
+                base.PositionEditingControl(setLocation, setSize, GetAdjustedEditingControlBounds(cellBounds, cellStyle), cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+                return;
+            }
             Rectangle adjustedCellBounds = PositionEditingPanel(cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
             // Same one-pixel inset and vertical alignment as the painted text.
             adjustedCellBounds = GetAdjustedEditingControlBounds(adjustedCellBounds, cellStyle);
