@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Files;
@@ -61,23 +63,14 @@ namespace Max.LetatwinPro.Tests.Data
             }
         }
 
-        [Fact]
-        public void UserSettingsAreWrittenAndReadBack()
+        // Runs a job that writes the user settings file, then puts the file back as it was.
+        private static void KeepingTheUserSettingsFile(Action job)
         {
             string path = FilePathHelper.UserSettingsPath;
             byte[] saved = File.Exists(path) ? File.ReadAllBytes(path) : null;
             try
             {
-                var unit = AppModel.IsLengthUnitInch ? LengthUnit.Millimeter : LengthUnit.Inch;
-                AppModel.SwitchLengthUnit();
-                AppModel.UserSettings.Product.SelectModel = PrinterModel.LM550X2;
-                AppModel.SaveUserSettings();
-
-                AppModel.LoadUserSettings();
-
-                Assert.Equal(unit, AppModel.LengthUnit);
-                Assert.Equal(PrinterModel.LM550X2, AppModel.UserSettings.Product.SelectModel);
-                Assert.NotEqual(0, AppModel.UserSettings.Checksum);
+                job();
             }
             finally
             {
@@ -89,7 +82,48 @@ namespace Max.LetatwinPro.Tests.Data
                 {
                     File.Delete(path);
                 }
+                AppModel.LoadUserSettings();
             }
+        }
+
+        [Fact]
+        public void UserSettingsAreWrittenAndReadBack()
+        {
+            KeepingTheUserSettingsFile(() =>
+            {
+                var unit = AppModel.IsLengthUnitInch ? LengthUnit.Millimeter : LengthUnit.Inch;
+                AppModel.SwitchLengthUnit();
+                AppModel.UserSettings.Product.SelectModel = PrinterModel.LM550X2;
+                AppModel.SaveUserSettings();
+
+                AppModel.LoadUserSettings();
+
+                Assert.Equal(unit, AppModel.LengthUnit);
+                Assert.Equal(PrinterModel.LM550X2, AppModel.UserSettings.Product.SelectModel);
+                Assert.NotEqual(0, AppModel.UserSettings.Checksum);
+            });
+        }
+
+        [Fact]
+        public void ChosenLanguageIsStoredInTheUserSettingsAndReadBack()
+        {
+            AppModel.LoadLanguageList();
+            var current = AppModel.Language;
+            KeepingTheUserSettingsFile(() =>
+            {
+                var other = AppModel.SupportedLanguages.Values.First(l => l != current);
+
+                // File > Language > other (MainForm.ChangeResources), then the program closes and
+                // starts again
+                AppModel.SwitchLanguage(other);
+                AppModel.SaveUserSettings();
+                AppModel.SwitchLanguage(current);
+                AppModel.LoadUserSettings();
+                AppModel.LoadLanguageList();
+
+                Assert.Equal(other, AppModel.Language);
+            });
+            AppModel.SwitchLanguage(current);
         }
     }
 }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Max.LetatwinPro.Common;
+using Max.LetatwinPro.Controls;
 using Max.LetatwinPro.Controls.Helper;
 using Max.LetatwinPro.Data;
+using Max.LetatwinPro.Forms;
 using Xunit;
 
 namespace Max.LetatwinPro.Tests.Data
@@ -174,6 +178,30 @@ namespace Max.LetatwinPro.Tests.Data
             Assert.Equal(2, undo.Undo().Count);
             Assert.Single(undo.Undo());
             Assert.Equal(2, undo.Redo().Count);
+        }
+
+        [Theory]
+        [InlineData(true)]  // Edit > Symbol
+        [InlineData(false)] // Edit > Diacritical
+        public void ChosenSymbolIsInsertedAtTheCursor(bool symbol)
+        {
+            var doc = NewTubeDocument();
+            var block = doc.BlockList[0];
+            block.SetLine(0, "AB");
+
+            // As MainForm.OnEditSymbol / OnEditDiacritical: the dialog on the current line, its
+            // first symbol inserted between A and B, then OK.
+            using var form = new SymbolForm(block.Lines[0].Clone(), 10) { GroupComboVisible = symbol };
+            form.Show();
+            T Field<T>(string name) => (T)typeof(SymbolForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Field<RichTextBoxEx>("richTextBox").Select(1, 0);
+            string code = Field<ImageListView>("imageListBox").GetImageCode(0);
+            Field<Button>("buttonInsert").PerformClick();
+            Field<Button>("buttonOk").PerformClick();
+            block.SetLine(0, form.EditedWordList, form.EditedNumberingList);
+
+            Assert.NotEqual("", code);
+            Assert.Equal("A" + code + "B", block.Lines[0].RawString);
         }
     }
 }

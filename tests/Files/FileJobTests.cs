@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Files;
+using Max.LetatwinPro.Forms;
 using Xunit;
 
 namespace Max.LetatwinPro.Tests.Files
@@ -180,6 +182,30 @@ namespace Max.LetatwinPro.Tests.Files
 
             var ex = Assert.Throws<NotSupportedException>(() => BFile.ReadLmf(path));
             Assert.Equal("region mismatch", ex.Message);
+        }
+
+        [Fact]
+        public void CommentReachesTheDocumentUpToItsLimitAndIsKeptInTheSavedLmp()
+        {
+            var doc = NewDocument(PrinterModel.SDP, new[] { "A" });
+            string path = Path.Combine(dir, "c.lmp");
+
+            // File > Comment: the box takes no more than the limit; a comment that fills it, then OK
+            string comment = new string('C', (int)Constants.MaxFileComment);
+            using (var form = new CommentForm())
+            {
+                form.Show();
+                var box = (TextBox)form.Controls.Find("textBoxComment", true).Single();
+                Assert.Equal(comment.Length, box.MaxLength);
+                box.Text = comment;
+                ((Button)form.Controls.Find("buttonOk", true).Single()).PerformClick();
+            }
+            Assert.Equal(comment, doc.Comments);
+
+            Lmp.WriteLmp(path, doc);
+            AppModel.SelectDocument(null);
+
+            Assert.Equal(comment, Lmp.ReadLmp(path).Comments);
         }
     }
 }

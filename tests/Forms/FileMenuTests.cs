@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Forms;
+using Max.LetatwinPro.Layers;
 using Max.LetatwinPro.Preview;
 using Xunit;
 
@@ -42,6 +43,16 @@ namespace Max.LetatwinPro.Tests.Forms
             doc.BlockList.CurrentBlock.Lines[0].SetRawString(text);
             doc.BlockList.CurrentBlock.CorrectFields(Block.CorrectTypes.Normal);
             return doc;
+        }
+
+        // The message box of a refused entry is modal: a timer closes every form but the dialog
+        // from inside its loop.
+        private static Timer CloseMessageBoxesOver(Form dialog)
+        {
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList().ForEach(f => f.Close());
+            closer.Start();
+            return closer;
         }
 
         [Fact]
@@ -199,6 +210,49 @@ namespace Max.LetatwinPro.Tests.Forms
             {
                 docs.ForEach(AppModel.RemoveDocument);
             }
+        }
+
+        [Fact]
+        public void DuplexOnIsTakenForASleeveAndChangesTheMinimumPitch()
+        {
+            var doc = NewDocument(PrinterModel.SDP, "A");
+            Assert.True(doc.MediaOption.MediaType.IsSleeve());
+            decimal single = doc.BlockList.Template.MinLength;
+
+            // As MainForm.OnFileDuplex applies the dialog's choice
+            using var form = new DuplexForm { DuplexPrinting = DuplexPrinting.On };
+            doc.PrintFormat.DuplexPrinting = form.DuplexPrinting;
+            doc.PrintFormat.Merge(doc.ConfigTable, doc.MediaOption);
+            doc.PrintOption.Clear(doc.ConfigTable, doc.PrintFormat.LayoutMode, doc.PrintFormat.DuplexPrinting, doc.MediaOption);
+
+            Assert.Equal(DuplexPrinting.On, doc.PrintFormat.DuplexPrinting);
+            Assert.NotEqual(single, doc.BlockList.Template.MinLength);
+
+            // File > Duplex is enabled only for a supply that supports it
+            var tube = AppModel.GetSupplyTable(PrinterModel.SDP).Items.First(i => i.MediaType.IsTube());
+            Assert.False(tube.MediaType.IsDuplexPrintingSupport());
+        }
+
+        [Fact]
+        public void FormatPageAppliesAutoPitchButNotWithAutoCharacterSize()
+        {
+            var doc = NewDocument(PrinterModel.SDP, "A");
+            Assert.Equal(AutoPitch.Off, doc.PrintFormat.AutoPitch);
+
+            // File > Format: auto pitch with auto character size, OK; then size Off, OK
+            using var form = new SettingsForm(SettingMode.Format);
+            form.Show();
+            T Find<T>(string name) => (T)(object)form.Controls.Find(name, true).Single();
+            using var closer = CloseMessageBoxesOver(form);
+            Find<RadioButton>("radioButtonPitchAuto").Checked = true;
+            Find<RadioButton>("radioButtonCharSizeNormal").Checked = true;
+            Find<Button>("buttonPositive").PerformClick();
+            Assert.Equal(AutoPitch.Off, doc.PrintFormat.AutoPitch);
+
+            Find<RadioButton>("radioButtonCharSizeOff").Checked = true;
+            Find<Button>("buttonPositive").PerformClick();
+            Assert.Equal(AutoPitch.On, doc.PrintFormat.AutoPitch);
+            Assert.Equal(AutoCharSize.Off, doc.PrintFormat.AutoCharSize);
         }
     }
 }
