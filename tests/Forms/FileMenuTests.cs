@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
+using Max.LetatwinPro.Controls;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Forms;
 using Max.LetatwinPro.Preview;
@@ -118,6 +119,47 @@ namespace Max.LetatwinPro.Tests.Forms
                 AppModel.ApplyUserDefaults(printer, saved, true);
                 AppModel.SaveAppCache();
             }
+        }
+
+        [Fact]
+        public void SettingsDialogStaysOpenAfterARefusedLengthAndClosesWithOkAfterAGoodOne()
+        {
+            NewDocument(PrinterModel.SDP, "A");
+            using var form = new ConfigForm();
+            bool keptOpen = false;
+            var resultAfterRefusal = DialogResult.OK;
+            int step = 0;
+            decimal good = 0;
+            // The refused entry's message box is modal; the closer shuts it from inside its loop.
+            using var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+            using var driver = new Timer { Interval = 100 };
+            driver.Tick += (s, e) =>
+            {
+                var pitch = (NumericUpDownEx)form.Controls.Find("upDownPitchTube", true).Single();
+                var ok = (Button)form.Controls.Find("buttonOk", true).Single();
+                if (step++ == 0)
+                {
+                    good = pitch.Value;
+                    pitch.Value = 999;
+                    ok.PerformClick();
+                    return;
+                }
+                // A later tick, so the dialog's loop has run after the refused entry.
+                driver.Stop();
+                keptOpen = form.Visible;
+                resultAfterRefusal = form.DialogResult;
+                pitch.Value = good;
+                ok.PerformClick();
+            };
+            closer.Start();
+            driver.Start();
+
+            var result = form.ShowDialog();
+
+            Assert.True(keptOpen);
+            Assert.Equal(DialogResult.None, resultAfterRefusal);
+            Assert.Equal(DialogResult.OK, result);
         }
 
         [Fact]

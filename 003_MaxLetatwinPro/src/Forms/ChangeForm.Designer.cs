@@ -42,7 +42,6 @@ namespace Max.LetatwinPro.Forms
             // buttonOk
             // 
             buttonOk.BackColor = System.Drawing.Color.FromArgb(7, 145, 167);
-            buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             buttonOk.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(112, 112, 112);
             buttonOk.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(7, 145, 167);
             buttonOk.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(7, 145, 167);

@@ -152,12 +152,11 @@ namespace Max.LetatwinPro.Forms
                 }
             }
 
-            // 範囲外でOKボタンを押すとダイアログが閉じるため対応
-            if (isOk == false)
+            // buttonOk carries no DialogResult: only a value in range closes the dialog with OK, so
+            // a value out of range can be corrected.
+            if (isOk)
             {
-                // buttonOk carries DialogResult.OK, so the click would close the dialog. Resetting
-                // it to None keeps the dialog open so the value can be corrected.
-                DialogResult = DialogResult.None;
+                DialogResult = DialogResult.OK;
             }
         }
     }

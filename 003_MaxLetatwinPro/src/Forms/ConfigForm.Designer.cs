@@ -44,7 +44,6 @@ namespace Max.LetatwinPro.Forms
             // buttonOk
             // 
             this.buttonOk.BackColor = System.Drawing.Color.FromArgb(7, 145, 167);
-            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOk.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(112, 112, 112);
             this.buttonOk.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(7, 145, 167);
             this.buttonOk.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(7, 145, 167);

@@ -67,15 +67,15 @@ namespace Max.LetatwinPro.Forms
         /// </summary>
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            // A refused check keeps the dialog open; the button has already set the result to OK.
+            // A refused check keeps the dialog open; OK closes it only once the values are applied.
             if (!configTabControl.VerifyValues() || !configTabControl.CanClose())
             {
-                DialogResult = DialogResult.None;
                 return;
             }
 
             configTabControl.GetValues();
             switchingData.ApplyUserDefaults();
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

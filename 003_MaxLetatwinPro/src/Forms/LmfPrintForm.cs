@@ -456,15 +456,14 @@ namespace Max.LetatwinPro.Forms
             this.PrinterOption = MakePrinterOptions();
             if (this.PrinterOption == null)
             {
-                // Returning None keeps the dialog open. buttonOk has DialogResult.OK set in the
-                // designer, so without this a failed check would still close the form as OK.
-                this.DialogResult = DialogResult.None;
+                // A failed check keeps the dialog open: buttonOk carries no DialogResult.
                 return;
             }
 
             // Options are saved only after every check has passed, so a rejected dialog leaves the
             // stored settings unchanged.
             this.PrinterOption.PrintOption.Save();
+            this.DialogResult = DialogResult.OK;
         }
 
     }

@@ -839,11 +839,10 @@ namespace Max.LetatwinPro.Layers
         private void buttonResult_Click(object sender, EventArgs e)
         {
             //ダイアログ終了時にファイル名取得
-            if ((sender == buttonOK) && !SelectedFile())
+            if ((sender == buttonOK) && SelectedFile())
             {
-                // Setting None keeps the dialog open when validation fails, overriding the OK
-                // button's DialogResult.
-                ParentForm.DialogResult = DialogResult.None;
+                // OK closes the dialog only once the file is accepted; otherwise it stays open.
+                ParentForm.DialogResult = DialogResult.OK;
             }
         }
 
@@ -1185,7 +1184,6 @@ namespace Max.LetatwinPro.Layers
             // 
             resources.ApplyResources(this.buttonOK, "buttonOK");
             this.buttonOK.BackColor = System.Drawing.Color.FromArgb(7, 145, 167);
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(112, 112, 112);
             this.buttonOK.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(7, 145, 167);
             this.buttonOK.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(7, 145, 167);

@@ -25,8 +25,9 @@ namespace Max.LetatwinPro.Layers
         public static readonly Size ButtonOffset = new Size(0, -16);
         private readonly Size MoveSize = new Size(48, 0);
         /// <summary>
-        /// OK and Cancel give the button a DialogResult that closes the parent form. Next and Back
-        /// use None, so the form stays open while pages change.
+        /// Cancel gives the button a DialogResult that closes the parent form. OK, Next and Back
+        /// use None, so the form stays open while pages change; OK closes it from the click
+        /// handler once the page's check has passed.
         /// </summary>
         private enum ButtonState
         {
@@ -242,7 +243,7 @@ namespace Max.LetatwinPro.Layers
             {
                 case ButtonState.OK:
                     button.Text = Resources.ButtonText_OK;
-                    button.DialogResult = DialogResult.OK;
+                    button.DialogResult = DialogResult.None;
                     break;
                 case ButtonState.Cancel:
                     button.Text = Resources.ButtonText_Cancel;
@@ -311,12 +312,6 @@ namespace Max.LetatwinPro.Layers
             // example, keeps the user on page 2.
             if (!VerifySwitchingPage(selectedIndex))
             {
-                if(ParentForm != null)
-                {
-                    // WinForms copies the button's DialogResult to the form before Click runs;
-                    // resetting it to None keeps the dialog open after a failed check.
-                    ParentForm.DialogResult = DialogResult.None;
-                }
                 return;
             }
 
@@ -351,6 +346,7 @@ namespace Max.LetatwinPro.Layers
 
                         SavePrinterSelection();
                         SaveSupplyInfo();
+                        ParentForm.DialogResult = DialogResult.OK;
                     }
                     break;
                 case SettingMode.SupplyLabel:
@@ -373,6 +369,7 @@ namespace Max.LetatwinPro.Layers
                         AppModel.CurrentDoc.ResetMediaOption(mediaOption, format);
 
                         SaveSupplyInfo();
+                        ParentForm.DialogResult = DialogResult.OK;
                     }
                     break;
                 case SettingMode.Format:
@@ -380,6 +377,7 @@ namespace Max.LetatwinPro.Layers
                     // Format mode saves no user settings; only the document's print format
                     // changes.
                     AppModel.CurrentDoc.ResetPrintFormat(switchingData.PrintFormat);
+                    ParentForm.DialogResult = DialogResult.OK;
                     break;
             }
         }
