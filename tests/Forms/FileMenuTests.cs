@@ -141,9 +141,7 @@ namespace Max.LetatwinPro.Tests.Forms
             var resultAfterRefusal = DialogResult.OK;
             int step = 0;
             decimal good = 0;
-            // The refused entry's message box is modal; the closer shuts it from inside its loop.
-            using var closer = new Timer { Interval = 100 };
-            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+            using var closer = CloseMessageBoxesOver(form);
             using var driver = new Timer { Interval = 100 };
             driver.Tick += (s, e) =>
             {
@@ -163,7 +161,6 @@ namespace Max.LetatwinPro.Tests.Forms
                 pitch.Value = good;
                 ok.PerformClick();
             };
-            closer.Start();
             driver.Start();
 
             var result = form.ShowDialog();
