@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Forms;
+using Max.LetatwinPro.Layers;
 using Max.LetatwinPro.Preview;
 using Xunit;
 
@@ -94,6 +95,24 @@ namespace Max.LetatwinPro.Tests.Forms
             Assert.Same(AppModel.GetConfigTable(PrinterModel.SDP), doc.ConfigTable);
             Assert.Same(AppModel.GetTextHelper(PrinterModel.SDP), doc.TextHelper);
             Assert.Equal("NEW1", doc.LocalFileName);
+        }
+
+        [Fact]
+        public void SupplyChangeFromDuplexSleeveToTubeTurnsDuplexOff()
+        {
+            var doc = NewDocument(PrinterModel.SDP, "A");
+            Assert.Equal(MediaType.MaxSleeve, doc.MediaOption.MediaType);
+            doc.PrintFormat.DuplexPrinting = DuplexPrinting.On;
+
+            // File > Supply, the tube, OK
+            using var form = new SettingsForm(SettingMode.Supply);
+            form.Show();
+            var list = (SupplyListControl)form.Controls.Find("SupplyListControl", true).Single();
+            list.SelectItem(MediaType.MaxTube, MediaSize.MaxTube032);
+            ((Button)form.Controls.Find("buttonPositive", true).Single()).PerformClick();
+
+            Assert.Equal(MediaType.MaxTube, doc.MediaOption.MediaType);
+            Assert.Equal(DuplexPrinting.Off, doc.PrintFormat.DuplexPrinting);
         }
 
         [Fact]

@@ -1003,7 +1003,7 @@ namespace Max.LetatwinPro.Layers
                         var yes = Document.IsSwitchTableMode(LayoutMode.Normal);
                         if (!yes) return false;
 
-                        doc.PrintFormat.LayoutMode = LayoutMode.Normal;
+                        switchingData.PrintFormat.LayoutMode = LayoutMode.Normal;
                     }
                 }
 
@@ -1014,10 +1014,10 @@ namespace Max.LetatwinPro.Layers
                 {
                     // Duplex is turned off without asking when the new media cannot print both
                     // sides.
-                    if (doc.PrintFormat.DuplexPrinting == DuplexPrinting.On &&
+                    if (switchingData.PrintFormat.DuplexPrinting == DuplexPrinting.On &&
                         !mediaOption.MediaType.IsDuplexPrintingSupport())
                     {
-                        doc.PrintFormat.DuplexPrinting = DuplexPrinting.Off;
+                        switchingData.PrintFormat.DuplexPrinting = DuplexPrinting.Off;
                     }
                 }
 
@@ -1026,7 +1026,7 @@ namespace Max.LetatwinPro.Layers
                 //
                 if (switchingData.Validation.HasBitFlag(SettingValidation.Supply.PitchCut))
                 {
-                    var printFormat = doc.PrintFormat;
+                    var printFormat = switchingData.PrintFormat;
                     var subItems = doc.ConfigTable.GetSubItems(printFormat, mediaOption);
                     if (!subItems.PitchCutItems.Contains(printFormat.PitchCut))
                     {
