@@ -22,10 +22,16 @@ namespace Max.LetatwinPro.Tests.Forms
             AppModel.LoadAllSupplyTables();
         }
 
-        public void Dispose() => AppModel.SelectDocument(null);
+        public void Dispose()
+        {
+            form?.Dispose();
+            AppModel.SelectDocument(null);
+        }
 
-        [Fact]
-        public void ClearInTheGridEmptiesTheEditorBoxOfTheCurrentCell()
+        private Form form;
+
+        // A new document with one line 1 per text, shown in the grid as the main window holds it.
+        private (Document, DataGridViewEx, RichTextBoxEx) ShowDocument(params string[] texts)
         {
             var printer = PrinterModel.LM550X3;
             var defaults = AppModel.GetUserDefaults(printer);
@@ -33,17 +39,27 @@ namespace Max.LetatwinPro.Tests.Forms
             var doc = AppModel.CreateDocument(printer, media, defaults, defaults.PrintFormat.Clone());
             AppModel.SelectDocument(doc);
             doc.AdjustBlockCountToLimit();
-            doc.BlockList.InsertNewBlock(0);
-            doc.BlockList[0].SetLine(0, "ABC");
+            for (int i = 0; i < texts.Length; i++)
+            {
+                doc.BlockList.InsertNewBlock(i);
+                doc.BlockList[i].SetLine(0, texts[i]);
+            }
 
             // The main window's font reaches the box, which sets its letter font from it.
-            using var form = new Form { Font = new Font("Segoe UI", 10f) };
+            form = new Form { Font = new Font("Segoe UI", 10f) };
             var grid = new DataGridViewEx { Dock = DockStyle.Fill };
             form.Controls.Add(grid);
             form.Show();
             grid.OnDocumentSelectionChanged();
             var box = (RichTextBoxEx)typeof(DataGridViewEx)
                 .GetField("cellEditingTextBoxEx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            return (doc, grid, box);
+        }
+
+        [Fact]
+        public void ClearInTheGridEmptiesTheEditorBoxOfTheCurrentCell()
+        {
+            var (doc, grid, box) = ShowDocument("ABC");
             Assert.Equal("ABC", box.Text);
 
             // Edit > Clear (and Cut, Delete) on the current cell
@@ -51,6 +67,20 @@ namespace Max.LetatwinPro.Tests.Forms
 
             Assert.Equal("", doc.BlockList[0].Lines[0].RawString);
             Assert.Equal("", box.Text);
+        }
+
+        [Fact]
+        public void BlockDeleteShowsTheBlockNowAtThatRowInTheEditorBox()
+        {
+            var (doc, grid, box) = ShowDocument("AAA", "BBB", "CCC");
+            grid.SetSelectionInfo(new SelectionInfo(1, 1, 0, 0, 1, 0));
+            Assert.Equal("BBB", box.Text);
+
+            // Block > Delete on block 2
+            Assert.True(grid.TryRemoveRows());
+
+            Assert.Equal("CCC", doc.BlockList[1].Lines[0].RawString);
+            Assert.Equal("CCC", box.Text);
         }
     }
 }

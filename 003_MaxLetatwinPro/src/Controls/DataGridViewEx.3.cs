@@ -932,6 +932,9 @@ namespace Max.LetatwinPro.Controls
             dataGridView.ClearSelection();
             dataGridView.CurrentCell = dataGridView[0, selMin];
             dataGridView.CurrentCell.Selected = true;
+            // The current cell may keep its address, so the editor box is reloaded with the block
+            // now at that row.
+            SetupCurrentCellBinding();
 
             RowsChanged?.Invoke(this, new DataGridViewExRowsChangedEventArgs(selMin));
             return true;

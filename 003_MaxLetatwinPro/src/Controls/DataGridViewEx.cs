@@ -124,6 +124,8 @@ namespace Max.LetatwinPro.Controls
 
             // 選択状態を設定する。
             SelectGridColumnCells(range);
+            // The editor box is reloaded with the merged cell's text.
+            SetupCurrentCellBinding();
 
             RowsChanged?.Invoke(this, new DataGridViewExRowsChangedEventArgs(range.RowIndexTop, range.RowCount, false));
 
