@@ -100,6 +100,11 @@ namespace Max.LetatwinPro.Controls
         ResetLengthUpDownColumnStyles(lengthDataGridViewTextBoxColumn,
           AppModel.CurrentBlockTemplate.MinLength, AppModel.CurrentBlockTemplate.MaxLength, configSubItems.IsFixedPitchLength || IsAutoPitchEnabled());
       }
+      // The editor box shows the current cell's value in the new unit.
+      if (dataGridView.CurrentCell != null)
+      {
+        SetupCurrentCellBinding();
+      }
     }
 
     public void ResetDataGridViewRowHeight()
