@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
@@ -192,6 +193,28 @@ namespace Max.LetatwinPro.Tests.Forms
                 {
                     AppModel.SwitchLengthUnit();
                 }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndTheFileVersionWithTheRegion()
+        {
+            // The program reads the version information of its exe, which under the test host
+            // Application.ExecutablePath does not name.
+            var field = typeof(Constants).GetField(nameof(Constants.AppFileInfo));
+            var host = field.GetValue(null);
+            field.SetValue(null, FileVersionInfo.GetVersionInfo(typeof(AboutForm).Assembly.Location));
+            try
+            {
+                // Help > About
+                using var form = new AboutForm();
+
+                Assert.Equal("Label Editor", form.Controls.Find("labelAppName", true).Single().Text);
+                Assert.Equal("Version 1.00.00" + AppModel.Region, form.Controls.Find("labelVersion", true).Single().Text);
+            }
+            finally
+            {
+                field.SetValue(null, host);
             }
         }
 
