@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
@@ -106,6 +107,24 @@ namespace Max.LetatwinPro.Tests.Forms
             Assert.Same(AppModel.GetConfigTable(PrinterModel.SDP), doc.ConfigTable);
             Assert.Same(AppModel.GetTextHelper(PrinterModel.SDP), doc.TextHelper);
             Assert.Equal("NEW1", doc.LocalFileName);
+        }
+
+        [Fact]
+        public void SupplyChangeFromDuplexSleeveToTubeTurnsDuplexOff()
+        {
+            var doc = NewDocument(PrinterModel.SDP, "A");
+            Assert.Equal(MediaType.MaxSleeve, doc.MediaOption.MediaType);
+            doc.PrintFormat.DuplexPrinting = DuplexPrinting.On;
+
+            // File > Supply, the tube, OK
+            using var form = new SettingsForm(SettingMode.Supply);
+            form.Show();
+            var list = (SupplyListControl)form.Controls.Find("SupplyListControl", true).Single();
+            list.SelectItem(MediaType.MaxTube, MediaSize.MaxTube032);
+            ((Button)form.Controls.Find("buttonPositive", true).Single()).PerformClick();
+
+            Assert.Equal(MediaType.MaxTube, doc.MediaOption.MediaType);
+            Assert.Equal(DuplexPrinting.Off, doc.PrintFormat.DuplexPrinting);
         }
 
         [Fact]
@@ -223,6 +242,28 @@ namespace Max.LetatwinPro.Tests.Forms
                 {
                     AppModel.SwitchLengthUnit();
                 }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndTheFileVersionWithTheRegion()
+        {
+            // The program reads the version information of its exe, which under the test host
+            // Application.ExecutablePath does not name.
+            var field = typeof(Constants).GetField(nameof(Constants.AppFileInfo));
+            var host = field.GetValue(null);
+            field.SetValue(null, FileVersionInfo.GetVersionInfo(typeof(AboutForm).Assembly.Location));
+            try
+            {
+                // Help > About
+                using var form = new AboutForm();
+
+                Assert.Equal("Label Editor", form.Controls.Find("labelAppName", true).Single().Text);
+                Assert.Equal("Version 1.00.00" + AppModel.Region, form.Controls.Find("labelVersion", true).Single().Text);
+            }
+            finally
+            {
+                field.SetValue(null, host);
             }
         }
 
