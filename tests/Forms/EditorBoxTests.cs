@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Controls;
+using Max.LetatwinPro.Controls.DataGridViewHelper;
 using Max.LetatwinPro.Data;
 using Xunit;
 
@@ -70,12 +71,18 @@ namespace Max.LetatwinPro.Tests.Forms
             Assert.Equal("", box.Text);
         }
 
+        private static DataGridView Cells(DataGridViewEx grid) => (DataGridView)typeof(DataGridViewEx)
+            .GetField("dataGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+
+        // A key as the grid's window gets it: the message, or the grid's own key handling.
+        private static bool Key(DataGridView cells, string method, object arg) => (bool)typeof(DataGridViewCore)
+            .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new[] { arg });
+
         [Fact]
         public void TextTypedIntoAGridCellReachesTheDocumentsLine()
         {
             var (doc, grid, _) = ShowDocument();
-            var cells = (DataGridView)typeof(DataGridViewEx)
-                .GetField("dataGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            var cells = Cells(grid);
 
             // Block 1, line 1, as a click on the current cell or a key typed in the grid starts it
             cells.CurrentCell = cells[0, 0];
@@ -98,6 +105,26 @@ namespace Max.LetatwinPro.Tests.Forms
 
             Assert.Equal("CCC", doc.BlockList[1].Lines[0].RawString);
             Assert.Equal("CCC", box.Text);
+        }
+
+        [Fact]
+        public void EscapeEndsTheGridEditAndAKeyUpStartsNone()
+        {
+            var (doc, grid, _) = ShowDocument("AAA");
+            var cells = Cells(grid);
+            cells.CurrentCell = cells[0, 0];
+
+            // The key-up of a shortcut (Ctrl+Z) that the menu has taken
+            Key(cells, "ProcessKeyEventArgs", Message.Create(cells.Handle, 0x0101, (IntPtr)Keys.Z, IntPtr.Zero));
+            Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.Equal("AAA", cells[0, 0].Value);
+
+            Assert.True(cells.BeginEdit(false));
+            Assert.True(grid.IsCurrentCellInEditMode);
+            Key(cells, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Escape));
+
+            Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.Equal("AAA", doc.BlockList[0].Lines[0].RawString);
         }
     }
 }

@@ -218,6 +218,20 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        // Mono asks the current cell whether a key starts editing on key-up too (Windows on key-down
+        // only), so the key-up of a shortcut such as Ctrl+Z would open the cell with its value cleared.
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            // WM_KEYUP
+            if (m.Msg == 0x0101 && !IsCurrentCellInEditMode && !DataGridViewConstants.HasEditingPanel)
+            {
+                var e = new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys);
+                OnKeyUp(e);
+                return e.Handled;
+            }
+            return base.ProcessKeyEventArgs(ref m);
+        }
+
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (e == null)
@@ -235,7 +249,17 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
                             // ESCで編集をキャンセルする
                             CancelEdit();
                             // CancelEdit restores the value first; EndEdit then leaves edit mode.
-                            EndEdit();
+                            // Mono's CancelEdit leaves edit mode itself, without CellEndEdit and
+                            // without giving the focus back to the grid; both are done here.
+                            if (IsCurrentCellInEditMode)
+                            {
+                                EndEdit();
+                            }
+                            else
+                            {
+                                Focus();
+                                OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+                            }
 
                             // ping音も回避しておく
                             e.SuppressKeyPress = true;
