@@ -14,6 +14,7 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
 
         /// <summary>
         /// Mono's DataGridView has no editing panel: it places the editing control straight on the grid.
+        /// False marks Mono's grid, whose key handling differs too (see DataGridViewCore).
         /// </summary>
         public static readonly bool HasEditingPanel = Type.GetType("Mono.Runtime") == null;
 
