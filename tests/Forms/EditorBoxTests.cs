@@ -32,13 +32,16 @@ namespace Max.LetatwinPro.Tests.Forms
 
         private Form form;
 
-        // A new document with one line 1 per text, shown in the grid as the main window holds it.
         private (Document, DataGridViewEx, RichTextBoxEx) ShowDocument(params string[] texts)
+            => ShowDocument(PrinterModel.LM550X3, new MediaOption(PrinterModel.LM550X3, MediaType.MaxTube, MediaSize.MaxTube032), LayoutMode.Normal, texts);
+
+        // A new document with one line 1 per text, shown in the grid as the main window holds it.
+        private (Document, DataGridViewEx, RichTextBoxEx) ShowDocument(PrinterModel printer, MediaOption media, LayoutMode layout, string[] texts)
         {
-            var printer = PrinterModel.LM550X3;
             var defaults = AppModel.GetUserDefaults(printer);
-            var media = new MediaOption(printer, MediaType.MaxTube, MediaSize.MaxTube032);
-            var doc = AppModel.CreateDocument(printer, media, defaults, defaults.PrintFormat.Clone());
+            var format = defaults.PrintFormat.Clone();
+            format.LayoutMode = layout;
+            var doc = AppModel.CreateDocument(printer, media, defaults, format);
             AppModel.SelectDocument(doc);
             doc.AdjustBlockCountToLimit();
             for (int i = 0; i < texts.Length; i++)
@@ -94,21 +97,30 @@ namespace Max.LetatwinPro.Tests.Forms
         }
 
         [Fact]
-        public void BlockDeleteShowsTheBlockNowAtThatRowInTheEditorBox()
+        public void BlockDeleteAndSplitShowTheCurrentCellsOwnTextInTheEditorBox()
         {
-            var (doc, grid, box) = ShowDocument("AAA", "BBB", "CCC");
+            // Layout mode On, where cells can be merged
+            var (doc, grid, box) = ShowDocument(PrinterModel.SDP, new MediaOption(PrinterModel.SDP, MediaType.MaxTape, MediaSize.MaxTape090), LayoutMode.Tabulation, new[] { "AAA", "BBB", "" });
             grid.SetSelectionInfo(new SelectionInfo(1, 1, 0, 0, 1, 0));
             Assert.Equal("BBB", box.Text);
 
             // Block > Delete on block 2
             Assert.True(grid.TryRemoveRows());
+            Assert.Equal("", doc.BlockList[1].Lines[0].RawString);
+            Assert.Equal("", box.Text);
 
-            Assert.Equal("CCC", doc.BlockList[1].Lines[0].RawString);
-            Assert.Equal("CCC", box.Text);
+            // Merge blocks 1 and 2 in line 1, then Split with block 2 current
+            grid.SetSelectionInfo(new SelectionInfo(0, 1, 0, 0, 1, 0));
+            Assert.True(grid.TryMergeSelectedCells());
+            Assert.Equal("AAA", box.Text);
+            Assert.True(grid.TrySplitSelectedCells());
+
+            Assert.Equal(doc.BlockList[1].Lines[0].RawString, box.Text);
+            Assert.Equal("", box.Text);
         }
 
         [Fact]
-        public void EscapeEndsTheGridEditAndAKeyUpStartsNone()
+        public void EscapeEndsTheGridEditAndNoKeyUpOrCtrlKeyStartsOne()
         {
             var (doc, grid, _) = ShowDocument("AAA");
             var cells = Cells(grid);
@@ -119,12 +131,37 @@ namespace Max.LetatwinPro.Tests.Forms
             Assert.False(grid.IsCurrentCellInEditMode);
             Assert.Equal("AAA", cells[0, 0].Value);
 
+            // Ctrl+A, as the grid asks the current cell
+            Assert.False(cells[0, 0].KeyEntersEditMode(new KeyEventArgs(Keys.Control | Keys.A)));
+            Assert.Equal("AAA", cells[0, 0].Value);
+
             Assert.True(cells.BeginEdit(false));
             Assert.True(grid.IsCurrentCellInEditMode);
             Key(cells, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Escape));
 
             Assert.False(grid.IsCurrentCellInEditMode);
             Assert.Equal("AAA", doc.BlockList[0].Lines[0].RawString);
+        }
+
+        [Fact]
+        public void ARefusedPitchEndsTheGridEditAndKeepsTheOldPitch()
+        {
+            var (doc, grid, _) = ShowDocument("AAA");
+            var cells = Cells(grid);
+            cells.CurrentCell = cells[(int)Constants.LengthColumnIndex, 0];
+            object pitch = cells.CurrentCell.Value;
+            Assert.True(cells.BeginEdit(false));
+            cells.EditingControl.Text = "abc";
+
+            // Return: "Enter a value from ...", then the edit is cancelled after the message
+            using (FileMenuTests.CloseMessageBoxesOver(form))
+            {
+                Assert.False(cells.EndEdit());
+                Application.DoEvents();
+            }
+
+            Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.Equal(pitch, cells.CurrentCell.Value);
         }
     }
 }

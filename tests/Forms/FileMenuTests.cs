@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,7 +49,7 @@ namespace Max.LetatwinPro.Tests.Forms
 
         // The message box of a refused entry is modal: a timer closes every form but the dialog
         // from inside its loop.
-        private static Timer CloseMessageBoxesOver(Form dialog)
+        internal static Timer CloseMessageBoxesOver(Form dialog)
         {
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList().ForEach(f => f.Close());
@@ -211,6 +211,24 @@ namespace Max.LetatwinPro.Tests.Forms
                 Assert.Equal(Constants.DefPrinterName_TCP, entry.Name);
                 Assert.Equal("192.168.0.10", entry.IpAddress);
                 Assert.Equal(Constants.TimeoutRange_TCP.Default, entry.Timeout);
+
+                // Opened again, a click on the current cell begins the edit before it selects the
+                // row; an emptied name is then refused and not stored.
+                using var again = new PrinterForm();
+                again.Show();
+                var cells = (DataGridView)again.Controls.Find("dataGridViewTcp", true).Single();
+                Assert.True(cells.BeginEdit(true));
+                cells.Rows[0].Selected = true;
+                cells.EditingControl.Text = "";
+                // The click on Register takes the focus, which ends the edit.
+                cells.EndEdit();
+                using (CloseMessageBoxesOver(again))
+                {
+                    ((Button)again.Controls.Find("buttonRegisterTcp", true).Single()).PerformClick();
+                }
+                again.Close();
+
+                Assert.Equal(Constants.DefPrinterName_TCP, Assert.Single(AppModel.UserSettings.Printer.TcpList).Name);
             }
             finally
             {

@@ -270,6 +270,8 @@ namespace Max.LetatwinPro.Controls
 
             // 選択状態を設定する。
             SelectGridColumnCells(range);
+            // The editor box is reloaded with the current cell's own text.
+            SetupCurrentCellBinding();
             RowsChanged?.Invoke(this, new DataGridViewExRowsChangedEventArgs(range.RowIndexTop, range.RowCount, false));
             return true;
         }

@@ -440,7 +440,13 @@ namespace Max.LetatwinPro.Forms
             // 編集モードが無い
             if (_editMode == EditMode.None)
             {
+                // A click on the current cell can begin the edit before its row is selected; the
+                // edited row is tracked then.
                 int index = GetSelectIndexTcp();
+                if (index == -1)
+                {
+                    index = e.RowIndex;
+                }
                 
                 // 選択されている場合
                 if (-1 < index)

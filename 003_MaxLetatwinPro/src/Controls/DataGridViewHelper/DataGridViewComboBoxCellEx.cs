@@ -9,6 +9,13 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
     /// </summary>
     internal class DataGridViewComboBoxCellEx : DataGridViewComboBoxCell
     {
+        // Mono's combo cell enters edit mode for keys with Ctrl too; Windows' does not. Alt+Down
+        // and Alt+Up still open the list.
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            return (DataGridViewConstants.HasEditingPanel || !e.Control) && base.KeyEntersEditMode(e);
+        }
+
         // 情報文字列
         public override string ToString()
         {

@@ -112,8 +112,11 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
             }
 
             // Combo drop-down and Ctrl handling run after the base so they see the selection it
-            // just made.
-            base.OnCellMouseDown(e);
+            // just made. Mono's base looks the cell up, so it is given cells only.
+            if (DataGridViewConstants.HasEditingPanel || (e.ColumnIndex >= 0 && e.RowIndex >= 0))
+            {
+                base.OnCellMouseDown(e);
+            }
 
             // コンボボックスに対するマウス操作はセルが選択済みであれば即ドロップダウンリストを開く
             if (e.Button == MouseButtons.Left &&
@@ -232,6 +235,45 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
             return base.ProcessKeyEventArgs(ref m);
         }
 
+        /// <summary>
+        /// Every cancel of the grid's edit comes here. Mono's CancelEdit leaves edit mode itself,
+        /// without CellEndEdit and without giving the focus back to the grid; both are done here,
+        /// so the edit ends as on Windows.
+        /// </summary>
+        public new bool CancelEdit()
+        {
+            bool wasInEditMode = IsCurrentCellInEditMode;
+            bool result = base.CancelEdit();
+            if (wasInEditMode && !IsCurrentCellInEditMode)
+            {
+                Focus();
+                OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+            }
+            return result;
+        }
+
+        // Mono's grid raises CellMouseDown for cells only and ColumnHeaderMouseDoubleClick never;
+        // header clicks are handed on here, as Windows does, before Mono selects the row or column.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (!DataGridViewConstants.HasEditingPanel && (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                OnCellMouseDown(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X - hit.ColumnX, e.Y - hit.RowY, e));
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (!DataGridViewConstants.HasEditingPanel && hit.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                OnColumnHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X - hit.ColumnX, e.Y - hit.RowY, e));
+            }
+        }
+
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (e == null)
@@ -249,16 +291,9 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
                             // ESCで編集をキャンセルする
                             CancelEdit();
                             // CancelEdit restores the value first; EndEdit then leaves edit mode.
-                            // Mono's CancelEdit leaves edit mode itself, without CellEndEdit and
-                            // without giving the focus back to the grid; both are done here.
                             if (IsCurrentCellInEditMode)
                             {
                                 EndEdit();
-                            }
-                            else
-                            {
-                                Focus();
-                                OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
                             }
 
                             // ping音も回避しておく

@@ -268,7 +268,8 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         /// <returns>true if input key is used by control, false otherwise.</returns>
         public override bool KeyEntersEditMode(KeyEventArgs e)
         {
-            bool isWhatever = base.KeyEntersEditMode(e);
+            // Mono's text cell enters edit mode for keys with Ctrl or Alt too; Windows' does not.
+            bool isWhatever = (DataGridViewConstants.HasEditingPanel || !(e.Control || e.Alt)) && base.KeyEntersEditMode(e);
             if (isWhatever)
             {
                 // Base case:

@@ -113,15 +113,22 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         }
 
         /// <summary>
-        /// A number is brought into Minimum..Maximum and written with the column's decimal
-        /// places; text that is not a number is passed on as it is.
+        /// Mono's text cell enters edit mode for keys with Ctrl or Alt too; Windows' does not.
+        /// </summary>
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            return (DataGridViewConstants.HasEditingPanel || !(e.Control || e.Alt)) && base.KeyEntersEditMode(e);
+        }
+
+        /// <summary>
+        /// A number is written with the column's decimal places; text that is not a number is
+        /// passed on as it is. The range is left to the grid's validating check, which under Mono
+        /// sees the parsed value.
         /// </summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             if (formattedValue is string text && DataGridViewUpDownEditingControlEx.TryParseNumber(text, out decimal value))
             {
-                value = Math.Max(value, Minimum);
-                value = Math.Min(value, Maximum);
                 formattedValue = value.ToString("F" + GetDecimalPlaces());
             }
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
