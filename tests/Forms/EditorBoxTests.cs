@@ -144,14 +144,14 @@ namespace Max.LetatwinPro.Tests.Forms
         }
 
         [Fact]
-        public void ARefusedPitchEndsTheGridEditAndKeepsTheOldPitch()
+        public void AnOutOfRangePitchIsRefusedAndEndsTheGridEditAndARepeatIsBroughtIntoRange()
         {
             var (doc, grid, _) = ShowDocument("AAA");
             var cells = Cells(grid);
             cells.CurrentCell = cells[(int)Constants.LengthColumnIndex, 0];
             object pitch = cells.CurrentCell.Value;
             Assert.True(cells.BeginEdit(false));
-            cells.EditingControl.Text = "abc";
+            cells.EditingControl.Text = "999";
 
             // Return: "Enter a value from ...", then the edit is cancelled after the message
             using (FileMenuTests.CloseMessageBoxesOver(form))
@@ -162,6 +162,13 @@ namespace Max.LetatwinPro.Tests.Forms
 
             Assert.False(grid.IsCurrentCellInEditMode);
             Assert.Equal(pitch, cells.CurrentCell.Value);
+
+            // The repeat count has no range message: a number beyond it becomes the largest count.
+            cells.CurrentCell = cells[(int)Constants.RepeatColumnIndex, 0];
+            Assert.True(cells.BeginEdit(false));
+            cells.EditingControl.Text = "9999";
+            Assert.True(cells.EndEdit());
+            Assert.Equal(AppModel.CurrentConfigSubItems.MaxRepeatCount, doc.BlockList[0].Repeat);
         }
     }
 }

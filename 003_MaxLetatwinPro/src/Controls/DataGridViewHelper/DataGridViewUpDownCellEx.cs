@@ -122,13 +122,19 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
 
         /// <summary>
         /// A number is written with the column's decimal places; text that is not a number is
-        /// passed on as it is. The range is left to the grid's validating check, which under Mono
-        /// sees the parsed value.
+        /// passed on as it is. Where the grid checks new values against the column's LimitMin and
+        /// LimitMax (the pitch), the range is left to that check, which under Mono sees the parsed
+        /// value; elsewhere a number is brought into Minimum..Maximum.
         /// </summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             if (formattedValue is string text && DataGridViewUpDownEditingControlEx.TryParseNumber(text, out decimal value))
             {
+                if (OwningUpDownColumn == null || OwningUpDownColumn.LimitMin == OwningUpDownColumn.LimitMax)
+                {
+                    value = Math.Max(value, Minimum);
+                    value = Math.Min(value, Maximum);
+                }
                 formattedValue = value.ToString("F" + GetDecimalPlaces());
             }
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
