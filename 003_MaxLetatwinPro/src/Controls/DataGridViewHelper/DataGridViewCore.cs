@@ -256,8 +256,8 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         // header clicks are handed on here, as Windows does, before Mono selects the row or column.
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            HitTestInfo hit = HitTest(e.X, e.Y);
-            if (!DataGridViewConstants.HasEditingPanel && (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.RowHeader))
+            HitTestInfo hit = DataGridViewConstants.HasEditingPanel ? HitTestInfo.Nowhere : HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.RowHeader)
             {
                 OnCellMouseDown(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X - hit.ColumnX, e.Y - hit.RowY, e));
             }
@@ -267,8 +267,8 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
-            HitTestInfo hit = HitTest(e.X, e.Y);
-            if (!DataGridViewConstants.HasEditingPanel && hit.Type == DataGridViewHitTestType.ColumnHeader)
+            HitTestInfo hit = DataGridViewConstants.HasEditingPanel ? HitTestInfo.Nowhere : HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader)
             {
                 OnColumnHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X - hit.ColumnX, e.Y - hit.RowY, e));
             }
