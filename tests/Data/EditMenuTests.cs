@@ -129,6 +129,32 @@ namespace Max.LetatwinPro.Tests.Data
         }
 
         [Fact]
+        public void ChangeAllRepeatShowsTheRepeatBesideTheSpinButtonsAndATypedNumberReplacesIt()
+        {
+            NewTubeDocument();
+            using var form = new ChangeRepeatForm();
+            bool clearOfButtons = false;
+            using var driver = new Timer { Interval = 100 };
+            driver.Tick += (s, e) =>
+            {
+                driver.Stop();
+                var box = form.Controls.Find("numericUpDown", true).OfType<NumericUpDownEx>().Single();
+                clearOfButtons = box.UpDownEdit.Right <= box.Controls[0].Left;
+                // A digit typed as the dialog opens takes the place of the selection.
+                box.UpDownEdit.SelectedText = "4";
+                // OK as a click gives it: the focus leaves the box first.
+                var ok = (Button)form.Controls.Find("buttonOk", true).Single();
+                ok.Focus();
+                ok.PerformClick();
+            };
+            driver.Start();
+
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.True(clearOfButtons);
+            Assert.Equal(4m, form.Value);
+        }
+
+        [Fact]
         public void PeriodIsAddedOnceToLinesWithTextAndDeletedAgain()
         {
             var list = NewTubeDocument().BlockList;

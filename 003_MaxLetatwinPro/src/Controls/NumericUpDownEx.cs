@@ -20,6 +20,8 @@ namespace Max.LetatwinPro.Controls
 		{
 		}
 
+		private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
 		protected const int EditPaddingLeft = 3;
 		protected const int EditPaddingRight = 3;
 
@@ -272,6 +274,26 @@ namespace Max.LetatwinPro.Controls
 				// 参考 → http://msdn.microsoft.com/ja-jp/library/windows/desktop/bb761648(v=vs.85).aspx
 				NativeMethods.SendMessage(this.UpDownEdit.Handle, 0xd3, (IntPtr)EditPaddingLeft, (IntPtr)0x030003);
 			}
+		}
+		/// <summary>
+		/// レイアウト処理
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			// Mono docks its text box over the whole width, where the spin buttons would cover right-aligned text.
+			if (IsMono && this.UpDownEdit != null) this.UpDownEdit.Width = this.Controls[0].Left - EditPaddingRight;
+		}
+		private bool hasBeenFocused;
+		/// <summary>
+		/// フォーカス取得処理
+		/// </summary>
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			// Mono's up-down text box skips the select-all that a text box does on its first focus without the mouse.
+			if (IsMono && !this.hasBeenFocused && MouseButtons == MouseButtons.None) this.UpDownEdit?.SelectAll();
+			this.hasBeenFocused = true;
 		}
 		/// <summary>
 		/// テキスト変更処理
