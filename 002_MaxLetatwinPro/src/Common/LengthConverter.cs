@@ -99,8 +99,8 @@ namespace Max.LetatwinPro.Common {
 
                 // The minimum is rounded up and the maximum truncated, for example a 30 mm maximum
                 // shows as 1.18 inch (30/25.4 ≈ 1.1811), never 1.19.
-                visualMin = AdjustMinValue(visualMin);
-                visualMax = AdjustMaxValue(visualMax);
+                visualMin = CeilingDispUnit(visualMin, unit);
+                visualMax = TruncateDispUnit(visualMax, unit);
 
                 // Clamping happens after the value itself is rounded, so what is displayed can be
                 // a limit even when the exact value is inside the range.
@@ -612,7 +612,7 @@ namespace Max.LetatwinPro.Common {
             }
             // In auto pitch, 1/8.45 per hundredth of a millimetre: 10 mm is 1000/8.45 ≈ 118.34,
             // truncated to 118.
-            return (int)Math.Truncate(value * 100 * MmToStepParam_SDP_AutoPitch);
+            return (int)Math.Truncate(value * 100 / StepToMmParam_SDP_AutoPitch);
             
         }
 

@@ -161,10 +161,10 @@ namespace Max.LetatwinPro.Controls.Helper
             decimal max = LengthConverter.LocalToAny(lengthRange.Maximum, lengthUnit);
 
             // 最低値調整
-            min = LengthConverter.AdjustMinValue(min);
+            min = LengthConverter.CeilingDispUnit(min, lengthUnit);
 
             // 最大値調整
-            max = LengthConverter.AdjustMaxValue(max);
+            max = LengthConverter.TruncateDispUnit(max, lengthUnit);
 
             if (updownLength is NumericUpDownEx updownEx)
             {
@@ -202,7 +202,7 @@ namespace Max.LetatwinPro.Controls.Helper
 
             // Rounding comes before clamping so the stored value is both shown-precision and in
             // range.
-            value = LengthConverter.RoundDispUnit(value);
+            value = LengthConverter.RoundDispUnit(value, lengthUnit);
 
             if (updownLength is NumericUpDownEx updownEx)
             {
