@@ -504,7 +504,7 @@ namespace Max.LetatwinPro.Data {
             }
             // other.UsedItems is read while this list is being changed, so passing this same list
             // as other is not supported.
-            ReplaceBlockLocal(0, other.usedCountLocal, other.UsedItems);
+            ReplaceBlockLocal(0, usedCountLocal, other.UsedItems);
         }
 
         #endregion
