@@ -224,10 +224,14 @@ namespace Max.LetatwinPro.Data {
             if(selectIndex + selectCount > wordCount) {
                 last = wordCount - 1;
             }
-            // Walking backwards from the end, the n-th numbering word met pairs with setting n
-            // only when no numbering word follows the range; numbering words after it are counted
-            // through n as well.
-            int n = this.NumberingList.Count - 1;
+            // Walking backwards from the end, n starts at the setting of the last numbering word
+            // within the range end, so each numbering word met pairs with setting n.
+            int n = -1;
+            for(int i = 0; i <= last; i++) {
+                if(this.WordList[i].IsNumbering) {
+                    n++;
+                }
+            }
             for(int i = last; first <= i; i--) {
                 if(this.WordList[i].IsNumbering) {
                     this.NumberingList.RemoveAt(n);
