@@ -167,8 +167,8 @@ namespace Max.LetatwinPro.Data
         /// <returns></returns>
         public List<string> GetExpandedStrings(int maxCount = 0)
         {
-            // Walks from Start without the parity adjustment that GetExpandedString applies, so
-            // when Start breaks the Odd or Even rule the two methods can return different values.
+            // Walks from Start with the same parity adjustment that GetExpandedString applies, so
+            // both methods return the same values.
             int count = ExpandedCount;
             if(count <= 0)
             {
@@ -182,6 +182,10 @@ namespace Max.LetatwinPro.Data
             var handler = GetFormatHandler(Format);
             List<string> list = new List<string>();
             int s = Start;
+            if(IsViolateOutputMode(s))
+            {
+                s = (Start <= End) ? (Start + 1) : (Start - 1);
+            }
             for(int i = 0; i < count; ++i)
             {
                 int length = CharLength(s);
@@ -455,9 +459,9 @@ namespace Max.LetatwinPro.Data
 
             public bool IsValidFormat(string str)
             {
-                // char.IsDigit also accepts non-ASCII Unicode digits, which Convert.ToInt32 would
-                // then reject with an exception that TryUpdate catches.
-                return str.All(c => char.IsDigit(c));
+                // Only ASCII digits are accepted, since Convert.ToInt32 cannot parse other
+                // Unicode digits.
+                return str.All(c => ('0' <= c) && (c <= '9'));
             }
 
             public int StringToNumber(string str)
