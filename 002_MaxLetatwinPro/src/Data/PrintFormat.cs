@@ -85,6 +85,7 @@ namespace Max.LetatwinPro.Data
 
             // レイアウトはリセットのみ
             this.LayoutMode = configTable.LayoutModeItems.Default;
+            this.DuplexPrinting = configTable.DuplexPrintingItems.Default;
             // レイアウト別パラメータ
             var subItems = configTable.GetSubItems(this, media);
             this.AutoPitch = subItems.AutoPitchItems.Default;
@@ -100,8 +101,8 @@ namespace Max.LetatwinPro.Data
             this.ZeroSlash = subItems.ZeroSlashItems.Default;
             this.UseBlockFrame = subItems.UseBlockFrameDefault;
             this.RawBlockFrame = subItems.BlockFrameItems.Default;
-            // DuplexPrinting is never reset here, so it keeps its previous value; Merge is the
-            // only place it is checked.
+            // DuplexPrinting is reset above together with LayoutMode, before the sub-item table is
+            // chosen.
             this.NumberingOrder = subItems.NumberingOrderItems.Default;
         }
         /// <summary>
