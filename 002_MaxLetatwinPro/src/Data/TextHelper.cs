@@ -296,9 +296,9 @@ namespace Max.LetatwinPro.Data
             // When length is zero or negative the range runs to the end of the text. The loop
             // stops only after the running index has passed endIndex, so the element that starts
             // at endIndex is still handed to the callback. For example, startIndex 2 and length 3
-            // give endIndex 5, and one-char elements at 2, 3, 4 and 5 are all processed before
-            // index 6 ends the loop.
-            var endIndex = length > 0 ? startIndex + length : text.Length - 1;
+            // give endIndex 4, and one-char elements at 2, 3 and 4 are all processed before
+            // index 5 ends the loop.
+            var endIndex = length > 0 ? startIndex + length - 1 : text.Length - 1;
 
             var index = startIndex;
 
