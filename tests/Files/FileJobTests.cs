@@ -116,6 +116,11 @@ namespace Max.LetatwinPro.Tests.Files
 
             Assert.True(ok);
             Assert.Equal(new[] { new[] { "A,\"B\"", "L2" }, new[] { "XY", "" } }, Texts(opened));
+
+            // A document with no used block is saved as a file with no rows.
+            string empty = Path.Combine(dir, "empty.csv");
+            Csv.WriteCsv(empty, NewDocument(PrinterModel.SDP), FileEncoding.UTF8);
+            Assert.Empty(File.ReadAllText(empty));
         }
 
         /// <summary>

@@ -117,11 +117,14 @@ namespace Max.LetatwinPro.Files
             }
 
             // Only the first row gets a seventh column naming the length unit; import reads the
-            // unit from there. An empty used-block list makes records[0] throw here.
-            record = new string[7];
-            records[0].CopyTo(record, 0);
-            record[UnitColumnIndex] = AppModel.LengthUnit.GetDefaultName();
-            records[0] = record;
+            // unit from there. An empty used-block list writes a file with no rows.
+            if (0 < records.Count)
+            {
+                record = new string[7];
+                records[0].CopyTo(record, 0);
+                record[UnitColumnIndex] = AppModel.LengthUnit.GetDefaultName();
+                records[0] = record;
+            }
 
             WriteCsv(path, records, encoding);
         }
