@@ -294,9 +294,18 @@ namespace Max.LetatwinPro.Printer
             string printerName = string.Format(DriverNameFormat, model);
             foreach (string name in PrinterSettings.InstalledPrinters)
             {
-                // GetPrinterInfo2 throws on any queue it cannot open, and nothing here catches it,
-                // so one such queue stops the search.
-                NativeMethods.PRINTER_INFO_2 pInfo = GetPrinterInfo2(name);
+                // A queue that GetPrinterInfo2 cannot open is logged and skipped, so the search
+                // goes on.
+                NativeMethods.PRINTER_INFO_2 pInfo;
+                try
+                {
+                    pInfo = GetPrinterInfo2(name);
+                }
+                catch (Win32Exception ex)
+                {
+                    Logger.Instance.Exception(ex);
+                    continue;
+                }
                 if (printerName == pInfo.pDriverName)
                 {
                     return name;
@@ -340,8 +349,8 @@ namespace Max.LetatwinPro.Printer
             }
         }
         /// <summary>
-        /// Returns None when the user declines or an exception is caught, and ShowMessage shows
-        /// nothing for None.
+        /// Returns None when the user declines, and ShowMessage shows nothing for None. A caught
+        /// exception reports Failure unless a result was already set.
         /// </summary>
         private static SendResult PrintOrSendFile(PrinterModel printer, MemoryStream stream)
         {
@@ -408,6 +417,10 @@ namespace Max.LetatwinPro.Printer
             catch (Exception ex)
             {
                 Logger.Instance.Exception(ex);
+                if (result == SendResult.None)
+                {
+                    result = SendResult.Failure;
+                }
             }
             finally
             {
