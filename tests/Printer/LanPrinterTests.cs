@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Data;
 using Max.LetatwinPro.Files;
@@ -97,6 +100,41 @@ namespace Max.LetatwinPro.Tests.Printer
             Assert.Equal(ms.ToArray(), job.Data);
             Assert.Equal(new[] { "Panel A" }, _printer.GetFolders());
             Assert.Equal(1, _printer.GetFileCount("Panel A"));
+        }
+
+        /// <summary>
+        /// A printer that closes the connection before its whole status reply is in: the status
+        /// ends as none (off line) instead of waiting for the rest forever.
+        /// </summary>
+        [Fact]
+        public void StatusOfAPrinterThatClosesBeforeTheWholeReplyEndsOffLine()
+        {
+            _standIn.Stop();
+            var listener = new TcpListener(IPAddress.Loopback, (int)Constants.PortNumber_TCP);
+            listener.Start();
+            try
+            {
+                Task.Run(() =>
+                {
+                    using var client = listener.AcceptTcpClient();
+                    var stream = client.GetStream();
+                    stream.Write(new byte[16], 0, 16);
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    while (stream.Read(new byte[256], 0, 256) > 0) { }
+                });
+                // A printer of its own, as one that still waits could not be disposed.
+                var printer = new TcpLmpPrinter(new ConnectPrinter(new TcpPrinterData { Name = "closing", IpAddress = "127.0.0.1", Timeout = 5 }));
+                var status = Task.Run(() => printer.GetStatus());
+
+                Assert.True(status.Wait(10000), "the status read still waits");
+                printer.Dispose();
+                Assert.Null(status.Result);
+                Assert.Equal(PrinterStatusType.OffLine, LmpPrinter.GetStatusType(false, status.Result));
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]

@@ -230,9 +230,9 @@ namespace Max.LetatwinPro.Printer
             do
             {
                 // Stream.Read may return fewer bytes than asked, so the loop keeps reading until
-                // all 0x80 status bytes are in; a read that returns 0 at end of stream would make
-                // this loop spin forever.
-                previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                // all 0x80 status bytes are in; a read that returns 0 at end of stream throws
+                // instead of looping.
+                previous_num += ReadAvailable(read_buf, previous_num);
             } while (previous_num < read_buf.Length);
             WriteRxStatusInfo(read_buf);
 
@@ -283,7 +283,7 @@ namespace Max.LetatwinPro.Printer
             int previous_num = 0;
             do
             {
-                previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                previous_num += ReadAvailable(read_buf, previous_num);
             } while (previous_num < read_buf.Length);
             // The operation-right reply is two little-endian Int16 values: canPrint (1 = allowed)
             // followed by a reason code that is only logged.
@@ -343,7 +343,7 @@ namespace Max.LetatwinPro.Printer
                         previous_num = 0;
                         do
                         {
-                            previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                            previous_num += ReadAvailable(read_buf, previous_num);
                         } while (previous_num < read_buf.Length);
                         returnValue = BitConverter.ToInt32(read_buf, 0);
                         WriteRxLog(new object[] { returnValue });
@@ -381,7 +381,7 @@ namespace Max.LetatwinPro.Printer
             int previous_num = 0;
             do
             {
-                previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                previous_num += ReadAvailable(read_buf, previous_num);
             } while (previous_num < read_buf.Length);
             uint flg = BitConverter.ToUInt32(read_buf, 0);
             uint folderCount = BitConverter.ToUInt32(read_buf, 4);
@@ -431,7 +431,7 @@ namespace Max.LetatwinPro.Printer
             int previous_num = 0;
             do
             {
-                previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                previous_num += ReadAvailable(read_buf, previous_num);
             } while (previous_num < read_buf.Length);
             short canPrint = BitConverter.ToInt16(read_buf, 0);
             short reason = BitConverter.ToInt16(read_buf, 2);
@@ -460,7 +460,7 @@ namespace Max.LetatwinPro.Printer
                     previous_num = 0;
                     do
                     {
-                        previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                        previous_num += ReadAvailable(read_buf, previous_num);
                     } while (previous_num < read_buf.Length);
                     statusCode = BitConverter.ToInt32(read_buf, 0);
                     WriteRxLog(new object[] { statusCode });
@@ -476,7 +476,7 @@ namespace Max.LetatwinPro.Printer
                     previous_num = 0;
                     do
                     {
-                        previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                        previous_num += ReadAvailable(read_buf, previous_num);
                     } while (previous_num < read_buf.Length);
                     returnValue = (int) BitConverter.ToUInt32(read_buf, 0);
                     WriteRxLog(new object[] { returnValue });
@@ -504,7 +504,7 @@ namespace Max.LetatwinPro.Printer
             int previous_num = 0;
             do
             {
-                previous_num += Stream.Read(read_buf, previous_num, read_buf.Length - previous_num);
+                previous_num += ReadAvailable(read_buf, previous_num);
             } while (previous_num < read_buf.Length);
 
             WriteCommand(UniversalExitLanguage);
@@ -537,6 +537,16 @@ namespace Max.LetatwinPro.Printer
                 }
                 return ms.ToArray();
             }
+        }
+
+        private int ReadAvailable(byte[] buffer, int offset)
+        {
+            int count = Stream.Read(buffer, offset, buffer.Length - offset);
+            if (count <= 0)
+            {
+                throw new EndOfStreamException();
+            }
+            return count;
         }
 
         /// <summary>
