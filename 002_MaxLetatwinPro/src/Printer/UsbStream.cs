@@ -222,44 +222,53 @@ namespace Max.LetatwinPro.Printer
             var buf = new byte[count];
             uint read = 0;
 
-            using (var ev = new ManualResetEvent(false))
+            // The buffer stays pinned until the overlapped read has ended.
+            var pin = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
             {
-                var native = new NativeOverlapped();
-                // The event is signalled when the overlapped read ends; it is created unsignalled
-                // so that WaitOne truly waits for the device.
-                native.EventHandle = ev.GetSafeWaitHandle().DangerousGetHandle();
-
-                // With an overlapped handle a false result with ERROR_IO_PENDING only means the
-                // read is still running; any other error throws at once.
-                if (!NativeMethods.ReadFile(this.SafeFileHandle.DangerousGetHandle(), buf, count, out _, ref native))
+                using (var ev = new ManualResetEvent(false))
                 {
-                    var errorCode = Marshal.GetLastWin32Error();
+                    var native = new NativeOverlapped();
+                    // The event is signalled when the overlapped read ends; it is created unsignalled
+                    // so that WaitOne truly waits for the device.
+                    native.EventHandle = ev.GetSafeWaitHandle().DangerousGetHandle();
 
-                    if (NativeMethods.ERROR_IO_PENDING != errorCode)
+                    // With an overlapped handle a false result with ERROR_IO_PENDING only means the
+                    // read is still running; any other error throws at once.
+                    if (!NativeMethods.ReadFile(this.SafeFileHandle.DangerousGetHandle(), buf, count, out _, ref native))
+                    {
+                        var errorCode = Marshal.GetLastWin32Error();
+
+                        if (NativeMethods.ERROR_IO_PENDING != errorCode)
+                        {
+                            Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                        }
+                    }
+
+                    // On timeout the pending read is cancelled; only a failure of CancelIo itself
+                    // throws here, and the timeout is reported below.
+                    if (!ev.WaitOne(this.ReadTimeout) && !NativeMethods.CancelIo(this.SafeFileHandle))
                     {
                         Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
                     }
-                }
 
-                // On timeout the pending read is cancelled; only a failure of CancelIo itself
-                // throws here, and the timeout is reported below.
-                if (!ev.WaitOne(this.ReadTimeout) && !NativeMethods.CancelIo(this.SafeFileHandle))
-                {
-                    Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
-                }
-
-                // Make sure the ReadFile is complete.
-                if (!NativeMethods.GetOverlappedResult(this.SafeFileHandle, ref native, out read, true))
-                {
-                    // A read ended by CancelIo finishes with ERROR_OPERATION_ABORTED, which is
-                    // turned into TimeoutException.
-                    if (NativeMethods.ERROR_OPERATION_ABORTED == Marshal.GetLastWin32Error())
+                    // Make sure the ReadFile is complete.
+                    if (!NativeMethods.GetOverlappedResult(this.SafeFileHandle, ref native, out read, true))
                     {
-                        throw new TimeoutException();
-                    }
+                        // A read ended by CancelIo finishes with ERROR_OPERATION_ABORTED, which is
+                        // turned into TimeoutException.
+                        if (NativeMethods.ERROR_OPERATION_ABORTED == Marshal.GetLastWin32Error())
+                        {
+                            throw new TimeoutException();
+                        }
 
-                    Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                        Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                    }
                 }
+            }
+            finally
+            {
+                pin.Free();
             }
 
             // The whole buffer of count bytes is copied, even when fewer bytes arrived; the return
@@ -322,40 +331,49 @@ namespace Max.LetatwinPro.Printer
             // starts at index zero.
             Array.Copy(buffer, offset, buf, 0, count);
 
-            using (var ev = new ManualResetEvent(false))
+            // The buffer stays pinned until the overlapped write has ended.
+            var pin = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
             {
-                var native = new NativeOverlapped();
-                native.EventHandle = ev.GetSafeWaitHandle().DangerousGetHandle();
-
-                // Do the actual write.
-                if (!NativeMethods.WriteFile(this.SafeFileHandle.DangerousGetHandle(), buf, count, out _, ref native))
+                using (var ev = new ManualResetEvent(false))
                 {
-                    var errorCode = Marshal.GetLastWin32Error();
+                    var native = new NativeOverlapped();
+                    native.EventHandle = ev.GetSafeWaitHandle().DangerousGetHandle();
 
-                    if (NativeMethods.ERROR_IO_PENDING != errorCode)
+                    // Do the actual write.
+                    if (!NativeMethods.WriteFile(this.SafeFileHandle.DangerousGetHandle(), buf, count, out _, ref native))
+                    {
+                        var errorCode = Marshal.GetLastWin32Error();
+
+                        if (NativeMethods.ERROR_IO_PENDING != errorCode)
+                        {
+                            Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                        }
+                    }
+
+                    // Same timeout handling as Read: on expiry the write is cancelled and then
+                    // reported as TimeoutException below.
+                    if (!ev.WaitOne(this.WriteTimeout) && !NativeMethods.CancelIo(this.SafeFileHandle))
                     {
                         Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
                     }
-                }
 
-                // Same timeout handling as Read: on expiry the write is cancelled and then
-                // reported as TimeoutException below.
-                if (!ev.WaitOne(this.WriteTimeout) && !NativeMethods.CancelIo(this.SafeFileHandle))
-                {
-                    Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
-                }
-
-                // Blocks until the cancelled or finished write is complete before buf and the
-                // event are released.
-                if (!NativeMethods.GetOverlappedResult(this.SafeFileHandle, ref native, out _, true))
-                {
-                    if (NativeMethods.ERROR_OPERATION_ABORTED == Marshal.GetLastWin32Error())
+                    // Blocks until the cancelled or finished write is complete before buf and the
+                    // event are released.
+                    if (!NativeMethods.GetOverlappedResult(this.SafeFileHandle, ref native, out _, true))
                     {
-                        throw new TimeoutException();
-                    }
+                        if (NativeMethods.ERROR_OPERATION_ABORTED == Marshal.GetLastWin32Error())
+                        {
+                            throw new TimeoutException();
+                        }
 
-                    Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                        Marshal.ThrowExceptionForHR(Marshal.GetHRForLastWin32Error());
+                    }
                 }
+            }
+            finally
+            {
+                pin.Free();
             }
         }
 
