@@ -105,7 +105,7 @@ namespace Max.LetatwinPro.Controls
 		{
 			// LParam packs the screen X and Y of the cursor; the Point(int) constructor unpacks
 			// them before conversion to client coordinates.
-			var p = this.PointToClient(new Point(m.LParam.ToInt32()));
+			var p = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
 			// One pixel is taken off the left and top only, so the left and top edges count as
 			// border while right and bottom edges lie just outside the client area.
 			var bounds = RectangleExtension.Deflate(this.ClientRectangle, 1, 1, 0, 0);
