@@ -1030,6 +1030,7 @@ namespace Max.LetatwinPro.Controls
             {
                 oldButton.Checked = false;
             }
+            PerformControlLayout();
 
             if (needNotifyChanged)
             {
