@@ -150,7 +150,8 @@ namespace Max.LetatwinPro.Controls
             get
             {
                 // The returned string is a new instance, so changing it does not affect the box.
-                return new RichEditString(characters.GetRange(this.SelectionStart, this.SelectionLength));
+                RichEditCharRange range = this.SelectionEx;
+                return new RichEditString(characters.GetRange(range.CodeRange.Start, range.CodeRange.Length));
             }
         }
 
