@@ -75,7 +75,10 @@ namespace Max.LetatwinPro.Controls
                 buffer.Dispose();
                 buffer = null;
             }
-            buffer = context.Allocate(this.CreateGraphics(), bounds);
+            using (Graphics g = this.CreateGraphics())
+            {
+                buffer = context.Allocate(g, bounds);
+            }
         }
 
         /// <summary>
