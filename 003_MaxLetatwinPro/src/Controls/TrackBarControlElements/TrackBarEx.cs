@@ -52,9 +52,9 @@ namespace Max.LetatwinPro.Controls.TrackBarControlElements
                 int addupItemValue = Minimum;
                 float addupItemPos = (float)minX;
 
-                // Steps by TickFrequency; the last step can land at or past Maximum, which is then
-                // also added below, so a label may repeat or go past the end.
-                for (int i = 0; i < addupItemNum; i += freqItemNum)
+                // Steps by TickFrequency while the next value stays below Maximum, which is added
+                // below.
+                for (int i = 0; i <= addupItemNum - freqItemNum; i += freqItemNum)
                 {
                     addupItemValue += freqItemNum;
                     addupItemPos += areaX * freqItemNum;
