@@ -437,6 +437,10 @@ namespace Max.LetatwinPro.Layers
             {
                 Logger.Instance.Exception(ex);
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                Logger.Instance.Exception(ex);
+            }
         }
 
         private static string FormatDateTime(DateTime dateTime)
