@@ -172,11 +172,11 @@ namespace Max.LetatwinPro.Preview
                 this.pitchScrollableControl.Visible = false;
                 this.tableScrollableControl.Visible = true;
                 // Only the horizontal scroll offset is compared, because the ruler tracks X alone.
-                // AutoScrollPosition is negative, so it is negated before it is passed to the
-                // ruler.
+                // The preview's AutoScrollPosition is zero or positive, as the ruler's offset is,
+                // so it is passed as it is.
                 if (Magnification != mag || tableScrollableControl.AutoScrollPosition.X != pos.X || tableScrollableControl.AutoScrollMinSize != size)
                 {
-                    this.rulerControl.Synchronize(-tableScrollableControl.AutoScrollPosition.X, Magnification);
+                    this.rulerControl.Synchronize(tableScrollableControl.AutoScrollPosition.X, Magnification);
                     ChangeZoomButton();
                 }
 
@@ -192,7 +192,7 @@ namespace Max.LetatwinPro.Preview
                 this.tableScrollableControl.Visible = false;
                 if (Magnification != mag || pitchScrollableControl.AutoScrollPosition.X != pos.X || pitchScrollableControl.AutoScrollMinSize != size)
                 {
-                    this.rulerControl.Synchronize(-pitchScrollableControl.AutoScrollPosition.X, Magnification);
+                    this.rulerControl.Synchronize(pitchScrollableControl.AutoScrollPosition.X, Magnification);
                     ChangeZoomButton();
                 }
 
@@ -334,8 +334,8 @@ namespace Max.LetatwinPro.Preview
         public void UpdateIfMonitorChanged()
         {
             var hMonitor = NativeMethods.MonitorFromWindow(this._isTableMode ? this.tableScrollableControl.Handle : this.pitchScrollableControl.Handle, MonitorDefaultToNearest);
-            // Only a move to another monitor triggers a DPI refresh. Unlike UpdatePreview, the
-            // ruler here gets the raw, un-negated AutoScrollPosition.X.
+            // Only a move to another monitor triggers a DPI refresh. As in UpdatePreview, the
+            // ruler here gets AutoScrollPosition.X as it is.
             if (!hMonitor.Equals(this._hMonitor))
             {
                 int x;
