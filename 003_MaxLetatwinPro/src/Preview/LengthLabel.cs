@@ -34,6 +34,7 @@ namespace Max.LetatwinPro.Preview
                 {
                     AdjustWindowWidth(value);
                     this._length = value;
+                    this.Invalidate();
                 }
             }
         }
