@@ -110,8 +110,7 @@ namespace Max.LetatwinPro.Controls
             Rectangle innerBounds = bounds;
             if (innerBounds != bounds && gridBrush != null && gridLineWidth > 0)
             {
-                Rectangle rc = bounds;
-                graphics.FillRectangle(gridBrush, rc);
+                graphics.FillRectangle(gridBrush, bounds);
                 if (gridLineWidth > 0)
                 {
                     innerBounds.Deflate(gridLineWidth, gridLineWidth);

@@ -115,7 +115,6 @@ namespace Max.LetatwinPro.Controls {
       }
     }
 
-    //++ #1
     public override void InitData(SwitchingData data) {
       // Every page gets the data, including hidden ones.
       foreach (SwitchingPage view in this.SwitchViews) {
@@ -135,7 +134,7 @@ namespace Max.LetatwinPro.Controls {
     /// </summary>
     public override bool VerifyValues() {
       foreach (Control view in this.SwitchViews) {
-        if (!view.Visible) continue; //++ #11 印刷定義登録時に各ページのパラメータチェックを実施
+        if (!view.Visible) continue; // 印刷定義登録時に各ページのパラメータチェックを実施
 
         if (!((SwitchingPage)view).VerifyValues()) return false;
       }
@@ -157,7 +156,6 @@ namespace Max.LetatwinPro.Controls {
       }
       return true;
     }
-    //-- #1
 
     protected override void Dispose(bool disposing) {
       if (disposing && (this.components != null)) {

@@ -226,7 +226,7 @@ namespace Max.LetatwinPro.Controls
       GridViewData userGridView = AppModel.UserSettings.GridView;
       
       // Only the first four columns, the text lines, have widths saved and restored.
-      for (int i = 0; i < 4; i++)
+      for (int i = 0; i < BlockList.LineColumnCount; i++)
       {
         int size = userGridView.ColumnSize[i];
         // A saved width of zero or less keeps the column's current width.
@@ -241,7 +241,7 @@ namespace Max.LetatwinPro.Controls
     {
       GridViewData userGridView = AppModel.UserSettings.GridView;
 
-      for (int i = 0; i < 4; i++)
+      for (int i = 0; i < BlockList.LineColumnCount; i++)
       {
         userGridView.ColumnSize[i] = dataGridView.Columns[i].Width;
       }
@@ -749,10 +749,8 @@ namespace Max.LetatwinPro.Controls
       RichTextBoxEx editingControl = sender as RichTextBoxEx;
       if (editingControl.Focused)
       {
-        int x = m_CurrentCellAddress.X;
-        int columnIndex;
+        int columnIndex = m_CurrentCellAddress.X;
         int rowIndex = m_CurrentCellAddress.Y;
-        columnIndex = x;
         Block block = m_BindingBlockList.GetBlock(rowIndex);
         // The rich text box is read through m_CurrentCellAddress. The current cell's column index
         // is used directly as the line index of the block.

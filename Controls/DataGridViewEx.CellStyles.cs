@@ -103,15 +103,15 @@ namespace Max.LetatwinPro.Controls
             bool isCellReadOnly = IsCellReadOnly(col, row);
             // The new (unfilled) row can only be viewed in a line column. Every other column of
             // that row is treated as unavailable.
-            bool isViewOnly = IsCellAvailable(col, row) && (!IsNewRow(row) || BlockList.IsLineColumnIndex(col));
-            bool isCurrentCellEnabled = isViewOnly && !isCellReadOnly;
+            bool isViewable = IsCellAvailable(col, row) && (!IsNewRow(row) || BlockList.IsLineColumnIndex(col));
+            bool isCurrentCellEnabled = isViewable && !isCellReadOnly;
             bool isCurrentColumnTextBox = BlockList.IsLineColumnIndex(col) && !isCellReadOnly;
             // With no bound document GetMaxRowCount returns 0, so nothing is bound and the address
             // label is left unchanged.
             if (0 <= col && 0 <= row && row < GetMaxRowCount())
             {
                 object rowData = dataGridView.Rows[row].DataBoundItem;
-                if (isViewOnly && !(rowData is null))
+                if (isViewable && !(rowData is null))
                 {
                     if (isCurrentColumnTextBox && isCurrentCellEnabled)
                     {
@@ -266,8 +266,8 @@ namespace Max.LetatwinPro.Controls
             // The valid rows are 0 to UsedCount inclusive. The one extra row is the new (unfilled)
             // row. For example, with UsedCount 5, rows 0 to 5 are available and row 5 is the new
             // row.
-            var maxRowCount = GetAvailableRowCount();
-            return rowIndex < maxRowCount + 1; // (1)+DELETE行番対応
+            var availableRowCount = GetAvailableRowCount();
+            return rowIndex < availableRowCount + 1; // (1)+DELETE行番対応
         }
 
         /// <summary>
@@ -328,8 +328,8 @@ namespace Max.LetatwinPro.Controls
         /// <returns></returns>
         public static bool IsNumericUpDownColumn(int columnIndex)
         {
-            return columnIndex == 4 ||
-                   columnIndex == 5;
+            return columnIndex == ColumnIndexRepeat ||
+                   columnIndex == ColumnIndexLength;
         }
 
         /// <summary>
@@ -761,7 +761,7 @@ namespace Max.LetatwinPro.Controls
                     // the rotation column itself is editable.
                     if (GetDataGridViewRowRepeatValue(rowIndex).Parse() == RepeatMode.Odd)
                     {
-                        readonlys[8] = true;
+                        readonlys[ColumnIndexRotate180] = true;
                     }
                 }
             }
@@ -809,8 +809,8 @@ namespace Max.LetatwinPro.Controls
             }
 
             // 文字
-            Color forceColor = isRowSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
-            TextRenderer.DrawText(e.Graphics, headerText, e.CellStyle.Font, rowHeaderBounds, forceColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            Color foreColor = isRowSelected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, headerText, e.CellStyle.Font, rowHeaderBounds, foreColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 
             // Marked as handled so the grid doesn't paint the header again over the custom number.
             e.Handled = true;
@@ -889,9 +889,9 @@ namespace Max.LetatwinPro.Controls
                 {
                     sf.Alignment = StringAlignment.Near;
                     sf.LineAlignment = StringAlignment.Center;
-                    using (SolidBrush forceBrush = new SolidBrush(textColor))
+                    using (SolidBrush foreBrush = new SolidBrush(textColor))
                     {
-                        GraphicsExtension.DrawStringAntiAlias(graphics, itemText, itemFont, forceBrush, r, sf);
+                        GraphicsExtension.DrawStringAntiAlias(graphics, itemText, itemFont, foreBrush, r, sf);
                     }
                 }
             }
@@ -927,9 +927,9 @@ namespace Max.LetatwinPro.Controls
                 {
                     sf.Alignment = StringAlignment.Near;
                     sf.LineAlignment = StringAlignment.Center;
-                    using (SolidBrush forceBrush = new SolidBrush(textColor))
+                    using (SolidBrush foreBrush = new SolidBrush(textColor))
                     {
-                        GraphicsExtension.DrawStringAntiAlias(graphics, itemText, itemFont, forceBrush, r, sf);
+                        GraphicsExtension.DrawStringAntiAlias(graphics, itemText, itemFont, foreBrush, r, sf);
                     }
                 }
             }
@@ -948,11 +948,11 @@ namespace Max.LetatwinPro.Controls
                 return;
             }
 
-            Color forceColor = (e.State & DataGridViewElementStates.Selected) != 0
-                             ? e.CellStyle.SelectionForeColor
-                             : e.CellStyle.ForeColor;
+            Color foreColor = (e.State & DataGridViewElementStates.Selected) != 0
+                            ? e.CellStyle.SelectionForeColor
+                            : e.CellStyle.ForeColor;
             // No visible text colour means nothing to draw.
-            if (forceColor == Color.Empty || forceColor == Color.Transparent)
+            if (foreColor == Color.Empty || foreColor == Color.Transparent)
             {
                 return;
             }
@@ -1070,15 +1070,15 @@ namespace Max.LetatwinPro.Controls
 
             // The colour is taken from the cell style. Unlike text cells, the background is not
             // painted here.
-            Color forceColor = e.CellStyle.ForeColor;
+            Color foreColor = e.CellStyle.ForeColor;
 
             if ((e.State & DataGridViewElementStates.Selected) != 0)
             {
-                forceColor = e.CellStyle.SelectionForeColor;
+                foreColor = e.CellStyle.SelectionForeColor;
             }
 
             // 前景色が無いので終了
-            if (forceColor == Color.Empty || forceColor == Color.Transparent)
+            if (foreColor == Color.Empty || foreColor == Color.Transparent)
             {
                 return;
             }
@@ -1116,7 +1116,7 @@ namespace Max.LetatwinPro.Controls
             {
                 sf.Alignment = StringAlignment.Far;
                 sf.LineAlignment = StringAlignment.Center;
-                using (SolidBrush forceBrush = new SolidBrush(forceColor))
+                using (SolidBrush foreBrush = new SolidBrush(foreColor))
                 {
                     // The formatted value must parse as a decimal in the current culture.
                     decimal cellValue = Convert.ToDecimal(editText);
@@ -1128,7 +1128,7 @@ namespace Max.LetatwinPro.Controls
                     string cellString = !string.IsNullOrEmpty(cell.GetUnitString())
                                       ? $"{cellValue.ToString(formatStr)} {cell.GetUnitString()}"
                                       : cellValue.ToString(formatStr);
-                    GraphicsExtension.DrawStringAntiAlias(e.Graphics, cellString, e.CellStyle.Font, forceBrush, contentBounds, sf);
+                    GraphicsExtension.DrawStringAntiAlias(e.Graphics, cellString, e.CellStyle.Font, foreBrush, contentBounds, sf);
                 }
             }
         }

@@ -486,13 +486,13 @@ namespace Max.LetatwinPro.Controls
         }
 
         /// <summary>
-        /// Returns whether anything was applied and the affected row span. The result is (false, 0,
-        /// 0) whenever the paste is refused.
+        /// Returns whether anything was applied, the first affected row and the number of affected
+        /// rows. The result is (false, 0, 0) whenever the paste is refused.
         /// </summary>
-        protected (bool applyResult, int rowStart, int rowEnd) PasteDataFromClipboard()
+        protected (bool applyResult, int rowStart, int rowCount) PasteDataFromClipboard()
         {
             DataGridViewType target = dataGridView;
-            (bool applyResult, int rowStart, int rowEnd) result = (false, 0, 0);
+            (bool applyResult, int rowStart, int rowCount) result = (false, 0, 0);
 
             // 終端付きコピー貼り付けを判定
             var tableModeInfo = ClipboaradGetInfo();
@@ -552,10 +552,10 @@ namespace Max.LetatwinPro.Controls
         /// Format paste works only on a row selection. Otherwise the user is prompted to select
         /// rows.
         /// </summary>
-        protected (bool applyResult, int rowStart, int rowEnd) PasteSpecialFromClipboard()
+        protected (bool applyResult, int rowStart, int rowCount) PasteSpecialFromClipboard()
         {
             DataGridViewType target = dataGridView;
-            (bool applyResult, int rowStart, int rowEnd) result = (false, 0, 0);
+            (bool applyResult, int rowStart, int rowCount) result = (false, 0, 0);
 
             if (target.SelectedRows.Count <= 0)
             {

@@ -296,20 +296,20 @@ namespace Max.LetatwinPro.Controls
 
 		        // e.Value must not be null here, because ToString is called on it without a check.
 		        var strValue = e.Value.ToString();
-		        var brushCell = DataGridViewConstants.SelectedCellBackColor;
+		        var cellBackColor = DataGridViewConstants.SelectedCellBackColor;
 		        // During a drag, the anchor cell keeps its normal background and the other
 		        // selected cells use the selection colour. Outside a drag, the current cell is the
 		        // one that keeps its normal background.
 		        if (_InDrag) {
 		            if (_preRowIndex == e.RowIndex && _preColumnIndex == e.ColumnIndex) {
-		                brushCell = e.CellStyle.BackColor;
+		                cellBackColor = e.CellStyle.BackColor;
 		            }
 		        } else if (isCurrentCellPaint) {
-		            brushCell = e.CellStyle.BackColor;
+		            cellBackColor = e.CellStyle.BackColor;
 		        }
 	
-		        var penGrid  = grid.GridColor;
-		        var penFocus = DataGridViewConstants.SelectedCellGridColor;
+		        var gridColor  = grid.GridColor;
+		        var focusColor = DataGridViewConstants.SelectedCellGridColor;
 		        var topFrame    = DataGridViewEx.CellFrameType.None;
 		        var bottomFrame = DataGridViewEx.CellFrameType.Normal;
 		        var leftFrame   = DataGridViewEx.CellFrameType.None;
@@ -374,7 +374,7 @@ namespace Max.LetatwinPro.Controls
 		                }
 	
 		                // draw
-		                ClearBounds(e.Graphics, e.CellBounds, brushCell);
+		                ClearBounds(e.Graphics, e.CellBounds, cellBackColor);
 	
 		                if (IsTextBoxColumn(e.ColumnIndex)) {
 		                    DrawCustomTextBoxItem(e, strValue);
@@ -385,7 +385,7 @@ namespace Max.LetatwinPro.Controls
 		                } else if (IsNumericUpDownColumn(e.ColumnIndex)) {
 		                    DrawCustomUpDownItem(e);
 		                }
-		                DrawCustomFrame(e.Graphics, e.CellBounds, penGrid, penFocus, topFrame, leftFrame, bottomFrame, rightFrame);
+		                DrawCustomFrame(e.Graphics, e.CellBounds, gridColor, focusColor, topFrame, leftFrame, bottomFrame, rightFrame);
 		                // Handled is set only after the full custom draw. Unselected cells are
 		                // still painted by the grid, using the borders changed above.
 		                e.Handled = true;
@@ -398,9 +398,9 @@ namespace Max.LetatwinPro.Controls
 		{
 			// 繰り返しセルをハイライト表示
 			bool isReadOnly = IsCellReadOnly(e.ColumnIndex, e.RowIndex);
-			// Index 8 is treated as the Repeat column. It is locked when the block's Repeat mode
+			// Index 8 is the Rotate180 column. It is locked when the block's Repeat mode
 			// is Odd.
-			if (!isReadOnly && e.ColumnIndex == 8) {
+			if (!isReadOnly && e.ColumnIndex == ColumnIndexRotate180) {
 				Document doc = AppModel.CurrentDoc;
 				if (doc == null) {
 					return;  // プロジェクト未オープン
@@ -409,7 +409,7 @@ namespace Max.LetatwinPro.Controls
 					return;  // データが無い場合
 				}
 				if (RepeatModeExtensions.Parse(doc.BlockList[e.RowIndex].Repeat) == RepeatMode.Odd) {
-					isReadOnly = true;  // "Odd" 時は "Repeat" カラムをReadOnlyにする。
+					isReadOnly = true;  // "Odd" 時は "Rotate180" カラムをReadOnlyにする。
 				}
 				
 				bool hasError = HasDataError(e.RowIndex);
@@ -550,14 +550,14 @@ namespace Max.LetatwinPro.Controls
 			var columnIndexes = new HashSet<int>(selectedColumns.Cast<DataGridViewColumn>().Select(c => c.Index));
 			// Only the leading columns (up to index 3, or 2 in table edit mode) may be selected
 			// together. A multi-column selection reaching past that shrinks to the focus column.
-			var maxRow = 3;
+			var lastLineColumn = 3;
 			if (IsTableEditMode()) {
-				maxRow = 2;
+				lastLineColumn = 2;
 			}
 			// A current cell on a row header has column -1, so column 0 is used as the focus
 			// instead.
 			var focusColumn = ((currentCell.ColumnIndex >= 0) ? dataGridView.Columns[currentCell.ColumnIndex] : dataGridView.Columns[0]);
-			if (columnIndexes.Count > 1 && columnIndexes.Max() > maxRow) {
+			if (columnIndexes.Count > 1 && columnIndexes.Max() > lastLineColumn) {
 				Common.Logger.Instance.Debug("GridEx.AdjustColumnsSelectionRange CLEAR selection #1");
 				dataGridView.ClearSelection();
 				focusColumn.Selected = true;
@@ -586,15 +586,15 @@ namespace Max.LetatwinPro.Controls
 			}
 			// rows and columns are not empty here, because this method is reached only when
 			// SelectedCells.Count is greater than 0. Min and Max would throw on an empty set.
-			int toRow    = rows.Min();
-			int fromRow  = rows.Max();
-			int toColumn = columns.Min();
-			int fromColumn = columns.Max();
-			var selectInfo = new SelectionInfo(toRow, fromRow, toColumn, fromColumn, -1, -1);
+			int minRow    = rows.Min();
+			int maxRow    = rows.Max();
+			int minColumn = columns.Min();
+			int maxColumn = columns.Max();
+			var selectInfo = new SelectionInfo(minRow, maxRow, minColumn, maxColumn, -1, -1);
 	
-			int maxRow = 3;
+			int lastLineColumn = 3;
 			if (IsTableEditMode()) {
-				maxRow = 2;
+				lastLineColumn = 2;
 			}
 
 			// The remembered column type is kept only while the selection still fits it. Line
@@ -603,36 +603,36 @@ namespace Max.LetatwinPro.Controls
 			switch (_selectColumnType)
 			{
 			case SelectType.Line:
-				if (maxRow < toColumn) {
+				if (lastLineColumn < minColumn) {
 					_selectColumnType = SelectType.None;
 				}
 				break;
 			case SelectType.Repeat:
-				if ((fromColumn < 4) || (4 < toColumn)) {
+				if ((maxColumn < ColumnIndexRepeat) || (ColumnIndexRepeat < minColumn)) {
 					_selectColumnType = SelectType.None;
 				}
 				break;
 			case SelectType.Length:
-				if ((fromColumn < 5) || (5 < toColumn)) {
+				if ((maxColumn < ColumnIndexLength) || (ColumnIndexLength < minColumn)) {
 					_selectColumnType = SelectType.None;
 				}
 				break;
 			}
 			
 			if (_selectColumnType == SelectType.None) {
-				if (toColumn <= maxRow) {
-					// 1 ～ maxRow列選択の場合
+				if (minColumn <= lastLineColumn) {
+					// 1 ～ lastLineColumn列選択の場合
 					_selectColumnType = SelectType.Line;
 				}
 			}
 			if (_selectColumnType == SelectType.None) {
-				if ((toColumn == 4) && (fromColumn == 4)) {
+				if ((minColumn == ColumnIndexRepeat) && (maxColumn == ColumnIndexRepeat)) {
 					// Repeat列選択の場合
 					_selectColumnType = SelectType.Repeat;
 				}
 			}
 			if (_selectColumnType == SelectType.None) {
-				if ((toColumn == 5) && (fromColumn == 5)) {
+				if ((minColumn == ColumnIndexLength) && (maxColumn == ColumnIndexLength)) {
 					// Length列選択の場合
 					_selectColumnType = SelectType.Length;
 				}
@@ -643,27 +643,27 @@ namespace Max.LetatwinPro.Controls
 			int maxColumnIndex = selectInfo.MaxColumnIndex;
 			int minColumnIndex = selectInfo.MinColumnIndex;
 			// Inside the bounding box, only the columns allowed by the type stay selected. For
-			// Line with maxRow 3, a drag over columns 2..5 keeps columns 2..3. With no type, every
-			// cell in the box is deselected.
+			// Line with lastLineColumn 3, a drag over columns 2..5 keeps columns 2..3. With no type,
+			// every cell in the box is deselected.
 			for (int row = minRowIndex; row <= maxRowIndex; row++) {
 				for (int column = minColumnIndex; column <= maxColumnIndex; column++) {
 					switch (_selectColumnType) {
 						case SelectType.Line:
-							if (column <= maxRow) {  // 1 ～ maxRow列選択の場合、1～maxRowまで列選択する。
+							if (column <= lastLineColumn) {  // 1 ～ lastLineColumn列選択の場合、1～lastLineColumnまで列選択する。
 								dataGridView[column, row].Selected = true;
 							} else {
 								dataGridView[column, row].Selected = false;
 							}
 							break;
 						case SelectType.Repeat:
-							if (column == 4) {		// Repeat列選択の場合、Repeat列を選択する。
+							if (column == ColumnIndexRepeat) {		// Repeat列選択の場合、Repeat列を選択する。
 								dataGridView[column, row].Selected = true;
 							} else {
 								dataGridView[column, row].Selected = false;
 							}
 							break;
 						case SelectType.Length:
-							if (column == 5) {		// Length列選択の場合、Length列を選択する。
+							if (column == ColumnIndexLength) {		// Length列選択の場合、Length列を選択する。
 								dataGridView[column, row].Selected = true;
 							} else {
 								dataGridView[column, row].Selected = false;
@@ -822,8 +822,7 @@ namespace Max.LetatwinPro.Controls
 			{
 				if (!IsCurrentCellInEditMode)
 				{
-				    var result = PasteDataFromClipboard();
-				    (var isOK, var targetRowIndex, var rowCount) = result;
+				    (var isOK, var targetRowIndex, var rowCount) = PasteDataFromClipboard();
 				    // RowsChanged is raised only when the paste reports success, and it passes the
 				    // first row and the row count that were affected.
 				    if (isOK) {
@@ -870,8 +869,7 @@ namespace Max.LetatwinPro.Controls
 				// [DataGridViewEx.HandleEditPasteSpecialCommand] 編集セル中は無処理
 				if (!IsCurrentCellInEditMode)
 				{
-					var result = PasteSpecialFromClipboard();
-					(var isOK, var targetRowIndex, var rowCount) = result;
+					(var isOK, var targetRowIndex, var rowCount) = PasteSpecialFromClipboard();
 					if (isOK) {
 						RowsChanged?.Invoke(this, new DataGridViewExRowsChangedEventArgs(targetRowIndex, rowCount, true));
 					}

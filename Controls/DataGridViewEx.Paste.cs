@@ -213,7 +213,7 @@ namespace Max.LetatwinPro.Controls
             var availableCopyRows = GetMaxRowCount() - args.baseY;
             // Line-cell pastes may span the four text columns starting at baseX; every other type
             // targets a single column.
-            var availableCopyCols = (dataType == ClipboardDataType.LineCells) ? 4 - args.baseX : 1;
+            var availableCopyCols = (dataType == ClipboardDataType.LineCells) ? BlockList.LineColumnCount - args.baseX : 1;
             bool hasCustomData = false;
             if (TryGetCustomClipboardData(dataType, out args.dataList))
             {
@@ -282,11 +282,10 @@ namespace Max.LetatwinPro.Controls
                 var rows = Math.Max(args.dataList.Length, baseRange.Height);
                 var cols = Math.Max(args.dataCols, baseRange.Width);
 
-                // Here baseX feeds the row bounds and baseY the column bounds; the four values are
-                // passed to GetTableModeCount in this order, so keep them together if either side
-                // changes.
-                var begRow = args.baseX;
-                var begCol = args.baseY;
+                // baseX is the first column and baseY the first row; the four values are passed to
+                // GetTableModeCount(colStart, colEnd, rowStart, rowEnd) in this order.
+                var colStart = args.baseX;
+                var rowStart = args.baseY;
                 var endRow = args.baseY + rows - 1;
                 var endCol = args.baseX + cols - 1;
 
@@ -297,11 +296,11 @@ namespace Max.LetatwinPro.Controls
                 {
                     // Whole-row and single-value pastes check the full width, so an end plate or
                     // merge anywhere in the touched rows blocks the paste.
-                    begRow = 0;
+                    colStart = 0;
                     endCol = 2 /* 0 base 4 */;
                 }
 
-                var range_counts = BlockList.GetTableModeCount(begRow, endCol, begCol, endRow);
+                var range_counts = BlockList.GetTableModeCount(colStart, endCol, rowStart, endRow);
                 if (0 < range_counts.EndPlateCount)
                 {
                     if (dataType == ClipboardDataType.RowFormats)
@@ -636,7 +635,7 @@ namespace Max.LetatwinPro.Controls
         /// </summary>
         private object[] MakeLineCellsDataFromText(string text)
         {
-            var records = ParseTextAsCSV(text, maxCols: 4, maxRows: GetMaxRowCount());
+            var records = ParseTextAsCSV(text, maxCols: BlockList.LineColumnCount, maxRows: GetMaxRowCount());
             var numLines = records.GetLength(0);
             var numBlocks = records.GetLength(1);
 
@@ -848,8 +847,8 @@ namespace Max.LetatwinPro.Controls
             // If the last used row is selected, only the selected rows up to it count, since rows
             // past the end have nothing to push down. The count is then capped by free space, e.g.
             // 48 used of 50 allows 2.
-            var overNumberingIndex = selIndexBuffer.IndexOf(availableCount - 1);
-            rowCount = (0 <= overNumberingIndex) ? overNumberingIndex + 1 : rowCount;
+            var lastUsedRowPosition = selIndexBuffer.IndexOf(availableCount - 1);
+            rowCount = (0 <= lastUsedRowPosition) ? lastUsedRowPosition + 1 : rowCount;
             rowCount = Math.Min(rowCount, maxCount - availableCount);
 
             // 表作成モードで結合規制
@@ -910,20 +909,20 @@ namespace Max.LetatwinPro.Controls
             var selMin = selRowIndexes.Min();
 
             // 表作成モードで削除行を全て結合行が存在した場合は意図しない動きになるので何もしない
-            var maxCount = AppModel.CurrentDoc.BlockList.UsedItems.Count();
+            var usedCount = AppModel.CurrentDoc.BlockList.UsedItems.Count();
             // Shrinks the delete count so it never reaches past the used blocks, e.g. 10 used,
             // start 8, 5 selected removes 2.
-            var selMax = (maxCount < selMin + selRowIndexes.Count) ? maxCount - selMin : selRowIndexes.Count;
+            var removeCount = (usedCount < selMin + selRowIndexes.Count) ? usedCount - selMin : selRowIndexes.Count;
 
             var blockList = m_BindingBlockList;
             if (IsTableEditMode() &&
-                    BlockList.IsWithinMergeBlock(selMin, selMin + selMax - 1))
+                    BlockList.IsWithinMergeBlock(selMin, selMin + removeCount - 1))
             {
                 MessageId.MergeCell_Part.Show();
                 return true;
             }
 
-            if (!blockList.RemoveBlock(selMin, selMax))
+            if (!blockList.RemoveBlock(selMin, removeCount))
             {
                 return false;
             }
@@ -1028,11 +1027,10 @@ namespace Max.LetatwinPro.Controls
             dataGridView.CurrentCell = dataGridView[0, 0];
         }
 
-        public void SetCurrent(int row, int column)
+        public void SetCurrent(int column, int row)
         {
-            // The grid indexer takes the column first, so the row argument lands in the column
-            // position here.
-            dataGridView.CurrentCell = dataGridView[row, column];
+            // The grid indexer takes the column first, as do the parameters.
+            dataGridView.CurrentCell = dataGridView[column, row];
         }
         /// <summary>
         /// Clear dataGridView data source.

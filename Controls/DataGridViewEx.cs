@@ -248,7 +248,7 @@ namespace Max.LetatwinPro.Controls
             {
                 if (BlockList.IsMergeCell(k, range.ColumnIndex))
                 {
-                    var (ret1, ret2) = BlockList.GetMergeCellsRowRange(k, range.ColumnIndex);
+                    var (mergeTop, mergeEnd) = BlockList.GetMergeCellsRowRange(k, range.ColumnIndex);
                     // Each merged cell found in the selection is split through its own merge
                     // group. The selection range is then widened to cover the whole group that was
                     // released.
@@ -256,10 +256,10 @@ namespace Max.LetatwinPro.Controls
                     {   // セル分解を実行
                         // GetMergeCellsRowRange can return negative values when there is no group.
                         // Such values must not pull rowTop below zero.
-                        if (0 <= ret1 || 0 <= ret2)
+                        if (0 <= mergeTop || 0 <= mergeEnd)
                         {
-                            rowTop = Math.Min(rowTop, ret1);
-                            rowEnd = Math.Max(rowEnd, ret2);
+                            rowTop = Math.Min(rowTop, mergeTop);
+                            rowEnd = Math.Max(rowEnd, mergeEnd);
                         }
                     }
                 }
@@ -754,9 +754,9 @@ namespace Max.LetatwinPro.Controls
                 case 2:
                 case 3:
                     return ClipboardDataType.LineCells;
-                case 4:
+                case ColumnIndexRepeat:
                     return ClipboardDataType.RepeatCells;
-                case 5:
+                case ColumnIndexLength:
                     return ClipboardDataType.LengthCells;
                 default:
                     return ClipboardDataType.Undef;

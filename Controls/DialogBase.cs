@@ -251,11 +251,11 @@ namespace Max.LetatwinPro.Controls
 			// While a horizontal scroll bar shows, the title bar is undocked and follows the
 			// scroll offset by hand; when it goes away, docking is restored and the handler
 			// removed, so the subscription is added once per change.
-			var hasChange = this.HorizontalScroll.Visible;
-			if (this.m_HasHorzScrollBar != hasChange)
+			var hasHorzScrollBar = this.HorizontalScroll.Visible;
+			if (this.m_HasHorzScrollBar != hasHorzScrollBar)
 			{
-				this.m_HasHorzScrollBar = hasChange;
-				if (hasChange)
+				this.m_HasHorzScrollBar = hasHorzScrollBar;
+				if (hasHorzScrollBar)
 				{
 					this.titleBar.Dock = DockStyle.None;
 					this.titleBar.LocationChanged += this.TitleBar_OnLocationChanged;

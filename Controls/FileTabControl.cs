@@ -857,8 +857,7 @@ namespace Max.LetatwinPro.Controls
                 // never raises change events.
                 if (listItems.Count > 0)
                 {
-                    var index = value;
-                    SelectItem(index);
+                    SelectItem(value);
                 }
             }
         }
@@ -1171,7 +1170,7 @@ namespace Max.LetatwinPro.Controls
         /// <summary>
         /// 指定された位置にあるアイテムのラベルを変更します
         /// </summary>
-        public void RenameItemLabel(int index, string neWLabel)
+        public void RenameItemLabel(int index, string newLabel)
         {
             if (index < 0 || index >= Count)
             {
@@ -1179,11 +1178,11 @@ namespace Max.LetatwinPro.Controls
             }
 
             var button = listItems[index];
-            button.Text = neWLabel;
+            button.Text = newLabel;
 
             if (UseToolTip)
             {
-                toolTip.SetToolTip(button, neWLabel);
+                toolTip.SetToolTip(button, newLabel);
             }
         }
 
@@ -1594,9 +1593,8 @@ namespace Max.LetatwinPro.Controls
             using (var font = new Font(Constants.IconFontName, Constants.IconFontSize,
                 Constants.IconFontStyle, Constants.IconFontUnit))
             {
-                var image = CreateCharacterBitmap(font,
+                return CreateCharacterBitmap(font,
                     Constants.IconCloseCharCode, Constants.IconForeColor);
-                return image;
             }
         }
 

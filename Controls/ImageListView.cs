@@ -180,10 +180,10 @@ namespace Max.LetatwinPro.Controls
 		/// </summary>
 		public bool IsDoubleClick(int x, int y)
 		{
-			int xy = xyToIndex(x,y);
+			int index = xyToIndex(x,y);
 			
 			// True when the point maps to the currently selected index.
-			if ( xy != this._selectedIndex) return false;
+			if ( index != this._selectedIndex) return false;
 			return true;
 		}
 
@@ -605,12 +605,12 @@ namespace Max.LetatwinPro.Controls
 			this._oneSizeY = one.Height;
 
 			int n = Count - 1;
-			int mr = IndexToColsRows(n).rows;
-			if ( mr < 1) mr = 1;
+			int rowCount = IndexToColsRows(n).rows;
+			if ( rowCount < 1) rowCount = 1;
 
 			// Three rows fit without scrolling: 24 images fill them exactly, and the 25th needs a
 			// fourth row.
-			if (mr <= this._dispNumY)
+			if (rowCount <= this._dispNumY)
 			{
 				this.vScrollBar.Enabled = false;
 			}
@@ -622,7 +622,7 @@ namespace Max.LetatwinPro.Controls
 			// so 4 rows of 100 pixels give 400 and 300.
 			this.vScrollBar.SmallChange = this._oneSizeY;
 			this.vScrollBar.LargeChange = this._oneSizeY * this._dispNumY;
-			this.vScrollBar.Maximum = mr * this._oneSizeY;
+			this.vScrollBar.Maximum = rowCount * this._oneSizeY;
 		}
 
 		/// <summary>
@@ -642,12 +642,11 @@ namespace Max.LetatwinPro.Controls
 			if ( index < 0) return (-1, -1);
 
 			// 行番号を算出
-			int n = index;
 			// Returns a 1-based column and row. Cols is at least 1 after the increment, so Rows
 			// always gets one added; index 9 gives column 2, row 2.
-			int Cols = n % this._dispNumX;
+			int Cols = index % this._dispNumX;
 			Cols++;
-			int Rows = n / this._dispNumX;
+			int Rows = index / this._dispNumX;
 			if ( 0 < Cols) Rows++;
 			return (Cols, Rows);
 		}

@@ -15,19 +15,19 @@ namespace Max.LetatwinPro.Controls
 		public static readonly Keys CopyShortcutKey = Keys.C | Keys.Control;
 
 		/// <summary>コピー コードを表す。</summary>
-		public static readonly Keys CopyShortcutKey2 = Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Control;
+		public static readonly Keys CopyShortcutKey2 = Keys.Insert | Keys.Control;
 
 		/// <summary>貼り付け コードを表す。</summary>
 		public static readonly Keys PasteShortcutKey = Keys.V | Keys.Control;
 
 		/// <summary>貼り付け コードを表す。</summary>
-		public static readonly Keys PasteShortcutKey2 = Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift;
+		public static readonly Keys PasteShortcutKey2 = Keys.Insert | Keys.Shift;
 
 		/// <summary>切り取り コードを表す。</summary>
 		public static readonly Keys CutShortcutKey = Keys.X | Keys.Control;
 
 		/// <summary>切り取り コードを表す。</summary>
-		public static readonly Keys CutShortcutKey2 = Keys.RButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift;
+		public static readonly Keys CutShortcutKey2 = Keys.Delete | Keys.Shift;
 
 		/// <summary>元に戻す コードを表す。</summary>
 		public static readonly Keys UndoShortcutKey = Keys.Z | Keys.Control;

@@ -105,7 +105,7 @@ namespace Max.LetatwinPro.Controls
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("リスト項目の枠線太さ")]
-        [DefaultValue(2)]
+        [DefaultValue(HighlightBorderWidthDefault)]
         public int HighlightBorderWidth { get; set; } = HighlightBorderWidthDefault;
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
@@ -134,7 +134,7 @@ namespace Max.LetatwinPro.Controls
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("リスト項目内の画像/テキストの間隔")]
-        [DefaultValue(2)]
+        [DefaultValue(DrawItemContentsSpacingDefault)]
         public int DrawItemContentsSpacing { get; set; } = DrawItemContentsSpacingDefault;
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
@@ -167,12 +167,12 @@ namespace Max.LetatwinPro.Controls
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("ヘッダーの高さの最大値")]
-        [DefaultValue(-1)]
+        [DefaultValue(ListViewConstants.HeaderMaximumHeight)]
         public int HeaderMaximumHeight { get; set; }
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("ヘッダーの高さの最小値")]
-        [DefaultValue(-1)]
+        [DefaultValue(ListViewConstants.HeaderMinimumHeight)]
         public int HeaderMinimumHeight { get; set; }
 
         [Browsable(false)]
@@ -227,12 +227,12 @@ namespace Max.LetatwinPro.Controls
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("列幅の最小値")]
-        [DefaultValue(-1)]
+        [DefaultValue(ListViewConstants.MinimumColumnWidth)]
         public int MinimumColumnWidth { get; set; }
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
         [Description("列幅の最大値")]
-        [DefaultValue(-1)]
+        [DefaultValue(ListViewConstants.MaximumColumnWidth)]
         public int MaximumColumnWidth { get; set; }
 
         [Category(nameof(Max.LetatwinPro.Controls.ListViewEx))]
@@ -499,11 +499,11 @@ namespace Max.LetatwinPro.Controls
             this.HighlightForeColor = ListViewConstants.SelectedItemTextColor;
             this.HighlightGridColor = ListViewConstants.SelectedItemBorderColor;
 
-            this.HeaderMinimumHeight = -1;
-            this.HeaderMaximumHeight = -1;
+            this.HeaderMinimumHeight = ListViewConstants.HeaderMinimumHeight;
+            this.HeaderMaximumHeight = ListViewConstants.HeaderMaximumHeight;
 
-            this.MinimumColumnWidth = -1;
-            this.MaximumColumnWidth = -1;
+            this.MinimumColumnWidth = ListViewConstants.MinimumColumnWidth;
+            this.MaximumColumnWidth = ListViewConstants.MaximumColumnWidth;
 
         }
 

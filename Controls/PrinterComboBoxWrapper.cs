@@ -165,7 +165,7 @@ namespace Max.LetatwinPro.Controls
 			this.itemRenderer = new PrinterItemRenderer(this.Font, this.SubItemType, 1);
 
 			// ラベル部分のフォント名はこのコンポーネントと同じ
-			this.printerNoneLabel.Font = new System.Drawing.Font(this.Font.Name, 36f, this.Font.Unit);
+			this.printerNoneLabel.Font = new System.Drawing.Font(this.Font.Name, PrinterListConstants.EmptyFontSize, this.Font.Unit);
 			this.printerNoneLabel.Text = Resources.PrinterStatusType_NotExists;
 			this.printerNoneLabel.ForeColor = PrinterListConstants.EmptyTextForeColor;
 			this.printerNoneLabel.BackColor = PrinterListConstants.EmptyTextBackColor;

@@ -999,11 +999,11 @@ namespace Max.LetatwinPro.Controls
                 // events resume.
                 this.SuspendControlEvents();
                 base.SelectedText = _insertElems.DispString;
-                int _tmpstart = this.SelectionStart;
-                int _tmplength = this.SelectionLength;
+                int caretStart = this.SelectionStart;
+                int caretLength = this.SelectionLength;
                 ResetTextColors(_index.CodeIndex, _insertElems.Count);
                 this.ResumeControlEvents();
-                this.Select(_tmpstart, _tmplength);
+                this.Select(caretStart, caretLength);
             }
             else
             {
@@ -1100,10 +1100,10 @@ namespace Max.LetatwinPro.Controls
                     var buf = new StringBuilder(size);
                     if (NativeMethods.ImmGetCompositionString(hImc, gcsCode, buf, buf.Capacity) > 0)
                     {
-                        var tmp0 = Encoding.Default.GetBytes(buf.ToString());
-                        var tmp1 = new byte[size];
-                        Array.Copy(tmp0, 0, tmp1, 0, size);
-                        ret = Encoding.Default.GetString(tmp1);
+                        var bytes = Encoding.Default.GetBytes(buf.ToString());
+                        var truncated = new byte[size];
+                        Array.Copy(bytes, 0, truncated, 0, size);
+                        ret = Encoding.Default.GetString(truncated);
                     }
                     DebugLogV(@"rich.GCS input:" + ret);
                 }

@@ -188,7 +188,7 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // WM_KEYDOWN / WM_SYSKEYDOWN
-            if (msg.Msg == 0x0100 || msg.Msg == 0x0104)
+            if (msg.Msg == Common.NativeMethods.WM_KEYDOWN || msg.Msg == 0x0104)
             {
                 // Shift-Enter moves up, the reverse of Enter; the Shift bit is stripped before the
                 // up key is processed.

@@ -269,8 +269,8 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
         public override bool KeyEntersEditMode(KeyEventArgs e)
         {
             // Mono's text cell enters edit mode for keys with Ctrl or Alt too; Windows' does not.
-            bool isWhatever = (DataGridViewConstants.HasEditingPanel || !(e.Control || e.Alt)) && base.KeyEntersEditMode(e);
-            if (isWhatever)
+            bool entersEditMode = (DataGridViewConstants.HasEditingPanel || !(e.Control || e.Alt)) && base.KeyEntersEditMode(e);
+            if (entersEditMode)
             {
                 // Base case:
                 //   When editing mode was entered, the undo buffer wasn't cleared,
@@ -281,7 +281,7 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
             }
 
             // Return true means they key has been inserted into newly created editing control.
-            return isWhatever;
+            return entersEditMode;
         }
 
         /// <summary>
@@ -331,8 +331,8 @@ namespace Max.LetatwinPro.Controls.DataGridViewHelper
             Point currentAddress = DataGridView.CurrentCellAddress;
             // While this cell is being edited, the editing control shows the text, so neither the
             // text nor the error icon is drawn beneath it.
-            bool valueHasBeenEditQ = currentAddress.X == ColumnIndex && currentAddress.Y == rowIndex && DataGridView.EditingControl != null;
-            if (!valueHasBeenEditQ)
+            bool isBeingEdited = currentAddress.X == ColumnIndex && currentAddress.Y == rowIndex && DataGridView.EditingControl != null;
+            if (!isBeingEdited)
             {
                 if (PartPainted(paintParts, DataGridViewPaintParts.ContentForeground))
                 {

@@ -198,10 +198,10 @@ namespace Max.LetatwinPro.Controls.DialogBaseElements
                     {
                         // WParam is 0 for WA_INACTIVE. Any nonzero value, including click
                         // activation, counts as active.
-                        bool hovelEnabled = (int)m.WParam != 0;
-                        if (isWindowActive != hovelEnabled)
+                        bool isActive = (int)m.WParam != 0;
+                        if (isWindowActive != isActive)
                         {
-                            isWindowActive = hovelEnabled;
+                            isWindowActive = isActive;
                             // Colours are rebuilt only when the active state actually changes.
                             // Refresh below still repaints every time, so the accent-coloured top
                             // line can follow the focus.
@@ -219,10 +219,10 @@ namespace Max.LetatwinPro.Controls.DialogBaseElements
                         // "ImmersiveColorSet". Other setting changes are ignored.
                         if (systemParameter == "ImmersiveColorSet")
                         {
-                            bool hovelEnabled = ShouldAppUseDarkMode();
-                            if (darkModeEnabled != hovelEnabled)
+                            bool useDarkMode = ShouldAppUseDarkMode();
+                            if (darkModeEnabled != useDarkMode)
                             {
-                                darkModeEnabled = hovelEnabled;
+                                darkModeEnabled = useDarkMode;
                                 ResetColorStyle(true);
                             }
                         }

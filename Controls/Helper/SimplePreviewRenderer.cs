@@ -22,7 +22,7 @@ namespace Max.LetatwinPro.Controls.Helper
         /// Holds the fonts for one draw or measure call; the symbol and umlaut fonts are created
         /// here and disposed with it, the base font belongs to the caller.
         /// </summary>
-        private class LocalContext : IDisposable
+        private class DrawContext : IDisposable
         {
             public Graphics Graphics { get; }
 
@@ -34,7 +34,7 @@ namespace Max.LetatwinPro.Controls.Helper
 
             public Font UmlautFont { get; }
 
-            public LocalContext(Graphics g, Font font)
+            public DrawContext(Graphics g, Font font)
             {
                 if (font == null)
                 {
@@ -96,7 +96,7 @@ namespace Max.LetatwinPro.Controls.Helper
             /// Picks font, colour and text by word type; other types keep the base font and normal
             /// colour.
             /// </summary>
-            public SymbolGlyph(LocalContext context, Word word)
+            public SymbolGlyph(DrawContext context, Word word)
             {
                 Word = word;
 
@@ -143,7 +143,7 @@ namespace Max.LetatwinPro.Controls.Helper
             /// </summary>
             private static SizeF CalcSizeLocal(Graphics g, string code, Font font)
             {
-                SizeF LocalProc(string text)
+                SizeF MeasureTypographic(string text)
                 {
                     SizeF defSize = g.MeasureString(text, font);
                     // The second call uses the first size as layout limit and generic typographic
@@ -165,11 +165,11 @@ namespace Max.LetatwinPro.Controls.Helper
                     // For a space, "| |" is measured and two "|" widths are subtracted, leaving
                     // the space's own width.
                     code = guardStr + code + guardStr;
-                    guardSize = LocalProc(guardStr);
+                    guardSize = MeasureTypographic(guardStr);
                 }
 
                 // 必要なサイズを取得する
-                SizeF size = LocalProc(code);
+                SizeF size = MeasureTypographic(code);
 
                 // ガード文字幅を引いてやる
                 size.Width -= guardSize.Width * 2;
@@ -194,7 +194,7 @@ namespace Max.LetatwinPro.Controls.Helper
             /// Scales the image to fit a square of line height, keeping aspect ratio; a missing
             /// image yields an empty size.
             /// </summary>
-            public SymbolImage(LocalContext context, Word word)
+            public SymbolImage(DrawContext context, Word word)
             {
                 SizeF size = SizeF.Empty;
 
@@ -283,7 +283,7 @@ namespace Max.LetatwinPro.Controls.Helper
                 return;
             }
 
-            using (var context = new LocalContext(g, font))
+            using (var context = new DrawContext(g, font))
             {
                 IList<ISymbolBase> list = ParseWordList(context, words);
 
@@ -343,7 +343,7 @@ namespace Max.LetatwinPro.Controls.Helper
 
             var actual = Size.Empty;
 
-            using (var context = new LocalContext(g, font))
+            using (var context = new DrawContext(g, font))
             {
                 IList<ISymbolBase> list = ParseWordList(context, words);
 
@@ -379,7 +379,7 @@ namespace Max.LetatwinPro.Controls.Helper
         /// <summary>
         /// Keeps word order, one item per word.
         /// </summary>
-        private static IList<ISymbolBase> ParseWordList(LocalContext context, WordList words)
+        private static IList<ISymbolBase> ParseWordList(DrawContext context, WordList words)
         {
             var list = new List<ISymbolBase>(words.Count);
 

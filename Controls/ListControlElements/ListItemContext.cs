@@ -66,10 +66,10 @@ namespace Max.LetatwinPro.Controls.ListControlElements
         {
             get
             {
-                if (EventArgs is DrawListViewItemEventArgs lsv)
-                    return (lsv.State & ListViewItemStates.Selected) != 0;
-                if (EventArgs is DrawItemEventArgs cob)
-                    return (cob.State & DrawItemState.Selected) != 0;
+                if (EventArgs is DrawListViewItemEventArgs listViewArgs)
+                    return (listViewArgs.State & ListViewItemStates.Selected) != 0;
+                if (EventArgs is DrawItemEventArgs itemArgs)
+                    return (itemArgs.State & DrawItemState.Selected) != 0;
                 return false;
             }
         }
@@ -81,28 +81,28 @@ namespace Max.LetatwinPro.Controls.ListControlElements
         {
             get
             {
-                if (EventArgs is DrawListViewItemEventArgs lsv)
+                if (EventArgs is DrawListViewItemEventArgs listViewArgs)
                     return false;
-                if (EventArgs is DrawItemEventArgs cob)
-                    return (cob.State & DrawItemState.ComboBoxEdit) != 0;
+                if (EventArgs is DrawItemEventArgs itemArgs)
+                    return (itemArgs.State & DrawItemState.ComboBoxEdit) != 0;
                 return false;
             }
         }
 
         public void DrawDefaultBackground()
         {
-            if (EventArgs is DrawListViewItemEventArgs lsv)
-                lsv.DrawBackground();
-            else if (EventArgs is DrawItemEventArgs cob)
-                cob.DrawBackground();
+            if (EventArgs is DrawListViewItemEventArgs listViewArgs)
+                listViewArgs.DrawBackground();
+            else if (EventArgs is DrawItemEventArgs itemArgs)
+                itemArgs.DrawBackground();
         }
 
         public void DrawDefaultFocusRectangle()
         {
-            if (EventArgs is DrawListViewItemEventArgs lsv)
-                lsv.DrawFocusRectangle();
-            else if (EventArgs is DrawItemEventArgs cob)
-                cob.DrawFocusRectangle();
+            if (EventArgs is DrawListViewItemEventArgs listViewArgs)
+                listViewArgs.DrawFocusRectangle();
+            else if (EventArgs is DrawItemEventArgs itemArgs)
+                itemArgs.DrawFocusRectangle();
         }
     }
 }

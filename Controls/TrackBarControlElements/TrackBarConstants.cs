@@ -32,8 +32,7 @@ namespace Max.LetatwinPro.Controls.TrackBarControlElements
         public static readonly Color TickDisabledColor = ThemeColor.Gray2;
 
         /// <summary>
-        /// These values match the shrink fields in TrackBarEx, which hold their own copies and do
-        /// not read these constants.
+        /// Starting values of the shrink fields in TrackBarEx.
         /// </summary>
         public const int ThumbShrinkDeltaX = 1;
         public const int ThumbShrinkDeltaY = 1;

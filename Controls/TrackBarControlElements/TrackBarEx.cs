@@ -10,8 +10,8 @@ namespace Max.LetatwinPro.Controls.TrackBarControlElements
     {
         private Rectangle oldThumbRect = Rectangle.Empty;
         private bool isMouseTracking = false;
-        private int thumbShirnkDeltaX = 1;
-        private int thumbShirnkDeltaY = 1;
+        private int thumbShirnkDeltaX = TrackBarConstants.ThumbShrinkDeltaX;
+        private int thumbShirnkDeltaY = TrackBarConstants.ThumbShrinkDeltaY;
 
         public TrackBarEx()
             : base()
