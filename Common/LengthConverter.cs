@@ -695,7 +695,7 @@ namespace Max.LetatwinPro.Common {
         /// ディヴァのときに用いる換算レート
         /// 300Dpi / 25.4 / 100 で作る
         /// </summary>
-        public static readonly decimal MmToStepParam_SDP = 300 / 25.4m / 100;
+        public static readonly decimal MmToStepParam_SDP = Constants.HardwareDpi / 25.4m / 100;
 
         /// <summary>
         /// Length in millimeter units for conversion to step output

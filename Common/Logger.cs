@@ -36,7 +36,7 @@ namespace Max.LetatwinPro.Common {
             //------------------------------------------------------------
             // Create StreamWriter
             //------------------------------------------------------------
-            taskId = System.Diagnostics.Process.GetCurrentProcess().Id;
+            processId = System.Diagnostics.Process.GetCurrentProcess().Id;
             // LoggerEnabled is read only here for opening the file; turning it on later does not
             // open a file, because stream stays null and CanWriteLog then returns false.
             if (Logger.CanWriteLogGlobal)
@@ -114,7 +114,7 @@ namespace Max.LetatwinPro.Common {
         /// <summary>
         /// Current process id.
         /// </summary>
-        private int taskId;
+        private int processId;
 
         /// <summary>
         /// Log file path.
@@ -234,7 +234,7 @@ namespace Max.LetatwinPro.Common {
             var datetime = DateTime.Now.ToString(DATETIME_FORMAT);
             // The process id lets lines from several instances that share the same daily file be
             // told apart.
-            return string.Format("{0} {1} {2} {3}", datetime, taskId, level, message);
+            return string.Format("{0} {1} {2} {3}", datetime, processId, level, message);
         }
 
         /// <summary>

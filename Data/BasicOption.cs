@@ -186,9 +186,8 @@ namespace Max.LetatwinPro.Data
             var mediaParam = GetMediaParam(key);
             if (mediaParam == null)
             {
-                // This literal equals PitchLengthUndefValue, so Unknown reads as undefined here as
-                // well.
-                return 0.0m;
+                // Unknown reads as undefined here as well.
+                return PitchLengthUndefValue;
             }
 
             return mediaParam.PitchLength;
@@ -248,7 +247,7 @@ namespace Max.LetatwinPro.Data
 
             if (mediaParam == null)
             {
-                return 1;
+                return RepeatCountUndefValue;
             }
 
             return mediaParam.RepeatCount;
@@ -265,7 +264,7 @@ namespace Max.LetatwinPro.Data
         {
             // This keeps depth + 4 from overflowing int below. For example, with depth 2 the top
             // lines get 2 spaces, category keys 4 and their members 6.
-            if (depth > (Int32.MaxValue - 4))
+            if (depth > Constants.MaxDepth)
             {
                 throw new OverflowException("Exceeds the maximum value of int.");
             }

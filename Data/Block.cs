@@ -341,12 +341,11 @@ namespace Max.LetatwinPro.Data
             {
                 // An empty value becomes 0. Decimals are floored, so "3.7" gives 3. Non-numeric
                 // text makes decimal.Parse throw.
-                var value1 = string.IsNullOrEmpty(value)
+                Repeat = string.IsNullOrEmpty(value)
                     // 省略時は 0 として扱う
                     ? 0
                     // 整数部を抜き出す
                     :(int)Math.Floor(decimal.Parse(value));
-                Repeat = value1;
                 SetPropertyChanged(BlockDataId.Repeat);
             }
         }
@@ -997,7 +996,7 @@ namespace Max.LetatwinPro.Data
         /// <summary>デバッグ用ダンプ出力</summary>
         public void Dump(int depth = 0)
         {
-            if ((int.MaxValue - 4) < depth)
+            if (Constants.MaxDepth < depth)
             {
                 throw new OverflowException("Exceeds the maximum value of int.");
             }
@@ -1768,7 +1767,7 @@ namespace Max.LetatwinPro.Data
             foreach (var item in groupedBlocks)
             {
                 // 連結内のブロック数
-                foreach (var overCountBlock in item.Skip(128))
+                foreach (var overCountBlock in item.Skip((int)Constants.MaxMergeBlock))
                 {
                     overCountBlock.LayoutError |= LayoutError.MergeBlockCountError;
                 }
@@ -1780,7 +1779,7 @@ namespace Max.LetatwinPro.Data
                 {
                     // Only three field heights exist, so this relies on table-mode blocks using at
                     // most three lines. CorrectFields clears line 4 in table mode.
-                    var widths = new int[3];
+                    var widths = new int[Constants.MaxLinesInTableMode];
                     // The printable tape height is split evenly between the fields, and the
                     // integer remainder goes to the middle field. For example, 100 steps with 3
                     // fields give 33, 34 and 33; with 2 fields they give 50 and 50.
@@ -2124,7 +2123,7 @@ namespace Max.LetatwinPro.Data
 
             // Above 5000 codes the block is flagged, and the running count is still returned so
             // the caller can go on totalling.
-            if (5000 < count)
+            if (Document.MaxCodeCount < count)
             {
                 LayoutError |= LayoutError.CodeCountError;
             }
@@ -2137,7 +2136,7 @@ namespace Max.LetatwinPro.Data
             if (IsEndPlate)
             {
                 // An end plate adds 2 to each of the three table columns, whatever text it holds.
-                for (var i = 0; i < 3; ++i)
+                for (var i = 0; i < Constants.MaxLinesInTableMode; ++i)
                 {
                     counts[i] += (1 + 1);
                 }
@@ -2158,7 +2157,7 @@ namespace Max.LetatwinPro.Data
 
             // counts must hold at least one entry per used line and at least three for an end
             // plate. Any column above 5000 flags the block.
-            if (counts.Any(c => (5000 < c)))
+            if (counts.Any(c => (Document.MaxCodeCount < c)))
             {
                 LayoutError |= LayoutError.CodeCountError;
             }
@@ -2299,7 +2298,7 @@ namespace Max.LetatwinPro.Data
             /// The count is always 4, including empty lines. Use UsedLineCount for the lines that
             /// hold text.
             /// </summary>
-            public int Count => 4;
+            public int Count => (int)LineCount;
 
             public IEnumerator<Line> GetEnumerator()
             {

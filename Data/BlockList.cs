@@ -238,7 +238,7 @@ namespace Max.LetatwinPro.Data {
         {
             // A block has at most four lines, so a longer array returns null and no block is
             // created.
-            if (lines?.Length > 4) {
+            if (lines?.Length > LineColumnCount) {
                 // 引数の文字列の個数が同じブロック行数を超える場合エラー。
                 return null;
             }
@@ -248,8 +248,7 @@ namespace Max.LetatwinPro.Data {
                     // null or empty strings leave that line at its default, so formats applied
                     // later are not overwritten by empty text.
                     if (!string.IsNullOrEmpty(lines[i])) {
-                        var updateCurrent = true;
-                        block.SetLine(i, lines[i], updateCurrent, action);
+                        block.SetLine(i, lines[i], replaceControlMark: true, action);
                     }
                 }
             }
@@ -814,14 +813,14 @@ namespace Max.LetatwinPro.Data {
             }
             // GroupBy keeps groups in the order each Length first appears and keeps the original
             // order inside a group. Example: lengths 10,20,10 become 10,10,20.
-            var querys = list
+            var lengthGroups = list
                 .GroupBy(block => block.Length)
                 ;
             try {
                 this.SuspendDataBindingEvents();
                 this.Items.Clear();
-                foreach (var querie in querys) {
-                    foreach (var block in querie.Select(x => x).ToList()) {
+                foreach (var group in lengthGroups) {
+                    foreach (var block in group.Select(x => x).ToList()) {
                         this.Items.Add(block);
                     }
                 }
@@ -1131,7 +1130,7 @@ namespace Max.LetatwinPro.Data {
         /// <param name="depth">Log dump depth</param>
         public void Dump(int depth = 0) {
             // This guards depth + 4 in the nested Dump against int overflow.
-            if (Int32.MaxValue - 4 < depth) {
+            if (Constants.MaxDepth < depth) {
                 throw new OverflowException("Exceeds the maximum value of int.");
             }
             var pad = new string(' ', depth);
@@ -1379,7 +1378,7 @@ namespace Max.LetatwinPro.Data {
                 count = blockIndexTop - blockIndexEnd + 1;
             }
             // A merge may cover at most 128 rows. The order of top and end does not matter.
-            if (128 < count) {
+            if (Constants.MaxMergeBlock < count) {
                 // 128<COUNT
                 return false;
             }
@@ -1726,10 +1725,10 @@ namespace Max.LetatwinPro.Data {
             CharWidth minWidth = CharWidthExtension.Largest;
             for (int rowIndex = rowStart; rowIndex <= rowEnd; rowIndex++)
             {
-                Block dataSource = GetBlock(rowIndex);
-                if (dataSource != null) {
-                    for (var li = 0; li < dataSource.UsedLineCount; li++) {
-                        Line line = dataSource.Lines[li];
+                Block block = GetBlock(rowIndex);
+                if (block != null) {
+                    for (var li = 0; li < block.UsedLineCount; li++) {
+                        Line line = block.Lines[li];
                         // 一番大きい文字の大きさ・幅を取得
                         if (line.CharSize < minSize)
                         {
@@ -1744,15 +1743,15 @@ namespace Max.LetatwinPro.Data {
             }
 
             // 文字の大きさ、文字の幅ともに一番大きい文字のサイズに揃える
-            int colLimit = IsTableMode() ? 3 : 4;
+            int colLimit = (int)(IsTableMode() ? Constants.MaxLinesInTableMode : Constants.MaxLines);
             for (int rowIndex = rowStart; rowIndex <= rowEnd; rowIndex++) {
-                Block dataSource = GetBlock(rowIndex);
-                if (dataSource != null) {
+                Block block = GetBlock(rowIndex);
+                if (block != null) {
                     for (var li = 0; li < colLimit; li++) {
-                        Line line = dataSource.Lines[li];
+                        Line line = block.Lines[li];
                         line.CharSize = minSize;
                         line.CharWidth = minWidth;
-                        if (doNotifyChanged) { dataSource.SetLinePropertyChanged(li); }
+                        if (doNotifyChanged) { block.SetLinePropertyChanged(li); }
                     }
                 }
             }
@@ -1763,9 +1762,9 @@ namespace Max.LetatwinPro.Data {
         /// </summary>
         public static bool IsValidTextRow(int rowIndex)
         {
-            var block = AppModel.CurrentDoc;
-            if (block == null) { return false; }
-            var rowMax = block.MaxBlockCount;
+            var doc = AppModel.CurrentDoc;
+            if (doc == null) { return false; }
+            var rowMax = doc.MaxBlockCount;
             return 0 <= rowIndex && rowIndex < rowMax;
         }
 
@@ -1785,8 +1784,8 @@ namespace Max.LetatwinPro.Data {
         public static bool IsValidCellPosition(int rowIndex, int colIndex)
         {
             if (AppModel.CurrentDoc == null) { return false; }
-            var block = AppModel.CurrentDoc.MaxBlockCount;
-            return rowIndex >= 0 && colIndex >= 0 && rowIndex < block;
+            var maxBlockCount = AppModel.CurrentDoc.MaxBlockCount;
+            return rowIndex >= 0 && colIndex >= 0 && rowIndex < maxBlockCount;
         }
 
         /// <summary>
@@ -1897,7 +1896,7 @@ namespace Max.LetatwinPro.Data {
 
         public static bool IsLineColumnIndex(int columnIndex) {
             // Columns Line1 to 3 are line columns.
-            return (int)BlockDataId.Line1 <= columnIndex && columnIndex < 4;
+            return (int)BlockDataId.Line1 <= columnIndex && columnIndex < LineColumnCount;
         }
 
         #endregion

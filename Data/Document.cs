@@ -136,7 +136,7 @@ namespace Max.LetatwinPro.Data
         /// Sixteen undo steps are kept. The list holds one more entry than that, because its head
         /// is the current state rather than an undoable step.
         /// </summary>
-        private static uint m_UndoLimit => 16;
+        private static uint m_UndoLimit => Constants.MaxUndoCount;
         private static uint m_UndoListCapacity => m_UndoLimit + 1;
 
         /// <summary>

@@ -313,19 +313,19 @@ namespace Max.LetatwinPro.Data {
         /// value of each numbering is used.
         /// </summary>
         public WordList GetExpandedWords(int seqIndex = 0) {
-            var dicOutput = new WordList();
+            var expanded = new WordList();
             int numberingIndex = 0;
             foreach(var word in this.WordList) {
                 if(word.IsNumbering) {
                     // 数パターンに応じて連番を置き換え
                     string numbering = this.NumberingList[numberingIndex].GetExpandedString(seqIndex);
-                    dicOutput.AddRange(new WordList(numbering));
+                    expanded.AddRange(new WordList(numbering));
                     ++numberingIndex;
                 } else {
-                    dicOutput.Add(word);
+                    expanded.Add(word);
                 }
             }
-            return dicOutput;
+            return expanded;
         }
 
         public void Dump(int depth = 0) {
@@ -337,7 +337,7 @@ namespace Max.LetatwinPro.Data {
             this.WordList.Dump(depth);
             if(0 < this.NumberingList.Count) {
                 // Guards the depth + 4 passed down so it cannot wrap past int.MaxValue.
-                if(int.MaxValue - 4 < depth) {
+                if(Constants.MaxDepth < depth) {
                     throw new OverflowException("Exceeds the maximum value of int.");
                 }
                 Logger.Instance.Debug(indent + "NumberingList:");

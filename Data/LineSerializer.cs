@@ -36,10 +36,10 @@ namespace Max.LetatwinPro.Data
 		/// <returns>作成された LineSerializer オブジェクト。</returns>
 		public static LineSerializer Create(Line line)
 		{
-			LineSerializer Val = new LineSerializer();
+			LineSerializer serializer = new LineSerializer();
 			// A null line throws ArgumentNullException here.
-			Val.CopyFrom(line);
-			return (Val);
+			serializer.CopyFrom(line);
+			return (serializer);
 		}
 		#endregion
 
@@ -64,9 +64,9 @@ namespace Max.LetatwinPro.Data
 			// Clearing first keeps repeated copies from piling up entries. The clones let later
 			// edits to the line leave this copy unchanged.
 			NumberingList.Clear();
-			foreach (Numbering DistNumbering in line.NumberingList)
+			foreach (Numbering numbering in line.NumberingList)
 			{
-				NumberingList.Add(DistNumbering.Clone());
+				NumberingList.Add(numbering.Clone());
 			}
 		}
 		/// <summary>
@@ -90,9 +90,9 @@ namespace Max.LetatwinPro.Data
 			line.CellMergeType = this.CellMergeType;
 			// Adds to the line's existing numbering list without clearing it, so the target line
 			// is expected to start with no numbering.
-			foreach (Numbering DistNumbering in this.NumberingList)
+			foreach (Numbering numbering in this.NumberingList)
 			{
-				line.NumberingList.Add(DistNumbering.Clone());
+				line.NumberingList.Add(numbering.Clone());
 			}
 		}
 		#endregion
@@ -124,10 +124,10 @@ namespace Max.LetatwinPro.Data
 		{
 			get
 			{
-				var List = this.NumberingList;
+				var list = this.NumberingList;
 				// The list can be null after deserialization if the saved data sets it that way,
 				// so null counts as zero.
-				return ((List == null) ? 0 : List.Count());
+				return ((list == null) ? 0 : list.Count());
 			}
 		}
 		#endregion

@@ -101,7 +101,7 @@ namespace Max.LetatwinPro.Data {
                     // Label step is linear in width converted to Lmf units, truncated, then capped
                     // at 88. For example, 50 gives (67160 - 31671) / 1000 = 35.
                     step = (uint)(((decimal)LengthConverter.LocalToLmf(this.PhysicalWidth) * 1343.2M - 31671M) / 1000M);
-                    step = (uint)Math.Min(step, 88);
+                    step = Math.Min(step, 88);
                 } else {
                     step = this.MediaSizeDetail.PrintableStep;
                 }

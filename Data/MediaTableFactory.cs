@@ -857,7 +857,7 @@ namespace Max.LetatwinPro.Data
             { MediaType.HeatShrinkTube  , new MediaLimitInfo(PitchLen060mm   , PitchLen010mm   , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength020M  , TotalLength100M , Margin020mm, Margin000mm) },
             { MediaType.GenericTube     , new MediaLimitInfo(PitchLen060mm   , PitchLen010mm   , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength020M  , TotalLength100M , Margin020mm, Margin000mm) },
             { MediaType.MaxTape         , new MediaLimitInfo(PitchLen060mm   , PitchLen004mm   , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength005M  , TotalLength007M , Margin010mm, Margin000mm) },
-            { MediaType.DeviceLabel     , new MediaLimitInfo(PitchLenAny     , (decimal)999    , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength001M  , TotalLengthUndef, Margin020mm, Margin000mm) },
+            { MediaType.DeviceLabel     , new MediaLimitInfo(PitchLenAny     , 999m           , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength001M  , TotalLengthUndef, Margin020mm, Margin000mm) },
             { MediaType.GenericLabel    , new MediaLimitInfo(PitchLenAny     , PitchLenAny     , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength001M  , TotalLengthUndef, Margin000mm, Margin000mm) },
             { MediaType.MaxNamePlate    , new MediaLimitInfo(PitchLen060mm   , PitchLen002_5mm , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength005M  , TotalLength007M , Margin005mm, Margin000mm) },
             { MediaType.GenericNamePlate, new MediaLimitInfo(PitchLen060mm   , PitchLen002_5mm , PitchLenAny   , BlockNum550X1 , PitchNum550X1, TotalLength005M  , TotalLength007M , Margin005mm, Margin000mm) },

@@ -597,7 +597,7 @@ namespace Max.LetatwinPro.Data
                     // range check.
                     return -1;
                 }
-                return Convert.ToChar(str[0]) - BaseChar;
+                return str[0] - BaseChar;
             }
 
             public (string Start, string End) RangeToString()

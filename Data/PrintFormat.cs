@@ -177,7 +177,7 @@ namespace Max.LetatwinPro.Data
             if(targetItems.BlockFrameItems.Count == 1)
             {
                 // ブロック枠の選択肢が１つのみの場合、その値が「なし」以外であれば枠ありとする
-                this.UseBlockFrame = targetItems.BlockFrameItems.Values[0] != 0;
+                this.UseBlockFrame = targetItems.BlockFrameItems.Values[0] != BlockFrame.None;
             }
             if(!targetItems.NumberingOrderItems.Contains(this.NumberingOrder))
             {

@@ -305,11 +305,11 @@ namespace Max.LetatwinPro.Data
             // The text is walked by text elements, so a base character with combining marks, or a
             // surrogate pair, arrives as one unit. ParseTextElement then judges the unit by its
             // first code point only.
-            var word2 = StringInfo.GetTextElementEnumerator(text, startIndex);
+            var elements = StringInfo.GetTextElementEnumerator(text, startIndex);
 
-            while (word2.MoveNext())
+            while (elements.MoveNext())
             {
-                var textElement = word2.GetTextElement();
+                var textElement = elements.GetTextElement();
 
                 var (wordType, replacepedText) = ParseTextElement(textElement, replaceControlMark, action);
 
@@ -536,12 +536,12 @@ namespace Max.LetatwinPro.Data
             if (!string.IsNullOrEmpty(source))
             {
                 StringBuilder builder = new StringBuilder();
-                var word2 = StringInfo.GetTextElementEnumerator(source, 0);
+                var elements = StringInfo.GetTextElementEnumerator(source, 0);
 
-                while (word2.MoveNext())
+                while (elements.MoveNext())
                 {
                     // 次の書記素クラスタを表示
-                    var textElemnet = word2.GetTextElement();
+                    var textElemnet = elements.GetTextElement();
                     // Only the first code point of the element is converted. Any combining marks
                     // that follow it in the element are lost.
                     var utf16 = textElemnet;

@@ -80,17 +80,17 @@ namespace Max.LetatwinPro.Data {
 
         public bool IsEmpty { get { return Words.Count == 0; } }
 
-        public void Add(Word ch) {
-            Words.Add(ch);
+        public void Add(Word word) {
+            Words.Add(word);
         }
 
-        public void AddRange(WordList str) {
-            if (str == null) {
-                throw new ArgumentNullException(nameof(str), Constants.ArgumentNullExceptionMessage);
+        public void AddRange(WordList words) {
+            if (words == null) {
+                throw new ArgumentNullException(nameof(words), Constants.ArgumentNullExceptionMessage);
             }
             // ToList takes a snapshot first, so adding a list to itself appends the words exactly
             // once.
-            Words.AddRange(str.Words.ToList());
+            Words.AddRange(words.Words.ToList());
         }
 
         public void Clear() {
@@ -103,16 +103,16 @@ namespace Max.LetatwinPro.Data {
             return new WordList(Words.GetRange(index, count));
         }
 
-        public void Insert(int index, Word ch) {
-            Words.Insert(index, ch);
+        public void Insert(int index, Word word) {
+            Words.Insert(index, word);
         }
 
-        public void InsertRange(int index, WordList str) {
-            if (str == null) {
-                throw new ArgumentNullException(nameof(str), Constants.ArgumentNullExceptionMessage);
+        public void InsertRange(int index, WordList words) {
+            if (words == null) {
+                throw new ArgumentNullException(nameof(words), Constants.ArgumentNullExceptionMessage);
             }
             // A snapshot is inserted so that inserting a list into itself is well defined.
-            Words.InsertRange(index, str.Words.ToList());
+            Words.InsertRange(index, words.Words.ToList());
         }
 
         public void RemoveAt(int index) {

@@ -72,7 +72,7 @@ namespace Max.LetatwinPro.Files
             for (var i = 0; i < _blks.Length; i++) { _blks[i] = new Blk(); };
 
             Para = new Para();
-            FileName = new ushort[10 + 1];
+            FileName = new ushort[FileNameMax + 1];
         }
 
         #region バージョン対応で追加
@@ -502,10 +502,10 @@ namespace Max.LetatwinPro.Files
         /// </summary>
         protected Data.Document ToDocument()
         {
-            var liProVer = this.Ver.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var verTokens = this.Ver.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             PrinterModel printer = PrinterModel.Undef;
-            switch (liProVer[1])
+            switch (verTokens[1])
             {
                 case "8.00":
                     printer = PrinterModel.LM500X1;
@@ -524,7 +524,7 @@ namespace Max.LetatwinPro.Files
                     break;
             }
 
-            var region = (LegacyRegion)Enum.Parse(typeof(LegacyRegion), liProVer[2]);
+            var region = (LegacyRegion)Enum.Parse(typeof(LegacyRegion), verTokens[2]);
             // A file is refused when its region token differs from the application's region.
             if (region != AppModel.Region.GetLegacyRegion())
             {
@@ -609,9 +609,9 @@ namespace Max.LetatwinPro.Files
             {
                 var vers = this.Ver.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-                var lfmRegion = (LegacyRegion)Enum.Parse(typeof(LegacyRegion), vers[2]);
+                var lmfRegion = (LegacyRegion)Enum.Parse(typeof(LegacyRegion), vers[2]);
 
-                if (lfmRegion != AppModel.Region.GetLegacyRegion()) { throw new NotSupportedException(); };
+                if (lmfRegion != AppModel.Region.GetLegacyRegion()) { throw new NotSupportedException(); };
             }
 
             // The file stores the block count minus one, hence Block + 1. Exceeding the maximum
@@ -670,7 +670,7 @@ namespace Max.LetatwinPro.Files
             var renbanCount = 0;
             short pitch = 0;
             // Table mode allows three lines per block and the other modes allow four.
-            var maxGyou = (uint)(document.IsTableMode ? 3 : 4);
+            var maxGyou = document.IsTableMode ? Constants.MaxLinesInTableMode : Constants.MaxLines;
             var cnt = 0;
 
             var locToLm = document.TextHelper.LMCodeMap;
@@ -689,8 +689,7 @@ namespace Max.LetatwinPro.Files
                     TextHelper.NumberingCodeVal
                 };
 
-                var id = codes;
-                id.AddRange(document.TextHelper.SupportedSymbols?.SupportedItems.Values.SelectMany(x => x));
+                codes.AddRange(document.TextHelper.SupportedSymbols?.SupportedItems.Values.SelectMany(x => x));
                 if (document.TextHelper.SupportedUmlauts != null)
                 {
                     codes.AddRange(document.TextHelper.SupportedUmlauts.SupportedItems.Values.SelectMany(x => x));

@@ -108,10 +108,10 @@ namespace Max.LetatwinPro.Files
                         }
                     }
 
-                    record[4] = bl.RepeatText;
+                    record[Repeat.ColumnIndex] = bl.RepeatText;
 
                     var pitchLength = isPitchSame ? blockLength : bl.Length;
-                    record[5] = LengthConverter.MakeDisplayText(pitchLength, LengthRoundingMode.Auto);
+                    record[Pitch.ColumnIndex] = LengthConverter.MakeDisplayText(pitchLength, LengthRoundingMode.Auto);
                     records.Add(record);
                 }
             }

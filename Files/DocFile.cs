@@ -50,7 +50,7 @@ namespace Max.LetatwinPro.Files
         internal void FromPitchDocument(Document document, 
             System.Collections.Generic.IEnumerable<bool> selections = null)
         {
-            decimal segment = 0;
+            decimal prevLength = 0;
             var builder = new StringBuilder();
             var index = 0;
             // Selections pair with used blocks by position; unselected blocks are dropped and the
@@ -60,10 +60,10 @@ namespace Max.LetatwinPro.Files
                 .Where(x => x.Select).Select(x => x.Block))
             {
                 // A pitch mark is inserted whenever the block length changes, starting from the
-                // first block because segment starts at 0.
-                if (segment != block.Length)
+                // first block because prevLength starts at 0.
+                if (prevLength != block.Length)
                 {
-                    segment = block.Length;
+                    prevLength = block.Length;
                     builder.Append(char.ConvertFromUtf32(TextHelper.PitchMarkCode));
                 }
 

@@ -207,7 +207,7 @@ namespace Max.LetatwinPro.Files
             }
             
             // Keys and values are each terminated by CR+LF, which ReadLine splits on.
-            byte[] lf = { 0x0d, 0x0a };
+            byte[] crLf = { 0x0d, 0x0a };
 
             Encoding enc = new UTF8Encoding(false);
 
@@ -217,14 +217,14 @@ namespace Max.LetatwinPro.Files
             foreach (var keyValue in KeyValuePairs)
             {
                 bw.Write(enc.GetBytes(keyValue.Key));
-                bw.Write(lf);
+                bw.Write(crLf);
                 // bFileBin is written raw with its 4-byte length prefix; a CR+LF inside a binary
                 // value is why Read uses the prefix instead of ReadLine for it.
                 bw.Write(keyValue.Value);
-                bw.Write(lf);
+                bw.Write(crLf);
             }
             bw.Write(enc.GetBytes("end"));
-            bw.Write(lf);
+            bw.Write(crLf);
             // Zero placeholder that SetChecksum later overwrites with the checksum.
             bw.Write((short)0x0000);
 
@@ -498,11 +498,11 @@ namespace Max.LetatwinPro.Files
                 // misalign the pairs; any failure is logged and null returned.
                 while (br.BaseStream.Position < length + 4)
                 {
-                    byte[] line = ReadLine(br);
-                    byte[] line2 = ReadLine(br);
-                    if (enc.GetString(line) == "sComment")
+                    byte[] key = ReadLine(br);
+                    byte[] value = ReadLine(br);
+                    if (enc.GetString(key) == "sComment")
                     {
-                        return enc.GetString(line2);
+                        return enc.GetString(value);
                     }
                 }
             }
@@ -529,13 +529,13 @@ namespace Max.LetatwinPro.Files
                 var length = br.ReadUInt32();
                 while (br.BaseStream.Position < length + 4)
                 {
-                    byte[] line = ReadLine(br);
-                    byte[] line2 = ReadLine(br);
-                    if (enc.GetString(line) == "sVersion")
+                    byte[] key = ReadLine(br);
+                    byte[] value = ReadLine(br);
+                    if (enc.GetString(key) == "sVersion")
                     {
                         // The model is the first space-separated word of sVersion, so the region
                         // suffix is dropped.
-                        return enc.GetString(line2).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[0];
+                        return enc.GetString(value).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[0];
                     }
                 }
             }

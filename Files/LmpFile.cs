@@ -118,7 +118,7 @@ namespace Max.LetatwinPro.Files
                 if (block.IsEndPlate)
                 {
                     ParaFile.MrgBlkBaseRowNo[i] = 1;
-                    ParaFile.MrgBlkRowNum[i] = 3;
+                    ParaFile.MrgBlkRowNum[i] = MaxMrgblkRowNum;
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace Max.LetatwinPro.Files
                     var pitchNo = 0;
                     while (blockIndex < usedBlocks.Count)
                     {
-                        int lineCount = usedBlocks[blockIndex].IsEndPlate ? 3 : Math.Max(1, usedBlocks[blockIndex].UsedLineCount);
+                        int lineCount = usedBlocks[blockIndex].IsEndPlate ? MaxMrgblkRowNum : Math.Max(1, usedBlocks[blockIndex].UsedLineCount);
                         if (lineNo >= lineCount)
                         {
                             ++blockIndex;
@@ -267,8 +267,8 @@ namespace Max.LetatwinPro.Files
         protected void InsertTabularBlocks(Document document, int index, Action action = null)
         {
             var encoder = new UTF8Encoding(false);
-            string[] line = new string[3];
-            int[] blockCount = new int[3];
+            string[] line = new string[MaxMrgblkRowNum];
+            int[] blockCount = new int[MaxMrgblkRowNum];
             for (int i = 0; i < LmpFile.MaxMrgblkRowNum; i++)
             {
                 line[i] = encoder.GetString(DocFiles[i].Str, 0, Array.IndexOf(DocFiles[i].Str, (byte)0));
@@ -322,13 +322,13 @@ namespace Max.LetatwinPro.Files
             }
 
             // バッファをなめてコードどうりの行数に合わせた改行記号を作る
-            for (int i = 0; i < 3L; i++)
+            for (int i = 0; i < MaxMrgblkRowNum; i++)
             {
-                int index2 = 0;
+                int textIndex = 0;
                 for (int j = 0; j < blockCount[i]; j++)
                 {
-                    string text = StringInfo.GetNextTextElement(line[i], index2);
-                    index2 += text.Length;
+                    string text = StringInfo.GetNextTextElement(line[i], textIndex);
+                    textIndex += text.Length;
 
                     if (char.ConvertToUtf32(text, 0) != TextHelper.PitchMarkCode)
                     {
@@ -336,8 +336,8 @@ namespace Max.LetatwinPro.Files
                         throw new NotSupportedException("document must start widh pitch mark");
                     }
 
-                    text = StringInfo.GetNextTextElement(line[i], index2);
-                    index2 += text.Length;
+                    text = StringInfo.GetNextTextElement(line[i], textIndex);
+                    textIndex += text.Length;
 
                     if (char.ConvertToUtf32(text, 0) != TextHelper.L1MarkCode)
                     {
@@ -348,16 +348,16 @@ namespace Max.LetatwinPro.Files
                     var mrgblkSize = DocFiles[i].Block[j].MrgBlkCharNum;
                     var blockNum = DocFiles[i].Block[j].BaseBlkStartNo;
 
-                    var text0 = new StringBuilder();
-                    for (int j2 = 0; j2 < mrgblkSize; j2++)
+                    var cellText = new StringBuilder();
+                    for (int k = 0; k < mrgblkSize; k++)
                     {
-                        text = StringInfo.GetNextTextElement(line[i], index2);
-                        index2 += text.Length;
-                        text0.Append(FullwidthToAscii(text));
+                        text = StringInfo.GetNextTextElement(line[i], textIndex);
+                        textIndex += text.Length;
+                        cellText.Append(FullwidthToAscii(text));
                     }
 
                     //line type
-                    document.BlockList[blockNum + index].Lines[i].SetRawString(text0.ToString(), false, action);
+                    document.BlockList[blockNum + index].Lines[i].SetRawString(cellText.ToString(), false, action);
 
                     var mergeEndIndex = DocFiles[i].Block[j].BaseBlkEndNo;
                     if (blockNum == mergeEndIndex)
@@ -373,16 +373,16 @@ namespace Max.LetatwinPro.Files
                     else
                     {
                         //merge cell with merge continue
-                        for (int index3 = blockNum; index3 <= mergeEndIndex; index3++)
+                        for (int row = blockNum; row <= mergeEndIndex; row++)
                         {
-                            document.BlockList[index3 + index].Lines[i].CellMergeType = CellMergeType.Mid;
-                            document.BlockList[index3 + index].Lines[i].CharSize =
+                            document.BlockList[row + index].Lines[i].CellMergeType = CellMergeType.Mid;
+                            document.BlockList[row + index].Lines[i].CharSize =
                                 document.ConfigSubItems.CharSizeItems.Contains(DocFiles[i].Block[j].CharSize[0]) ?
                                 DocFiles[i].Block[j].CharSize[0] : document.ConfigSubItems.CharSizeItems.Default;
-                            document.BlockList[index3 + index].Lines[i].CharWidth =
+                            document.BlockList[row + index].Lines[i].CharWidth =
                                 document.ConfigSubItems.CharWidthItems.Contains(DocFiles[i].Block[j].CharWidth[0]) ?
                                 DocFiles[i].Block[j].CharWidth[0] : document.ConfigSubItems.CharWidthItems.Default;
-                            document.BlockList[index3 + index].Lines[i].SetRawString(text0.ToString(), false, action);
+                            document.BlockList[row + index].Lines[i].SetRawString(cellText.ToString(), false, action);
                         }
 
                         //change top and end cell
@@ -440,11 +440,11 @@ namespace Max.LetatwinPro.Files
 
             var text = new StringBuilder();
 
-            int lineCountLimit = document.IsTableMode ? 3 : 4;
-            var TextElementEnumerator = StringInfo.GetTextElementEnumerator(line1);
-            while (TextElementEnumerator.MoveNext())
+            int lineCountLimit = (int)(document.IsTableMode ? Constants.MaxLinesInTableMode : Constants.MaxLines);
+            var elements = StringInfo.GetTextElementEnumerator(line1);
+            while (elements.MoveNext())
             {
-                string cs = TextElementEnumerator.GetTextElement();
+                string cs = elements.GetTextElement();
                 int csUtf32 = char.ConvertToUtf32(cs, 0);
 
                 if (csUtf32 == TextHelper.PitchMarkCode)

@@ -827,10 +827,10 @@ namespace Max.LetatwinPro.Files
             InjiCho = IPAddress.NetworkToHostOrder(br.ReadInt16());
 
             // 連番設定 8 * RENMAX
-            foreach (var i in Renban)
+            foreach (var seq in Renban)
             {
                 // Each entry reads 8 bytes, mirroring Seq.Write.
-                i.Read(br);
+                seq.Read(br);
             }
 
             // 連続印字 2

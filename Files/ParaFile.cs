@@ -8,8 +8,8 @@ namespace Max.LetatwinPro.Files {
 
     /// <summary>パラメータ・ファイルの処理クラス</summary>
     internal class ParaFile {
-        private const int dataLen = 2001;
-        private const int maxGPitch = 46;
+        private const int BlockTableSize = 2001;
+        private const int SeqTableSize = 46;
 
         private byte _setObj;
         private byte _objSize;
@@ -128,15 +128,15 @@ namespace Max.LetatwinPro.Files {
 
         /// <summary>コンストラクター</summary>
         internal ParaFile() {
-            this.PitchLen = new ushort[dataLen];
+            this.PitchLen = new ushort[BlockTableSize];
             // The fixed sizes 2001 and 46 set the record layout; Read and Write loop over the
             // arrays, so resizing them changes the file format.
-            this.Seq = new ParaSeq[maxGPitch];
+            this.Seq = new ParaSeq[SeqTableSize];
             for (int i = 0; i < this.Seq.Length; i++) {
                 this.Seq[i] = new ParaSeq();
             }
-            this.MrgBlkBaseRowNo = new byte[dataLen];
-            this.MrgBlkRowNum = new byte[dataLen];
+            this.MrgBlkBaseRowNo = new byte[BlockTableSize];
+            this.MrgBlkRowNum = new byte[BlockTableSize];
         }
 
         internal ushort BlockNum { get; set; }
@@ -255,25 +255,25 @@ namespace Max.LetatwinPro.Files {
             BlockNum = (ushort)selections.Count(s => s);
             FromMediaOption(document.MediaOption);
             FromPrintFormat(document.PrintFormat);
-            int gpitch_no = 0;
+            int seqNo = 0;
             // In tabulation mode the pitch table takes every used block's length, one entry per
             // block, and ignores the selections.
             if (LayoutMode.Tabulation == document.PrintFormat.LayoutMode) {
                 // 表組
                 PitchNum = BlockNum;
-                // CopyTo throws if there are more used blocks than dataLen (2001) entries; entries
-                // past the block count keep their earlier values, for example those from
+                // CopyTo throws if there are more used blocks than BlockTableSize (2001) entries;
+                // entries past the block count keep their earlier values, for example those from
                 // InitForWrite.
                 document.BlockList.UsedItems.Select(b => (ushort)LengthConverter.LocalToLmp(b.Length)).ToArray().CopyTo(this.PitchLen, 0);
                 foreach (var numbering in document.BlockList.UsedItems.SelectMany(b => b.Lines.Where(l => null != l)).Where(l => l.WordList.Words.Any(w => w.IsNumbering)).SelectMany(l => l.NumberingList)) {
-                    // Seq has only maxGPitch (46) slots, so more than 46 numberings in total throw
-                    // IndexOutOfRangeException.
-                    this.Seq[gpitch_no++].FromNumbering(numbering);
+                    // Seq has only SeqTableSize (46) slots, so more than 46 numberings in total
+                    // throw IndexOutOfRangeException.
+                    this.Seq[seqNo++].FromNumbering(numbering);
                 }
             } else {
                 // 表組以外
                 decimal currentLength = 0m;
-                int block_no = 0;
+                int pitchCount = 0;
                 Boolean autoPitchOn = AutoPitch.On == document.PrintFormat.AutoPitch;
                 decimal forceLength = autoPitchOn ? document.BlockList.Template.Length : decimal.Zero;
                 // Zip pairs blocks with selections by position and stops at the shorter sequence;
@@ -288,14 +288,14 @@ namespace Max.LetatwinPro.Files {
                     // an entry unless its length is 0.
                     if (currentLength != length) {
                         currentLength = length;
-                        this.PitchLen[block_no++] = (ushort)LengthConverter.LocalToLmp(currentLength);
+                        this.PitchLen[pitchCount++] = (ushort)LengthConverter.LocalToLmp(currentLength);
                     }
                     foreach (var numbering in block.Lines.Where(l => null != l && l.WordList.Words.Any(w => w.IsNumbering)).SelectMany(l => l.NumberingList)) {
-                        this.Seq[gpitch_no++].FromNumbering(numbering);
+                        this.Seq[seqNo++].FromNumbering(numbering);
                     }
                 }
                 // PitchNum is the count of run-length pitch entries, not the block count.
-                PitchNum = (ushort)block_no;
+                PitchNum = (ushort)pitchCount;
             }
         }
 

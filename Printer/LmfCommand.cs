@@ -332,9 +332,9 @@ namespace Max.LetatwinPro.Printer
                     throw new Win32Exception(Marshal.GetLastWin32Error());
                 }
                 pPrinterInfo = Marshal.AllocHGlobal(dwBytesNeeded);
-                int num = dwBytesNeeded;
+                int bufferSize = dwBytesNeeded;
                 dwBytesNeeded = 0;
-                if (!NativeMethods.GetPrinter(hPrinter, 2, pPrinterInfo, num, out dwBytesNeeded))
+                if (!NativeMethods.GetPrinter(hPrinter, 2, pPrinterInfo, bufferSize, out dwBytesNeeded))
                 {
                     throw new Win32Exception(Marshal.GetLastWin32Error());
                 }

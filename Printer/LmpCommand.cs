@@ -192,20 +192,20 @@ namespace Max.LetatwinPro.Printer
             }
             // The layout is folder name, CRLF, file name, CRLF, then the data; for example, "A",
             // "b.x" and 10 data bytes make 1+2+3+2+10 = 18 bytes.
-            byte[] folderPath = EncodingUtf8.GetBytes(folderName);
-            byte[] filePath = EncodingUtf8.GetBytes(fileName);
+            byte[] folderNameBytes = EncodingUtf8.GetBytes(folderName);
+            byte[] fileNameBytes = EncodingUtf8.GetBytes(fileName);
             // The cast assumes the stream holds less than 2 GB.
             int blockLength = (int) ms.Length;
-            int folderNameLength = folderPath.Length;
-            int fileNameLength = filePath.Length;
+            int folderNameLength = folderNameBytes.Length;
+            int fileNameLength = fileNameBytes.Length;
             int crLfLength = CrLf.Length;
             byte[] fileSendData = new byte[blockLength + folderNameLength + fileNameLength + crLfLength * 2];
             int outOffset = 0;
-            Array.Copy(folderPath, 0, fileSendData, outOffset, folderNameLength);
+            Array.Copy(folderNameBytes, 0, fileSendData, outOffset, folderNameLength);
             outOffset += folderNameLength;
             Array.Copy(CrLf, 0, fileSendData, outOffset, crLfLength);
             outOffset += crLfLength;
-            Array.Copy(filePath, 0, fileSendData, outOffset, fileNameLength);
+            Array.Copy(fileNameBytes, 0, fileSendData, outOffset, fileNameLength);
             outOffset += fileNameLength;
             Array.Copy(CrLf, 0, fileSendData, outOffset, crLfLength);
             outOffset += crLfLength;
@@ -329,7 +329,7 @@ namespace Max.LetatwinPro.Printer
                     WritePjlCommand(string.Format(PjlSetCancel, 1));
                     // -10001 is the result for a cancelled job; PrintFile in the wrapper returns
                     // -10000 when an exception occurs.
-                    returnValue = -10001;
+                    returnValue = (int)PrinterStatus2.UserCancel;
                 }
                 else
                 {
@@ -349,11 +349,11 @@ namespace Max.LetatwinPro.Printer
                         WriteRxLog(new object[] { returnValue });
                         if (cancellationToken.IsCancellationRequested)
                         {
-                            returnValue = -10001;
+                            returnValue = (int)PrinterStatus2.UserCancel;
                             break;
                         }
                         Thread.Sleep(SdpInterval);
-                    } while (returnValue == 1);
+                    } while (returnValue == (int)PrinterStatus2.Processing);
                 }
             }
             else
@@ -441,10 +441,10 @@ namespace Max.LetatwinPro.Printer
             {
                 WritePjlCommand(string.Format(PjlSetFileNumGet, 0));
                 WritePjlCommand(string.Format(PjlEnterLanguage, "BIN"));
-                byte[] filePath = EncodingUtf8.GetBytes(folder);
-                WritePjlCommand(string.Format(TildeDataSize, filePath.Length));
+                byte[] folderNameBytes = EncodingUtf8.GetBytes(folder);
+                WritePjlCommand(string.Format(TildeDataSize, folderNameBytes.Length));
                 WritePjlCommand(TildeBeginFolderName);
-                WriteCommand(filePath);
+                WriteCommand(folderNameBytes);
                 Stream.WriteByte(0x0A);
                 WritePjlCommand(TildeEndFolderName);
                 WriteCommand(EscPercent0A);
@@ -465,11 +465,11 @@ namespace Max.LetatwinPro.Printer
                     statusCode = BitConverter.ToInt32(read_buf, 0);
                     WriteRxLog(new object[] { statusCode });
                     Thread.Sleep(SdpInterval);
-                } while (statusCode == 1);
+                } while (statusCode == (int)PrinterStatus2.Processing);
 
                 // Status 2 means the count is ready to read; -52 is mapped to 100, and any other
                 // status leaves the result at -1.
-                if (statusCode == 2)
+                if (statusCode == (int)PrinterStatus2.Done)
                 {
                     WritePjlCommand(string.Format(PjlGetFileNum, 0));
                     read_buf = new byte[SdpFileNumLength];
@@ -481,9 +481,9 @@ namespace Max.LetatwinPro.Printer
                     returnValue = (int) BitConverter.ToUInt32(read_buf, 0);
                     WriteRxLog(new object[] { returnValue });
                 }
-                else if (statusCode == -52)
+                else if (statusCode == (int)PrinterStatus2.FileIsOver100)
                 {
-                    returnValue = 100;
+                    returnValue = (int)Constants.MaxUsbMemoryFileCount;
                 }
             }
 

@@ -251,10 +251,9 @@ namespace Max.LetatwinPro.Printer
 
                 // 指定した数を超える場合は過去のファイルから削除
                 // 削除用のsearchパターン作成
-                int serialNoLen = SerialNumberLength;
                 // The search pattern is "*" plus the last 9 characters of the file name, so every
                 // file for this serial number matches, whatever its timestamp.
-                string searchFileName = "*" + fileName.Substring(fileName.Length - serialNoLen, serialNoLen);
+                string searchFileName = "*" + fileName.Substring(fileName.Length - SerialNumberLength, SerialNumberLength);
 
                 // シリアルNoで絞り込んだファイル検索
                 List<string> filePathes = System.IO.Directory.GetFiles(
@@ -292,7 +291,7 @@ namespace Max.LetatwinPro.Printer
         {
             // -10000 is returned when an exception occurs; a mutex that is abandoned throws
             // instead of returning false.
-            int returnValue = -10000;
+            int returnValue = (int)SendResult.Disconnect;
             if (Mutex.WaitOne())
             {
                 try
@@ -322,7 +321,7 @@ namespace Max.LetatwinPro.Printer
         /// <returns>戻り値</returns>
         public virtual int SendFile(byte[] data, CancellationToken cancellationToken)
         {
-            int returnValue = -10000;
+            int returnValue = (int)SendResult.Disconnect;
             if (Mutex.WaitOne())
             {
                 try

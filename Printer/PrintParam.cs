@@ -40,14 +40,14 @@ namespace Max.LetatwinPro.Printer
         public bool TrySetCopies(decimal inputValue)
         {
             // The cast truncates toward zero, so an input of 3.9 is checked and stored as 3.
-            int length = (int)inputValue;
+            int copies = (int)inputValue;
 
-            if (!Constants.CopiesRange.Contains(length))
+            if (!Constants.CopiesRange.Contains(copies))
             {
                 return false;
             }
 
-            Copies = length;
+            Copies = copies;
             return true;
         }
         /// <summary>

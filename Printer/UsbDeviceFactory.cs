@@ -140,8 +140,8 @@ namespace Max.LetatwinPro.Printer
                 Guid deviceGuid = NativeMethods.GUID_DEVINTERFACE_USB_DEVICE;
 
                 // format USB_DEVICE_PATH string to use for comparison
-                String deviceFilter = String.Format(String.Format("VID_{0:X4}&PID_{1:X4}",
-                    vendorId, productId));
+                String deviceFilter = String.Format("VID_{0:X4}&PID_{1:X4}",
+                    vendorId, productId);
 
                 // initialize SetupDiGetClassDevs API
                 IntPtr deviceInfoList = NativeMethods.SetupDiGetClassDevs(deviceGuid,
@@ -167,10 +167,10 @@ namespace Max.LetatwinPro.Printer
                 // enumerate over a device information elements and check each one
                 // of them for the match
                 bool result = false;
-                NativeMethods.SP_DEVINFO_DATA did = new NativeMethods.SP_DEVINFO_DATA();
+                NativeMethods.SP_DEVINFO_DATA devInfoData = new NativeMethods.SP_DEVINFO_DATA();
                 // Sized from SP_DEVICE_INTERFACE_DATA, not SP_DEVINFO_DATA; the enumeration call
                 // depends on CbSize matching what it expects.
-                did.CbSize = (UInt32)Marshal.SizeOf(typeof(NativeMethods.SP_DEVICE_INTERFACE_DATA));
+                devInfoData.CbSize = (UInt32)Marshal.SizeOf(typeof(NativeMethods.SP_DEVICE_INTERFACE_DATA));
 
                 uint deviceIndex = 0;
                 // Stops at the first match, so with several identical printers the one listed
@@ -181,18 +181,18 @@ namespace Max.LetatwinPro.Printer
                     if (NativeMethods.SetupDiEnumDeviceInfo(
                             deviceInfoList,
                             deviceIndex,
-                            ref did) == false)
+                            ref devInfoData) == false)
                     {
                         // SetupDiEnumDeviceInfo fails once deviceIndex is past the last device;
                         // this is the normal end of the loop.
                         break;
                     }
 
-                    string didd;
+                    string hardwareIds;
                     int err = 0;
-                    if (NativeMethods.SetupDiGetDeviceRegistryProperty(deviceInfoList, in did,
+                    if (NativeMethods.SetupDiGetDeviceRegistryProperty(deviceInfoList, in devInfoData,
                             NativeMethods.SPDRP_HARDWAREID,
-                            out didd, out err) == false)
+                            out hardwareIds, out err) == false)
                     {
                         if (err == NativeMethods.ERROR_SUCCESS)
                         {
@@ -202,7 +202,7 @@ namespace Max.LetatwinPro.Printer
                     }
 
                     // compare to what we are looking for
-                    if (didd.Contains(deviceFilter))
+                    if (hardwareIds.Contains(deviceFilter))
                     {
                         // Since the device was found, we can try to find the device path.
                         NativeMethods.SP_DEVICE_INTERFACE_DATA deviceInterfaceData =
