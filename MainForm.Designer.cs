@@ -1793,7 +1793,7 @@ namespace Max.LetatwinPro
                     bool isFixPitch = hasDoc && doc.PrintFormat.AutoPitch == AutoPitch.Off;
                     int blockIndex = doc?.BlockList.CurrentBlockIndex ?? -1;
                     int subItemIndex = doc?.BlockList.CurrentSubItemIndex ?? -1;
-                    uint lineCount = (uint)(isTable ? 3 : 4);
+                    uint lineCount = isTable ? Constants.MaxLinesInTableMode : Constants.MaxLines;
                     bool validBlock = hasDoc && (0 <= blockIndex && blockIndex < doc.BlockList.UsedCount + 1);
                     bool validLine = hasDoc && validBlock && (0 <= subItemIndex && subItemIndex < lineCount);
                     bool isEndPlate = BlockList.IsEndPlateBlock(blockIndex);

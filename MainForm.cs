@@ -913,7 +913,7 @@ namespace Max.LetatwinPro
                 // The import runs on a clone, so a file that breaks the pitch or numbering limits
                 // leaves the open document untouched. Only a clone that passes both checks
                 // replaces the real block list.
-                Document temp = doc.Clone();
+                Document trial = doc.Clone();
                 int invalidCount = 0;
                 Action onInvalidData = () =>
                 {
@@ -927,15 +927,15 @@ namespace Max.LetatwinPro
                 switch (fileType)
                 {
                     case FileType.LMP:
-                        Lmp.Import(filePath, temp, startIndex, onInvalidData);
+                        Lmp.Import(filePath, trial, startIndex, onInvalidData);
                         break;
 
                     case FileType.LMF:
-                        BFile.Import(filePath, temp, startIndex, onInvalidData);
+                        BFile.Import(filePath, trial, startIndex, onInvalidData);
                         break;
 
                     case FileType.CSV:
-                        Csv.Import(filePath, temp, startIndex, fileEncoding, onInvalidData);
+                        Csv.Import(filePath, trial, startIndex, fileEncoding, onInvalidData);
                         break;
 
                     default:
@@ -944,20 +944,20 @@ namespace Max.LetatwinPro
 
                 // Table layout and normal layout check different pitch counts, so the check
                 // follows the clone's layout mode, which the import may have changed.
-                if ((temp.PrintFormat.LayoutMode == LayoutMode.Tabulation && !temp.CheckTabulationPitchCount(null)) ||
-                    (temp.PrintFormat.LayoutMode != LayoutMode.Tabulation && !temp.CheckNormalPitchCount(null)))
+                if ((trial.PrintFormat.LayoutMode == LayoutMode.Tabulation && !trial.CheckTabulationPitchCount(null)) ||
+                    (trial.PrintFormat.LayoutMode != LayoutMode.Tabulation && !trial.CheckNormalPitchCount(null)))
                 {
                     MessageIdExtension.Show(MessageId.Import_PitchOver);
                 }
-                else if (!temp.CheckNumberingCount(null) ||
-                    temp.BlockList.UsedItems.Any(b => !b.CheckNumberingCount(temp.ConfigSubItems)))
+                else if (!trial.CheckNumberingCount(null) ||
+                    trial.BlockList.UsedItems.Any(b => !b.CheckNumberingCount(trial.ConfigSubItems)))
                 {
                     MessageIdExtension.Show(MessageId.Import_NumberingOver);
                 }
                 else
                 {
-                    doc.BlockList.Replace(temp.BlockList);
-                    doc.ProcessingCsvImport = temp.ProcessingCsvImport;
+                    doc.BlockList.Replace(trial.BlockList);
+                    doc.ProcessingCsvImport = trial.ProcessingCsvImport;
                     imported = true;
                 }
 
@@ -1152,11 +1152,11 @@ namespace Max.LetatwinPro
                 {
                     using (LmpSendForm form = new LmpSendForm())
                     {
-                        string stringValue = doc.Comments;
+                        string commentsBefore = doc.Comments;
                         form.ShowDialog(this);
                         // The send dialog can edit the comment. A change records undo and
                         // refreshes the comment panel.
-                        if (stringValue != doc.Comments)
+                        if (commentsBefore != doc.Comments)
                         {
                             HandleOnOnFileCommentChanged();
                         }
@@ -1325,13 +1325,13 @@ namespace Max.LetatwinPro
         /// </summary>
         private void OnFileConfig(object sender, EventArgs e)
         {
-            BeginInvoke(new Action(OpenPriterMenu));
+            BeginInvoke(new Action(OpenConfigDialog));
         }
 
         /// <summary>
         /// 印刷条件ダイアログを開く
         /// </summary>
-        private void OpenPriterMenu()
+        private void OpenConfigDialog()
         {
             Document doc = AppModel.CurrentDoc;
             // A length of zero means "not in auto-pitch mode". That skips the refresh after the
@@ -1955,9 +1955,9 @@ namespace Max.LetatwinPro
             RichTextBoxEx rtb = (sender as ContextMenuStrip).SourceControl as RichTextBoxEx;
 
             bool editable = ((rtb != null) && rtb.Enabled && !rtb.ReadOnly);
-            bool excluded = ((rtb != null) && (0 < rtb.TextLength));
-            bool selected = (excluded && rtb?.SelectionLength > 0);
-            bool cliped = false;
+            bool hasText = ((rtb != null) && (0 < rtb.TextLength));
+            bool selected = (hasText && rtb?.SelectionLength > 0);
+            bool canPaste = false;
             if (editable) // Paste
             {
                 // Paste is enabled only if some clipboard format can be pasted into the rich text
@@ -1966,16 +1966,16 @@ namespace Max.LetatwinPro
                 {
                     if (RichTextBoxEx.CanPaste(formatText))
                     {
-                        cliped = true;
+                        canPaste = true;
                     }
                 }
             }
 
             richTextMenuCut.Enabled = (editable && selected);
             richTextMenuCopy.Enabled = (selected);
-            richTextMenuPaste.Enabled = (editable && cliped);
+            richTextMenuPaste.Enabled = (editable && canPaste);
             richTextMenuClear.Enabled = (editable && selected);
-            richTextMenuSelectAll.Enabled = excluded;
+            richTextMenuSelectAll.Enabled = hasText;
             richTextMenuNumbering.Enabled = (editable && menuEditNumbering.Enabled);
             richTextMenuSymbol.Enabled = (editable && menuEditSymbol.Enabled);
             richTextMenuDiacritical.Enabled = (editable && menuEditDiacritical.Enabled);
@@ -2003,11 +2003,11 @@ namespace Max.LetatwinPro
                 { Language.Vietnamese, menuFileLanguageVI },
             };
 
-            foreach (var cl in dicLanguages)
+            foreach (var pair in dicLanguages)
             {
-                Language cultures= cl.Key;
-                bool visible = AppModel.SupportedLanguages.Contains(cultures);
-                cl.Value.Visible = visible;
+                Language language= pair.Key;
+                bool visible = AppModel.SupportedLanguages.Contains(language);
+                pair.Value.Visible = visible;
             }
             // The language menu is hidden when only one language is supported.
             menuFileLanguage.Visible = (1 < AppModel.SupportedLanguages.Count);
@@ -2033,12 +2033,12 @@ namespace Max.LetatwinPro
             ApplyResourcesList(resources, richTextContextMenuStrip.Items);
 
             Document doc = AppModel.CurrentDoc;
-            Block tempBlock = doc?.BlockList.CurrentBlock;
-            if (tempBlock != null)
+            Block currentBlock = doc?.BlockList.CurrentBlock;
+            if (currentBlock != null)
             {
                 // The preview is redrawn only when the current block has a layout error, because
                 // the preview's error text depends on the language.
-                if (tempBlock.LayoutError != 0)
+                if (currentBlock.LayoutError != 0)
                 {
                     // redraw the preview
                     ResetBlockPreview();
@@ -2058,17 +2058,17 @@ namespace Max.LetatwinPro
 
             // Every item must expose a Name property, because the resource keys are built as Name
             // plus ".Text", ".ToolTipText" or ".Font".
-            foreach (object task in list)
+            foreach (object element in list)
             {
-                Type taskType = task.GetType();
-                string name = (string)taskType.GetProperty(@"Name").GetValue(task);
+                Type elementType = element.GetType();
+                string name = (string)elementType.GetProperty(@"Name").GetValue(element);
                 string titleText = res.GetString(name + @".Text");
                 string tipText =res.GetString(name + @".ToolTipText");
                 Font objFont = (Font)res.GetObject(name + @".Font");
 
                 // Drop-down items are checked before ToolStripItem, since they derive from it.
                 // Their tooltips are not reapplied.
-                if (task is ToolStripDropDownItem itemDrop)
+                if (element is ToolStripDropDownItem itemDrop)
                 {
                     itemDrop.Text = titleText;
                     if (itemDrop.HasDropDownItems)
@@ -2076,12 +2076,12 @@ namespace Max.LetatwinPro
                         ApplyResourcesList(res, itemDrop.DropDownItems);
                     }
                 }
-                else if (task is ToolStripItem item)
+                else if (element is ToolStripItem item)
                 {
                     item.Text = titleText;
                     item.ToolTipText = tipText;
                 }
-                else if (task is ToolStrip bar)
+                else if (element is ToolStrip bar)
                 {
                     bar.Text = titleText;
                     if (objFont != null)
@@ -2093,13 +2093,13 @@ namespace Max.LetatwinPro
                         ApplyResourcesList(res, bar.Items);
                     }
                 }
-                else if (task is Control ctrl)
+                else if (element is Control ctrl)
                 {
                     // A control that applies its own resources handles its children itself, so
                     // recursion stops there.
-                    if (taskType.GetInterface("IApplyResources") != null)
+                    if (elementType.GetInterface("IApplyResources") != null)
                     {
-                        ((IApplyResources)task).ApplyResources();
+                        ((IApplyResources)element).ApplyResources();
                         continue;
                     }
                     if (objFont != null)
@@ -2244,10 +2244,10 @@ namespace Max.LetatwinPro
             var data = AppModel.UserSettings.MainWindow;
             // An empty saved size means there is no previous session. The defaults below are then
             // applied.
-            var bounds = data.Size.IsEmpty;
+            var noSavedSize = data.Size.IsEmpty;
             var formState = data.WindowState;
 
-            if (!bounds)
+            if (!noSavedSize)
             {
                 // アプリケーションの再起動前の値
                 Location = data.Location;
@@ -2452,7 +2452,7 @@ namespace Max.LetatwinPro
         private static void ShowFileOpenLimitAlert()
         {
             // The limit of 10 matches the tab control's MaximumTabCount set in the designer.
-            MessageIdExtension.Show(MessageId.FileOpen_CountOver, 10u);
+            MessageIdExtension.Show(MessageId.FileOpen_CountOver, Constants.MaxDocuments);
         }
 
         /// <summary>

@@ -303,10 +303,10 @@ namespace Max.LetatwinPro.Forms
             ListView.ColumnHeaderCollection columns = blockListView.Columns;
 
             // Line headers are 1-based, so column 0 shows row 1.
-            columns[0].Text = string.Format(Properties.Resources.ColumnHeader_Row, (int)(0 + 1));
-            columns[1].Text = string.Format(Properties.Resources.ColumnHeader_Row, (int)(1 + 1));
-            columns[2].Text = string.Format(Properties.Resources.ColumnHeader_Row, (int)(2 + 1));
-            columns[3].Text = string.Format(Properties.Resources.ColumnHeader_Row, (int)(3 + 1));
+            columns[0].Text = string.Format(Properties.Resources.ColumnHeader_Row, 0 + 1);
+            columns[1].Text = string.Format(Properties.Resources.ColumnHeader_Row, 1 + 1);
+            columns[2].Text = string.Format(Properties.Resources.ColumnHeader_Row, 2 + 1);
+            columns[3].Text = string.Format(Properties.Resources.ColumnHeader_Row, 3 + 1);
             columns[4].Text = Properties.Resources.ColumnHeader_Repeat;
             columns[5].Text = Properties.Resources.ColumnHeader_PitchLength;
             columns[6].Text = Properties.Resources.ColumnHeader_Underline;
@@ -730,7 +730,7 @@ namespace Max.LetatwinPro.Forms
         private bool CustomDrawCheckListViewSubItem(ListViewEx thisListView, DrawListViewSubItemEventArgs e)
         {
             int columnIndex = e.ColumnIndex;
-            if (columnIndex == 0)//ColumnHeaderd[0] = ItemCheck
+            if (columnIndex == (int)CheckListColumn.ItemCheck)//ColumnHeaderd[0] = ItemCheck
             {
                 bool isChecked = e.Item.Checked;
                 int imageIndex = isChecked ?

@@ -289,11 +289,11 @@ namespace Max.LetatwinPro.Forms
                     var type = item.Key.GetType();
                     if (type == typeof(PrintSpeed))
                     {
-                        printOption.PrintSpeed = (PrintSpeed)((object)item.Key);
+                        printOption.PrintSpeed = (PrintSpeed)item.Key;
                     }
                     else if (type == typeof(PrintFirstFeed))
                     {
-                        printOption.PrintFirstFeed = (PrintFirstFeed)((object)item.Key);
+                        printOption.PrintFirstFeed = (PrintFirstFeed)item.Key;
                     }
                 }
             }

@@ -16,7 +16,7 @@ namespace Max.LetatwinPro.Forms
         /// <summary>
         /// letatwin本体のファイル名の文字数
         /// </summary>
-        private const int s_FileNameMax = 10;
+        private const int s_FileNameMax = (int)Constants.MaxSendFileName_LMF;
 
         private bool m_UseAsciiOnly;
 
@@ -116,15 +116,14 @@ namespace Max.LetatwinPro.Forms
         private void butrtonSymbol_Click(object sender, EventArgs e)
         {
             //コードシンボリストボックスに、表示しようとしている文字列を表示する。
-            using (var forum = new SymbolForm(this.richTextBoxDocName.Text))
+            using (var symbolForm = new SymbolForm(this.richTextBoxDocName.Text))
             {
-                forum.ShowDialog();
+                symbolForm.ShowDialog();
                 // The name field is replaced only when the symbol dialog is accepted. Cancelling
                 // keeps the current text.
-                if (forum.DialogResult == DialogResult.OK)
+                if (symbolForm.DialogResult == DialogResult.OK)
                 {
-                    string value = forum.EditedWordList.Utf16String;
-                    this.richTextBoxDocName.Text = value;
+                    this.richTextBoxDocName.Text = symbolForm.EditedWordList.Utf16String;
                 }
             }
         }

@@ -171,17 +171,17 @@ namespace Max.LetatwinPro.Forms
         {
             // Status callbacks may arrive off the UI thread. Invoke marshals the enable update
             // onto the control's thread.
-            var l = new MethodInvoker(() =>
+            var enablePrint = new MethodInvoker(() =>
             {
                 buttonPrint.Enabled = StatusType == PrinterStatusType.Ready;
             });
             if (InvokeRequired)
             {
-                Invoke(l);
+                Invoke(enablePrint);
             }
             else
             {
-                l();
+                enablePrint();
             }
         }
 
@@ -214,13 +214,13 @@ namespace Max.LetatwinPro.Forms
         {
             // With no document, a fresh option is built from the current configuration. The
             // document's option is cloned so edits here do not change the document until Save.
-            PrintOption prm = doc?.PrintOption.Clone() ??
+            PrintOption printOption = doc?.PrintOption.Clone() ??
                               PrintOption.Create(switchingData.ConfigTable, switchingData.PrintFormat, switchingData.MediaOption);
-            prm.Load();
+            printOption.Load();
             // The document's option is put in front of the user's registered options. Load
             // therefore relies on index 0 being the document's entry. This inserts into the shared
             // UserDefaults list on every open.
-            switchingData.UserDefaults.PrintOptions.Insert(0, prm);
+            switchingData.UserDefaults.PrintOptions.Insert(0, printOption);
             return switchingData.UserDefaults.PrintOptions.ToList();
         }
 
@@ -231,10 +231,10 @@ namespace Max.LetatwinPro.Forms
         {
             // The settings panel and the registered-name combo follow the editor-settings radio.
             // MakePrinterOptions reads printParamSettings.Enabled as the choice.
-            var b = radioButtonAppSettings.Checked;
+            var useEditorSettings = radioButtonAppSettings.Checked;
 
-            printParamSettings.Enabled = b;
-            comboBoxRegisteredName.Enabled = b;
+            printParamSettings.Enabled = useEditorSettings;
+            comboBoxRegisteredName.Enabled = useEditorSettings;
         }
 
         private LmpPrintParam MakePrinterOptions()
@@ -255,8 +255,8 @@ namespace Max.LetatwinPro.Forms
             var options = new LmpPrintParam();
 
             // ??????
-            var num = UpDownControlHelper.GetCounterValue(upDownCopies);
-            options.TrySetCopies(num);
+            var copies = UpDownControlHelper.GetCounterValue(upDownCopies);
+            options.TrySetCopies(copies);
             // ???Œ蒷?̒???
             var correction = UpDownControlHelper.GetLengthValue(upDownLength);
             options.TrySetOverallLengthCorrection(correction);
@@ -488,8 +488,8 @@ namespace Max.LetatwinPro.Forms
             var printer = GetLmpPrinter();
             if (printer != null)
             {
-                var stream = ms.ToArray();
-                var result = printer.PrintFile(stream, cancellationToken);
+                var bytes = ms.ToArray();
+                var result = printer.PrintFile(bytes, cancellationToken);
                 UpdateSendResult(result);
             }
         }

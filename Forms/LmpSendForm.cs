@@ -77,10 +77,10 @@ namespace Max.LetatwinPro.Forms
             this.radioButtonNewFolder.Checked = true;
 
             // 新規フォルダ名
-            this.textNewFolder.MaxLength = 50;                                          // 最大文字数
+            this.textNewFolder.MaxLength = (int)Constants.MaxSendFolderName_LMP;        // 最大文字数
 
             // ファイル名
-            this.textFileName.MaxLength = 50;                                           // 最大文字数
+            this.textFileName.MaxLength = (int)Constants.MaxSendFileName_LMP;           // 最大文字数
             this.textFileName.Text = document?.LocalFileName;                           // 文書から文字列を取得
 
             this.comboFileType.Items.Clear();                                           // リストをクリア
@@ -90,7 +90,7 @@ namespace Max.LetatwinPro.Forms
 
             // ファイルコメント
             this.textFileComment.InputLengthVisible = true;
-            this.textFileComment.MaxLength = 100;                                       // 最大文字数
+            this.textFileComment.MaxLength = (int)Constants.MaxFileComment;             // 最大文字数
             this.textFileComment.Text = document?.Comments;                             // 文書から文字列を取得
             this.textFileComment.UpdateLabelContent();                                  // ラベル下の指示文字を更新
 
@@ -250,7 +250,7 @@ namespace Max.LetatwinPro.Forms
             bool ret = true;
 
             // 保存先フォルダ
-            const int MAX_LENGTH_FOLDERNAME = 50;
+            const int MAX_LENGTH_FOLDERNAME = (int)Constants.MaxSendFolderName_LMP;
             string folderName;
             if (this.radioButtonNewFolder.Checked)
             {
@@ -277,20 +277,20 @@ namespace Max.LetatwinPro.Forms
                 }
                 else
                 {
-                    bool folProc = false;
+                    bool folderExists = false;
                     // A new folder name equal to an existing one on the printer is allowed only
                     // after the user confirms. Declining returns focus to the folder name box.
-                    foreach (string fol in this.comboSelectFolder.Items)
+                    foreach (string existing in this.comboSelectFolder.Items)
                     {
-                        if (fol == folderName)
+                        if (existing == folderName)
                         {
-                            folProc = true;
+                            folderExists = true;
                             break;
                         }
                     }
                     // The comparison is exact and case-sensitive, so a name that differs only in
                     // case does not ask for confirmation.
-                    if (folProc && (MessageId.Folder_NameExists.Confirm() == false))
+                    if (folderExists && (MessageId.Folder_NameExists.Confirm() == false))
                     {
                         ret = false;
                     }
@@ -318,7 +318,7 @@ namespace Max.LetatwinPro.Forms
             }
 
             // ファイル名
-            const int MAX_LENGTH_FILENAME = 50;
+            const int MAX_LENGTH_FILENAME = (int)Constants.MaxSendFileName_LMP;
             string fileName;
             fileName = textFileName.Text;
             fileName = fileName.Trim();
@@ -348,7 +348,7 @@ namespace Max.LetatwinPro.Forms
             }
 
             // コメント
-            const int MAX_LENGTH_FILECOMMENT = 100;
+            const int MAX_LENGTH_FILECOMMENT = (int)Constants.MaxFileComment;
             string comment;
             comment = textFileComment.Text;
 
@@ -362,7 +362,7 @@ namespace Max.LetatwinPro.Forms
 
             // The status timer is paused for the length of the send, and its previous state is
             // restored after the status dialog closes.
-            bool oldFlag = this.StatusTimerEnable;
+            bool timerWasEnabled = this.StatusTimerEnable;
             this.StatusTimerEnable = false;     //自動更新停止
             this.buttonSend.Enabled = false;
             // The document keeps the trimmed name typed here even if the send later fails or is
@@ -413,7 +413,7 @@ namespace Max.LetatwinPro.Forms
             }
 
             this.buttonSend.Enabled = true;       //ボタンは使用可に（キャンセルされたとき必要）
-            this.StatusTimerEnable = oldFlag;     //自動更新停止状態を回復
+            this.StatusTimerEnable = timerWasEnabled;     //自動更新停止状態を回復
         }
 
         private async Task<int> SendFile(Document currentDoc, string folderName, string fileName, CancellationTokenSource tokenSource)
@@ -504,7 +504,7 @@ namespace Max.LetatwinPro.Forms
             {
                 // Sending is allowed only in the Ready state. Because ChangeStatus calls this on
                 // every status change, the button tracks the printer state.
-                bool buttonEnabled = (StatusType == PrinterStatusType.Ready) ? true : false;
+                bool buttonEnabled = StatusType == PrinterStatusType.Ready;
                 buttonSend.Enabled = buttonEnabled;
             });
             if (InvokeRequired)

@@ -253,17 +253,17 @@ namespace Max.LetatwinPro.Forms
             int startIndex = 0;
             int removeCount = 0;
 
-            (bool Result, List<int> NumberingList) tmpResult;
+            (bool Result, List<int> NumberingList) codes;
 
             // 置換対象の文字より前に編集記号がいくつあるか確認
-            tmpResult = text.ContainsNumberingCode(0, selRange.CodeRange.Start);
-            if (tmpResult.Result)
-                startIndex += tmpResult.NumberingList.Count;
+            codes = text.ContainsNumberingCode(0, selRange.CodeRange.Start);
+            if (codes.Result)
+                startIndex += codes.NumberingList.Count;
 
             // 置換対象の文字に編集記号がいくつあるか確認
-            tmpResult = text.ContainsNumberingCode(selRange);
-            if (tmpResult.Result)
-                removeCount += tmpResult.NumberingList.Count;
+            codes = text.ContainsNumberingCode(selRange);
+            if (codes.Result)
+                removeCount += codes.NumberingList.Count;
 
             // 重なった編集記号がある場合削除
             if (removeCount > 0)
@@ -361,14 +361,14 @@ namespace Max.LetatwinPro.Forms
             var richText = richTextBox.GetTextEx();
             var selRange = e.NewSelRange;
 
-            (bool Result, List<int> NumberingList) tmpResult = richText.ContainsNumberingCode(selRange);
+            (bool Result, List<int> NumberingList) codes = richText.ContainsNumberingCode(selRange);
 
             // Only a selection holding exactly one code can be edited, and NumberingList[0] is its
             // index in _numberingList. A selection with no code or with several codes returns to
             // insert state.
-            if (tmpResult.Result && tmpResult.NumberingList.Count == 1)
+            if (codes.Result && codes.NumberingList.Count == 1)
             {
-                _selectNumbering = tmpResult.NumberingList[0];
+                _selectNumbering = codes.NumberingList[0];
                 
                 buttonInsert.Enabled = false;
                 buttonEdit.Enabled = true;
@@ -424,24 +424,24 @@ namespace Max.LetatwinPro.Forms
                         int startIndex = 0;
                         int removeCount = 0;
 
-                        (bool Result, List<int> NumberingList) tmpResult;
+                        (bool Result, List<int> NumberingList) codes;
 
                         // 置換対象の文字より前に編集記号がいくつあるか確認
                         int codeIndex = e.TextDiff.BasePosition.CodeIndex;
                         // At position 0 no code can come before the change.
                         if (codeIndex > 0)
                         {
-                            tmpResult = richTextEx.ContainsNumberingCode(0, codeIndex);
-                            if (tmpResult.Result)
-                                startIndex += tmpResult.NumberingList.Count;
+                            codes = richTextEx.ContainsNumberingCode(0, codeIndex);
+                            if (codes.Result)
+                                startIndex += codes.NumberingList.Count;
                         }
 
                         // 置換対象の文字に編集記号がいくつあるか確認
                         if (oldText != null)
                         {
-                            tmpResult = oldText.ContainsNumberingCode();
-                            if (tmpResult.Result)
-                                removeCount += tmpResult.NumberingList.Count;
+                            codes = oldText.ContainsNumberingCode();
+                            if (codes.Result)
+                                removeCount += codes.NumberingList.Count;
                         }
 
                         if (removeCount > 0)

@@ -147,7 +147,7 @@ namespace Max.LetatwinPro.Forms
             // NegativeInfinity is a sentinel, not a real zoom level; fit-to-width is handled
             // inside the preview control. Whatever Magnification holds afterwards is what the zoom
             // buttons are compared against.
-            _magnify.Magnification = float.NegativeInfinity;
+            _magnify.Magnification = PreviewHelper.FitToWidthMagnification;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Max.LetatwinPro.Forms
         {
             // PositiveInfinity is the matching sentinel for fit-to-height, also resolved by the
             // preview control.
-            _magnify.Magnification = float.PositiveInfinity;
+            _magnify.Magnification = PreviewHelper.FitToHeightMagnification;
         }
         #endregion
 

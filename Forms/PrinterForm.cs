@@ -182,17 +182,17 @@ namespace Max.LetatwinPro.Forms
             {
                 string name = (string)dataGridViewTcp.Rows[i].Cells[TcpIndexName].Value;
                 string ipAddress = (string)dataGridViewTcp.Rows[i].Cells[TcpIndexIpAddress].Value;
-                int timeoutTemp = defaultTimeoutTcp;
-                if (!int.TryParse((string)dataGridViewTcp.Rows[i].Cells[TcpIndexTimeout].Value, out timeoutTemp))
+                int timeout = defaultTimeoutTcp;
+                if (!int.TryParse((string)dataGridViewTcp.Rows[i].Cells[TcpIndexTimeout].Value, out timeout))
                 {
-                    timeoutTemp = defaultTimeoutTcp;
+                    timeout = defaultTimeoutTcp;
                 }
 
                 TcpPrinterData printerData = new TcpPrinterData()
                 {
                     Name = name,
                     IpAddress = ipAddress,
-                    Timeout = timeoutTemp
+                    Timeout = timeout
                 };
                 listTcp.Add(printerData);
             }
@@ -207,16 +207,16 @@ namespace Max.LetatwinPro.Forms
                 string name = (string)dataGridViewUsb.Rows[index].Cells[UsbIndexName].Value;
                 if (!string.IsNullOrEmpty(name))
                 {
-                    int timeoutTemp = defaultTimeoutUsb;
-                    if (!int.TryParse((string)dataGridViewUsb.Rows[index].Cells[UsbIndexTimeout].Value, out timeoutTemp))
+                    int timeout = defaultTimeoutUsb;
+                    if (!int.TryParse((string)dataGridViewUsb.Rows[index].Cells[UsbIndexTimeout].Value, out timeout))
                     {
-                        timeoutTemp = defaultTimeoutUsb;
+                        timeout = defaultTimeoutUsb;
                     }
 
                     UsbPrinterData printerData = new UsbPrinterData()
                     {
                         Name = name,
-                        Timeout = timeoutTemp
+                        Timeout = timeout
                     };
                     listUsb.Add(printerData);
                 }
@@ -525,12 +525,12 @@ namespace Max.LetatwinPro.Forms
                 SaveUsbData();
                 
                 // 項目が全て空の場合
-                if (string.IsNullOrEmpty((string)dataGridViewUsb.Rows[0].Cells[0].Value)
-                 && string.IsNullOrEmpty((string)dataGridViewUsb.Rows[0].Cells[1].Value))
+                if (string.IsNullOrEmpty((string)dataGridViewUsb.Rows[0].Cells[UsbIndexName].Value)
+                 && string.IsNullOrEmpty((string)dataGridViewUsb.Rows[0].Cells[UsbIndexTimeout].Value))
                 {
                     // デフォルト設定値を設定する
-                    dataGridViewUsb.Rows[0].Cells[0].Value = DefaultPrinterNameUsb;
-                    dataGridViewUsb.Rows[0].Cells[1].Value = Constants.TimeoutRange_USB.Default.ToString();
+                    dataGridViewUsb.Rows[0].Cells[UsbIndexName].Value = DefaultPrinterNameUsb;
+                    dataGridViewUsb.Rows[0].Cells[UsbIndexTimeout].Value = Constants.TimeoutRange_USB.Default.ToString();
                 }
 
                 _editMode = EditMode.Usb;
@@ -618,10 +618,10 @@ namespace Max.LetatwinPro.Forms
             int rowCount = dataGridViewTcp.Rows.Count;
 
             // アイテの高さから調査
-            int calCurHeight = 0;
+            int rowHeight = 0;
             if (0 < rowCount)
             {
-                calCurHeight = dataGridViewTcp.Rows[rowCount - 1].Height;
+                rowHeight = dataGridViewTcp.Rows[rowCount - 1].Height;
             }
 
             // 最大表示数で制限
@@ -631,7 +631,7 @@ namespace Max.LetatwinPro.Forms
             }
 
             int margins = 2;    // リスト余白
-            int calHeight = (calCurHeight * rowCount) + dataGridViewTcp.ColumnHeadersHeight + margins;
+            int calHeight = (rowHeight * rowCount) + dataGridViewTcp.ColumnHeadersHeight + margins;
             dataGridViewTcp.Height = calHeight;
             panelTcp.Height = dataGridViewTcp.Height;
         }

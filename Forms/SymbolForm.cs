@@ -73,7 +73,7 @@ namespace Max.LetatwinPro.Forms
             richTextBox.Text = str;
         }
 
-        private void FormSymbolInput_Load(object sender, EventArgs e)
+        private void SymbolForm_Load(object sender, EventArgs e)
         {
             imageListBox.Clear();
             // The group combo's visibility picks the mode: symbol groups when shown, the diacritic
@@ -146,11 +146,11 @@ namespace Max.LetatwinPro.Forms
             var mouseEvent = (MouseEventArgs)e;
             if (imageListBox.IsDoubleClick(mouseEvent.X, mouseEvent.Y))
             {
-                AddEdit();
+                InsertSelectedSymbol();
             }
         }
 
-        private void AddEdit()
+        private void InsertSelectedSymbol()
         {
             int selectedIndex = imageListBox.SelectedIndex;
             if (0 <= selectedIndex)
@@ -171,7 +171,7 @@ namespace Max.LetatwinPro.Forms
 
         private void buttonInsert_Click(object sender, EventArgs e)
         {
-            AddEdit();
+            InsertSelectedSymbol();
         }
         
         /// <summary>
@@ -217,24 +217,24 @@ namespace Max.LetatwinPro.Forms
                 {
                     // Example: two numbering codes before the edit point and one code in the
                     // removed text gives RemoveRange(2, 1).
-                    int frontIndex = 0, powerNumber = 0;
+                    int startIndex = 0, removeCount = 0;
                     int deletedIndex = e.TextDiff.BasePosition.CodeIndex;
                     if (deletedIndex > 0)
                     {
-                        (bool compareFlag, var compareIndexes) = textValue.ContainsNumberingCode(0, deletedIndex);
-                        if (compareFlag)
-                            frontIndex += compareIndexes.Count;
+                        (bool hasCodesBefore, var codesBefore) = textValue.ContainsNumberingCode(0, deletedIndex);
+                        if (hasCodesBefore)
+                            startIndex += codesBefore.Count;
                     }
 
                     if (oldTextValue != null)
                     {
-                        (bool containsFlag, var containsIndexes) = oldTextValue.ContainsNumberingCode();
-                        if (containsFlag)
-                            powerNumber += containsIndexes.Count;
+                        (bool hasRemovedCodes, var removedCodes) = oldTextValue.ContainsNumberingCode();
+                        if (hasRemovedCodes)
+                            removeCount += removedCodes.Count;
                     }
 
-                    if (powerNumber > 0)
-                        _numberingList.RemoveRange(frontIndex, powerNumber);
+                    if (removeCount > 0)
+                        _numberingList.RemoveRange(startIndex, removeCount);
                 }
 
                 _numberingUndoList.MakeUndo(_numberingList);
@@ -428,7 +428,7 @@ namespace Max.LetatwinPro.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SymbolForm";
-            this.Load += new System.EventHandler(this.FormSymbolInput_Load);
+            this.Load += new System.EventHandler(this.SymbolForm_Load);
             this.Controls.SetChildIndex(this.panelRoot, 0);
             this.groupBoxEdit.ResumeLayout(false);
             this.previewPanel.ResumeLayout(false);

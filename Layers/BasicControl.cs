@@ -334,11 +334,11 @@ namespace Max.LetatwinPro.Layers
 
             // SDP models outside China show the sleeve labels in place of the tube labels. The
             // tube controls themselves stay the same.
-            var isSDP = this.switchingData.PrinterModel.IsSDP() && AppModel.Region != PrinterRegion.CN;
-            this.labelRepeatSleeve.Visible = isSDP;
-            this.labelPitchSleeve.Visible = isSDP;
-            this.labelRepeatTube.Visible = !isSDP;
-            this.labelPitchTube.Visible = !isSDP;
+            var showSleeveLabels = this.switchingData.PrinterModel.IsSDP() && AppModel.Region != PrinterRegion.CN;
+            this.labelRepeatSleeve.Visible = showSleeveLabels;
+            this.labelPitchSleeve.Visible = showSleeveLabels;
+            this.labelRepeatTube.Visible = !showSleeveLabels;
+            this.labelPitchTube.Visible = !showSleeveLabels;
         }
 
         private void ToggleVisibility()
@@ -352,13 +352,13 @@ namespace Max.LetatwinPro.Layers
 
             // The marker rows are hidden when the marker plate is off. Their values are still read
             // and validated, so an out-of-range hidden value can make VerifyValues fail.
-            var setMarkerPlate = AppModel.MarkerPlateEnabled;
-            this.labelRepeatMarker.Visible = setMarkerPlate;
-            this.upDownRepeatMarker.Visible = setMarkerPlate;
-            this.labelRepeatUnit6.Visible = setMarkerPlate;
-            this.labelPitchMarker.Visible = setMarkerPlate;
-            this.upDownPitchMarker.Visible = setMarkerPlate;
-            this.labelPitchUnit6.Visible = setMarkerPlate;
+            var markerPlateEnabled = AppModel.MarkerPlateEnabled;
+            this.labelRepeatMarker.Visible = markerPlateEnabled;
+            this.upDownRepeatMarker.Visible = markerPlateEnabled;
+            this.labelRepeatUnit6.Visible = markerPlateEnabled;
+            this.labelPitchMarker.Visible = markerPlateEnabled;
+            this.upDownPitchMarker.Visible = markerPlateEnabled;
+            this.labelPitchUnit6.Visible = markerPlateEnabled;
         }
 
         #region Designer

@@ -172,7 +172,7 @@ namespace Max.LetatwinPro.Layers
                 BackColor = ParentForm.BackColor;
             }
 
-            textBoxComment.MaxLength = 100;  // MAX 50文字(全角)
+            textBoxComment.MaxLength = (int)Constants.MaxFileComment;  // MAX 50文字(全角)
             textBoxComment.UpdateLabelContent(); // 文字数を再描画
         }
 
@@ -291,11 +291,11 @@ namespace Max.LetatwinPro.Layers
                             break;
 
                         case FileType.LMP:
-                            nameLimit = 50;
+                            nameLimit = (int)Constants.MaxSaveFileName_LMP;
                             break;
 
                         case FileType.LMF:
-                            nameLimit = 8;
+                            nameLimit = (int)Constants.MaxSaveFileName_LMF;
                             break;
 
                         default:
@@ -729,7 +729,7 @@ namespace Max.LetatwinPro.Layers
             else
             {
                 textBoxFile.Text = "";
-                SelectedFile();
+                TryAcceptSelectedFile();
             }
         }
 
@@ -843,14 +843,14 @@ namespace Max.LetatwinPro.Layers
         private void buttonResult_Click(object sender, EventArgs e)
         {
             //ダイアログ終了時にファイル名取得
-            if ((sender == buttonOK) && SelectedFile())
+            if ((sender == buttonOK) && TryAcceptSelectedFile())
             {
                 // OK closes the dialog only once the file is accepted; otherwise it stays open.
                 ParentForm.DialogResult = DialogResult.OK;
             }
         }
 
-        private bool SelectedFile()
+        private bool TryAcceptSelectedFile()
         {
             bool ret = false;
 
@@ -893,9 +893,9 @@ namespace Max.LetatwinPro.Layers
                                 var files = Directory.GetFiles(_initialDirectory, "*" + Resources.FileExtension_LMP);
                                 // A new printer file on a removable drive is refused once the
                                 // folder already holds 100 files with that extension.
-                                if (100 <= files.Length)
+                                if (Constants.MaxUsbMemoryFileCount <= files.Length)
                                 {
-                                    MessageId.File_CountOver.Show(100u);
+                                    MessageId.File_CountOver.Show(Constants.MaxUsbMemoryFileCount);
                                     ret = false;
                                 }
                             }

@@ -300,8 +300,8 @@ namespace Max.LetatwinPro.Layers
         {
             var format = switchingData.PrintFormat;
             var media = switchingData.MediaOption;
-            var configItems = switchingData.ConfigTable;
-            format.Merge(configItems, media);
+            var configTable = switchingData.ConfigTable;
+            format.Merge(configTable, media);
         }
 
         private void RadioButton_CheckedChanged(object sender, EventArgs e)
@@ -506,14 +506,14 @@ namespace Max.LetatwinPro.Layers
                 // radio buttons keep whatever check SetValues then gives them.
                 if (!groupEnabled)
                 {
-                    foreach (var item2 in groupBox.Controls)
+                    foreach (var child in groupBox.Controls)
                     {
-                        var radioButton = item2 as ImageRadioButton;
+                        var radioButton = child as ImageRadioButton;
                         if (radioButton != null)
                             radioButton.Enabled = false;
                         else
                         {
-                            var control = item2 as Control;
+                            var control = child as Control;
                             if (control != null)
                                 control.Enabled = false;
                         }

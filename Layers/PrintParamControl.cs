@@ -27,7 +27,7 @@ namespace Max.LetatwinPro.Layers
             var font = this.listView.Font;
             // Header font follows the list's own font family and size but in bold, so changes to
             // the list font carry over to the header.
-            this.listView.HeaderFont = new System.Drawing.Font(font.Name, (float)font.Size, System.Drawing.FontStyle.Bold, font.Unit);
+            this.listView.HeaderFont = new System.Drawing.Font(font.Name, font.Size, System.Drawing.FontStyle.Bold, font.Unit);
 
             // フォーマットリスト
             this.listView.HeaderBackColor = ListViewConstants.HeaderBackColor;
@@ -240,9 +240,9 @@ namespace Max.LetatwinPro.Layers
             string unitName = Data.AppModel.LengthUnit.GetDisplayName();
             const string withUnit = "{0} {1}";
             var configTable = this.switchingData.ConfigTable;
-            var clFormat = this.switchingData.PrintFormat;
-            var ktFormat = this.switchingData.MediaOption;
-            var configSubItems = configTable.GetSubItems(clFormat, ktFormat);
+            var printFormat = this.switchingData.PrintFormat;
+            var mediaOption = this.switchingData.MediaOption;
+            var configSubItems = configTable.GetSubItems(printFormat, mediaOption);
             const LengthRoundingMode roundContext = LengthRoundingMode.Auto;
 
             string cutPositionText = LengthConverter.MakeDisplayText(configSubItems.CutPositionRange, option.CutPosition, roundContext);
@@ -335,12 +335,12 @@ namespace Max.LetatwinPro.Layers
             }
 
             // 規定個数に達していないかを判定
-            uint keyMax = Properties.Settings.Default.PrintParamName_Maximum;
+            uint nameLengthMax = Properties.Settings.Default.PrintParamName_Maximum;
             // A maximum of 0 turns off the length check; with 20, a 21-character name is refused.
-            if (0 < keyMax && keyMax < option.Name.Length)
+            if (0 < nameLengthMax && nameLengthMax < option.Name.Length)
             {
                 // 文字列数判定
-                MessageId.PrintParam_NameOver.Show(keyMax);
+                MessageId.PrintParam_NameOver.Show(nameLengthMax);
                 return false;
             }
             // The count limit applies only to new names; overwriting an existing one needs

@@ -187,8 +187,8 @@ namespace Max.LetatwinPro.Layers
             {
                 if (currentMedia.MediaType.IsHeatShrinkTube())
                 {
-                    var selectTable = AppModel.GetSupplyTable(selectPrinter);
-                    var supply = selectTable.FindItem(currentMedia.MediaType, currentMedia.MediaSize,
+                    var supplyTable = AppModel.GetSupplyTable(selectPrinter);
+                    var supply = supplyTable.FindItem(currentMedia.MediaType, currentMedia.MediaSize,
                         MediaColor.White, MediaStandard.UL224);
                     // True when the item is missing (null) or reported as unsupported.
                     if (supply?.IsSupported != true)
@@ -257,13 +257,13 @@ namespace Max.LetatwinPro.Layers
         private static MediaOption SubstituteMediaOption(PrinterModel printer,
             MediaType mediaType, decimal physicalWidth)
         {
-            var selectTable = AppModel.GetSupplyTable(printer);
-            var selectMedia = AppModel.GetMediaTable(printer);
+            var supplyTable = AppModel.GetSupplyTable(printer);
+            var mediaTable = AppModel.GetMediaTable(printer);
 
             MediaOption mediaSubstitute = null;
             // Takes the first supported item whose width is at least the requested width. The
             // list's own order decides which one is chosen.
-            var supported = selectTable.ExtractItems(mediaType).Items
+            var supported = supplyTable.ExtractItems(mediaType).Items
                 .FirstOrDefault(i =>
                 {
                     if (i.IsSupported)
@@ -271,7 +271,7 @@ namespace Max.LetatwinPro.Layers
                         // The lambda sets mediaSubstitute as a side effect. It ends up holding the
                         // last supported candidate checked, so it is only meaningful once a match
                         // is found.
-                        mediaSubstitute = new MediaOption(selectMedia, i);
+                        mediaSubstitute = new MediaOption(mediaTable, i);
                         if (physicalWidth <= mediaSubstitute.PhysicalWidth)
                         {
                             return true;

@@ -75,12 +75,12 @@ namespace Max.LetatwinPro.Layers
         /// <summary>
         /// 現在のセルのプロパティ表示を更新します
         /// </summary>
-        /// <param name="str"></param>     // セル名
+        /// <param name="cellText"></param>     // セル名
         /// <param name="row"></param>     // 行
         /// <param name="column"></param>  // 列
-        /// <param name="seqIndex"></param>// シリアル番号インデックス
+        /// <param name="numberingIndex"></param>// シリアル番号インデックス
         /// <param name="cellUpdateParam"></param> // 更新パラメーター
-        public void UpdateSetPropetyCell(string str, int row, int column, int seqIndex = 0,
+        public void UpdateSetPropetyCell(string cellText, int row, int column, int numberingIndex = 0,
             CellUpdateParam cellUpdateParam = CellUpdateParam.None)
         {
             Document doc = AppModel.CurrentDoc;
@@ -98,7 +98,7 @@ namespace Max.LetatwinPro.Layers
             _inUpdate = true;
             Line line = GetCurrentLine();
             AutoCharSize autoCharSize = doc.PrintFormat.AutoCharSize;
-            bool enabled = !string.IsNullOrEmpty(str) && line != null &&
+            bool enabled = !string.IsNullOrEmpty(cellText) && line != null &&
                            !HasBitFlag(cellUpdateParam, CellUpdateParam.NoSingleSelect);
 
             Numbering numbering = null;
@@ -106,23 +106,23 @@ namespace Max.LetatwinPro.Layers
             {
                 if (line.NumberingList?.Count > 0)
                 {
-                    // A negative seqIndex means no numbering is picked. Outside edit mode it falls
-                    // back to the first entry.
-                    if ((seqIndex < 0) && (HasBitFlag(cellUpdateParam, CellUpdateParam.NoEditMode)))
+                    // A negative numberingIndex means no numbering is picked. Outside edit mode it
+                    // falls back to the first entry.
+                    if ((numberingIndex < 0) && (HasBitFlag(cellUpdateParam, CellUpdateParam.NoEditMode)))
                     {
-                        seqIndex = 0;
+                        numberingIndex = 0;
                     }
 
-                    if (0 <= seqIndex)
+                    if (0 <= numberingIndex)
                     {
-                        // No upper-bound check is made: seqIndex must be less than
+                        // No upper-bound check is made: numberingIndex must be less than
                         // NumberingList.Count.
-                        numbering = line.NumberingList[seqIndex];
+                        numbering = line.NumberingList[numberingIndex];
                     }
                 }
             }
 
-            labelCell.Text = str;
+            labelCell.Text = cellText;
             SetupCharSizeList(enabled, line, autoCharSize);
             SetupCharWidthList(enabled, line, autoCharSize);
             SetupNumberingLabels(enabled, numbering);
@@ -329,7 +329,7 @@ namespace Max.LetatwinPro.Layers
                 {
                     // Table mode allows only three columns; otherwise there are four. Column
                     // indexes outside this range give no line.
-                    int max = (BlockList.IsTableMode()) ? 3 : 4;
+                    int max = (int)(BlockList.IsTableMode() ? Constants.MaxLinesInTableMode : Constants.MaxLines);
                     if ((0 <= _currentColumn) && (_currentColumn < max))
                     {
                         if (BlockList.IsTableMode())

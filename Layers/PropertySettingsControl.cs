@@ -151,24 +151,24 @@ namespace Max.LetatwinPro.Layers
 
     public void SetMedia()
     {
-      MediaOption mod = AppModel.CurrentMediaOption;
-      this.valueMediaType.Text = mod?.MediaType.GetDisplayName() ?? "-";
+      MediaOption media = AppModel.CurrentMediaOption;
+      this.valueMediaType.Text = media?.MediaType.GetDisplayName() ?? "-";
       // Generic labels have no named size, so width by length is shown in mm with one decimal
       // place.
-      if (mod?.MediaType == MediaType.GenericLabel)
+      if (media?.MediaType == MediaType.GenericLabel)
       {
-        this.valueMediaSize.Text = string.Format(Resources.GenericLabelFormat, LengthConverter.MakeDisplayText(mod.GenericLabelWidth, LengthUnit.Millimeter, LengthRoundingMode.Round), LengthConverter.MakeDisplayText(mod.GenericLabelLength, LengthUnit.Millimeter, LengthRoundingMode.Round));
+        this.valueMediaSize.Text = string.Format(Resources.GenericLabelFormat, LengthConverter.MakeDisplayText(media.GenericLabelWidth, LengthUnit.Millimeter, LengthRoundingMode.Round), LengthConverter.MakeDisplayText(media.GenericLabelLength, LengthUnit.Millimeter, LengthRoundingMode.Round));
       }
       else
       {
-        this.valueMediaSize.Text = mod?.MediaSize.GetDisplayName() ?? "-";
+        this.valueMediaSize.Text = media?.MediaSize.GetDisplayName() ?? "-";
       }
     }
 
     public void SetFormat()
     {
       Document doc = AppModel.CurrentDoc;
-      PrintFormat prmFormat = doc?.PrintFormat;
+      PrintFormat format = doc?.PrintFormat;
 
       // 全項目をハイフン'-'にしておく
       foreach (FormatItem item in this.formatParams.Values)
@@ -196,26 +196,26 @@ namespace Max.LetatwinPro.Layers
         activeZeroSlash = subItems.ZeroSlashItems.Supported;
       }
 
-      if (prmFormat != null)
+      if (format != null)
       {
-        this.formatParams[FormatId.LayoutMode].Value = activeLayoutMode ? prmFormat.LayoutMode.GetDisplayName() : "-";
-        this.formatParams[FormatId.CharSpan].Value = activeCharSpan ? prmFormat.CharSpan.GetDisplayName() : "-";
-        this.formatParams[FormatId.PrintFont].Value = activePrintFont ? prmFormat.PrintFont.GetDisplayName() : "-";
-        this.formatParams[FormatId.Select69].Value = activeSelect69 ? prmFormat.Select69.GetDisplayName() : "-";
-        this.formatParams[FormatId.ZeroSlash].Value = activeZeroSlash ? prmFormat.ZeroSlash.GetDisplayName() : "-";
+        this.formatParams[FormatId.LayoutMode].Value = activeLayoutMode ? format.LayoutMode.GetDisplayName() : "-";
+        this.formatParams[FormatId.CharSpan].Value = activeCharSpan ? format.CharSpan.GetDisplayName() : "-";
+        this.formatParams[FormatId.PrintFont].Value = activePrintFont ? format.PrintFont.GetDisplayName() : "-";
+        this.formatParams[FormatId.Select69].Value = activeSelect69 ? format.Select69.GetDisplayName() : "-";
+        this.formatParams[FormatId.ZeroSlash].Value = activeZeroSlash ? format.ZeroSlash.GetDisplayName() : "-";
       }
 
       // The auto-layout fields mean something only in Normal mode. In any other mode they stay
       // "-".
-      if (prmFormat != null && prmFormat.LayoutMode == Data.LayoutMode.Normal)
+      if (format != null && format.LayoutMode == Data.LayoutMode.Normal)
       {
-        this.formatParams[FormatId.AutoCharSize].Value = prmFormat.AutoCharSize.GetDisplayName();
-        this.formatParams[FormatId.AutoPitch].Value = prmFormat.AutoPitch.GetDisplayName();
-        this.formatParams[FormatId.PitchCut].Value = prmFormat.PitchCut.GetDisplayName();
-        this.formatParams[FormatId.TextDirection].Value = prmFormat.TextDirection.GetDisplayName();
-        this.formatParams[FormatId.LineSpan].Value = prmFormat.LineSpan.GetDisplayName();
-        this.formatParams[FormatId.BlockFrame].Value = prmFormat.BlockFrame.GetDisplayName();
-        this.formatParams[FormatId.NumberingOrder].Value = prmFormat.NumberingOrder.GetDisplayName();
+        this.formatParams[FormatId.AutoCharSize].Value = format.AutoCharSize.GetDisplayName();
+        this.formatParams[FormatId.AutoPitch].Value = format.AutoPitch.GetDisplayName();
+        this.formatParams[FormatId.PitchCut].Value = format.PitchCut.GetDisplayName();
+        this.formatParams[FormatId.TextDirection].Value = format.TextDirection.GetDisplayName();
+        this.formatParams[FormatId.LineSpan].Value = format.LineSpan.GetDisplayName();
+        this.formatParams[FormatId.BlockFrame].Value = format.BlockFrame.GetDisplayName();
+        this.formatParams[FormatId.NumberingOrder].Value = format.NumberingOrder.GetDisplayName();
       }
 
       foreach (FormatItem item in this.formatParams.Values)

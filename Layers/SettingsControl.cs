@@ -173,11 +173,11 @@ namespace Max.LetatwinPro.Layers
         private void NavigateTabControl_SupplyChanged(object sender, SwitchingPageEventArgs e)
         {
             // Update button state when media type is changed.
-            var cartridge = (MediaType)(e.Value ?? MediaType.Undef);
+            var mediaType = (MediaType)(e.Value ?? MediaType.Undef);
 
             // Button texts are rebuilt only when the generic state flips, since only that changes
             // the page count in the supply modes.
-            bool newState = cartridge == MediaType.GenericLabel;
+            bool newState = mediaType == MediaType.GenericLabel;
             if (isGenericLabel != newState)
             {
                 isGenericLabel = newState;
@@ -185,7 +185,7 @@ namespace Max.LetatwinPro.Layers
             }
 
             // The OK button is disabled when media type is none. 
-            buttonPositive.Enabled = cartridge != MediaType.Undef;
+            buttonPositive.Enabled = mediaType != MediaType.Undef;
         }
 
         private void OnSelectedIndexChanged(object sender, EventArgs e)

@@ -61,7 +61,7 @@ namespace Max.LetatwinPro.Layers
             }
 
             this.switchingData = data;
-            IMediaTable info = AppModel.GetMediaTable(switchingData.PrinterModel);
+            IMediaTable mediaTable = AppModel.GetMediaTable(switchingData.PrinterModel);
             MediaOption mediaOption = switchingData.MediaOption;
 
             // Label size primium width value.
@@ -70,7 +70,7 @@ namespace Max.LetatwinPro.Layers
             decimal value;
 
             upDown = upDownLabelWidth;
-            range = info.GenericLabelWidthRange;
+            range = mediaTable.GenericLabelWidthRange;
             // The document's media option wins; user settings apply only when there is none. A
             // negative value counts as unset and falls back to the model default, so a stored -1
             // becomes range.Default.
@@ -85,7 +85,7 @@ namespace Max.LetatwinPro.Layers
             UpDownControlHelper.SetLengthValue(upDown, value, displayUnit);
 
             upDown = upDownLabelLength;
-            range = info.GenericLabelLengthRange;
+            range = mediaTable.GenericLabelLengthRange;
             value = mediaOption?.GenericLabelLength ?? AppModel.UserSettings.Supply.LabelLength;
             if (value < 0)
             {
@@ -95,7 +95,7 @@ namespace Max.LetatwinPro.Layers
             UpDownControlHelper.SetLengthValue(upDown, value, displayUnit);
 
             upDown = upDownLabelPitch;
-            range = info.GenericLabelMarginRange;
+            range = mediaTable.GenericLabelMarginRange;
             value = mediaOption?.GenericLabelMargin ?? AppModel.UserSettings.Supply.LabelPitch;
             if (value < 0)
             {
@@ -135,13 +135,13 @@ namespace Max.LetatwinPro.Layers
         /// </summary>
         public override bool VerifyValues()
         {
-            var info = AppModel.GetMediaTable(switchingData.PrinterModel);
+            var mediaTable = AppModel.GetMediaTable(switchingData.PrinterModel);
             // Limits come from the current printer model, the same source InitData uses.
             var list = new List<(NumericUpDownEx upDown, ParamRange<decimal> range, MessageId message)>
             {
-                (upDownLabelWidth, info.GenericLabelWidthRange, MessageId.Label_WidthRange),
-                (upDownLabelLength, info.GenericLabelLengthRange, MessageId.Label_LengthRange),
-                (upDownLabelPitch, info.GenericLabelMarginRange, MessageId.Label_PitchRange),
+                (upDownLabelWidth, mediaTable.GenericLabelWidthRange, MessageId.Label_WidthRange),
+                (upDownLabelLength, mediaTable.GenericLabelLengthRange, MessageId.Label_LengthRange),
+                (upDownLabelPitch, mediaTable.GenericLabelMarginRange, MessageId.Label_PitchRange),
             };
             // Checks run in width, length, pitch order. The first field out of range shows its
             // message with the limits in the display unit, takes the focus and ends the check.

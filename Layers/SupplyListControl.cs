@@ -390,16 +390,16 @@ namespace Max.LetatwinPro.Layers
             var y2 = (float)Math.Round(cy * Math.Cos(2.0 * rad));
 
             // 星形の座標
-            var orign = new PointF(cx, cy);
+            var center = new PointF(cx, cy);
             // The vertices are ordered so that each one skips the next, giving a pentagram;
             // winding fill also fills the centre pentagon.
             var star = new PointF[5]
             {
-                new PointF(orign.X, orign.Y - cx),
-                new PointF(orign.X + y1, orign.Y - y2),
-                new PointF(orign.X - x1, orign.Y - x2),
-                new PointF(orign.X + x1, orign.Y - x2),
-                new PointF(orign.X - y1, orign.Y - y2),
+                new PointF(center.X, center.Y - cx),
+                new PointF(center.X + y1, center.Y - y2),
+                new PointF(center.X - x1, center.Y - x2),
+                new PointF(center.X + x1, center.Y - x2),
+                new PointF(center.X - y1, center.Y - y2),
             };
 
             using (var g = Graphics.FromImage(bitmap))
@@ -545,10 +545,10 @@ namespace Max.LetatwinPro.Layers
                     }
 
                     // 各属性を文字列に変換して設定
-                    item.SubItems[1].Text = supplyItem.GetDisplayName();
-                    item.SubItems[3].Text = !String.IsNullOrWhiteSpace(supplyItem.ProductName) ? supplyItem.ProductName : "-";
-                    item.SubItems[4].Text = supplyItem.MediaSize != 0 ? supplyItem.MediaSize.GetDisplayName() : "-";
-                    item.SubItems[5].Text = supplyItem.MediaStandard != 0 ? supplyItem.MediaStandard.GetDisplayName() : "-";
+                    item.SubItems[(int)ColumnId.ItemName].Text = supplyItem.GetDisplayName();
+                    item.SubItems[(int)ColumnId.Product].Text = !String.IsNullOrWhiteSpace(supplyItem.ProductName) ? supplyItem.ProductName : "-";
+                    item.SubItems[(int)ColumnId.MediaSize].Text = supplyItem.MediaSize != 0 ? supplyItem.MediaSize.GetDisplayName() : "-";
+                    item.SubItems[(int)ColumnId.Standards].Text = supplyItem.MediaStandard != 0 ? supplyItem.MediaStandard.GetDisplayName() : "-";
 
                     if (!supplyItem.IsSupported)
                     {
@@ -1000,8 +1000,8 @@ namespace Max.LetatwinPro.Layers
                 {
                     if (!mediaOption.MediaType.IsTableModeSupport())
                     {
-                        var yes = Document.IsSwitchTableMode(LayoutMode.Normal);
-                        if (!yes) return false;
+                        var switchConfirmed = Document.IsSwitchTableMode(LayoutMode.Normal);
+                        if (!switchConfirmed) return false;
 
                         switchingData.PrintFormat.LayoutMode = LayoutMode.Normal;
                     }

@@ -245,12 +245,12 @@ namespace Max.LetatwinPro.Preview
         {
             // Infinities are passed as requests to fit width or fit height. The surfaces turn them
             // into a real magnification.
-            Magnification = float.NegativeInfinity;
+            Magnification = PreviewHelper.FitToWidthMagnification;
         }
 
         private void FitToHeightButton_Click(object sender, EventArgs e)
         {
-            Magnification = float.PositiveInfinity;
+            Magnification = PreviewHelper.FitToHeightMagnification;
         }
 
         private IntPtr MouseHookCallback(int nCode, UIntPtr wParam, IntPtr lParam)

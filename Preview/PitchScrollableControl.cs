@@ -146,13 +146,13 @@ namespace Max.LetatwinPro.Preview
 				// height. The factor is recomputed from the current client size on every read, so
 				// a fit follows resizes.
 				var magnification = this._magnification;
-				if (magnification == float.NegativeInfinity)
+				if (magnification == PreviewHelper.FitToWidthMagnification)
 				{
 					// HorizontalFit
 					magnification = (this.ClientRectangle.Width - this.PreviewMargin.Left - this.PreviewMargin.Right)
 						/ this.MillimetersToMonitorPixelWidth(this.TotalLength);
 				}
-				else if (magnification == float.PositiveInfinity)
+				else if (magnification == PreviewHelper.FitToHeightMagnification)
 				{
 					// VerticalFit
 					magnification = (this.ClientRectangle.Height - (this.WholeViewMode ? 0 : 28) - this.PreviewMargin.Top - this.PreviewMargin.Bottom)
@@ -169,7 +169,7 @@ namespace Max.LetatwinPro.Preview
 				// Only NegativeInfinity is let through as a special case. PositiveInfinity passes
 				// because it is greater than zero. Zero, negative values and NaN comparisons that
 				// fail here throw.
-				if (value != float.NegativeInfinity && value <= 0.0f)
+				if (value != PreviewHelper.FitToWidthMagnification && value <= 0.0f)
 				{
 					throw new ArgumentOutOfRangeException("Magnification");
 				}
@@ -416,10 +416,10 @@ namespace Max.LetatwinPro.Preview
 				return;
 			}
 
-			var san = this.AutoScrollPosition;
+			var scrollPosition = this.AutoScrollPosition;
 			// The origin moves with the scroll offset (AutoScrollPosition is negative or zero) and
 			// the preview margin.
-			var org = new SizeF(-san.X + this.PreviewMargin.Left , -san.Y + this.PreviewMargin.Top);
+			var org = new SizeF(-scrollPosition.X + this.PreviewMargin.Left , -scrollPosition.Y + this.PreviewMargin.Top);
 
 			// 全体表示モードの場合には、中央に表示されるように
 			// 調整する。
@@ -482,7 +482,7 @@ namespace Max.LetatwinPro.Preview
 				// Start positions of each repeated or numbered copy within block i, in local
 				// units. It grows by one pitch per copy, so index r + 1 exists once the copy is
 				// added.
-				var cls = new List<decimal>() { this.CumulativeBlocksWidth[i] };
+				var copyEdges = new List<decimal>() { this.CumulativeBlocksWidth[i] };
 				int count = GetNumberingExpandedCount(this.Blocks[i]);
 				for (int r = 0; r < this.Blocks[i].Repeat * count; r++)
 				{
@@ -504,10 +504,10 @@ namespace Max.LetatwinPro.Preview
 					/*ブロックの送り幅*/
 					var length = this.GetPitchLength(this.Blocks[i], seq);
 
-					cls.Add(cls.Last() + length);
+					copyEdges.Add(copyEdges.Last() + length);
 
-					float left = this.MillimetersToMonitorPixelWidth(LengthConverter.LocalToPreview(cls[r + 0]) * this.Magnification);
-					float right = this.MillimetersToMonitorPixelWidth(LengthConverter.LocalToPreview(cls[r + 1]) * this.Magnification);
+					float left = this.MillimetersToMonitorPixelWidth(LengthConverter.LocalToPreview(copyEdges[r + 0]) * this.Magnification);
+					float right = this.MillimetersToMonitorPixelWidth(LengthConverter.LocalToPreview(copyEdges[r + 1]) * this.Magnification);
 					if (rect.Right < left)
 					{
 						break;
@@ -541,12 +541,12 @@ namespace Max.LetatwinPro.Preview
 
 					// The size is clamped to at least 1×2 so the Bitmap built from it never gets a
 					// zero dimension at low zoom.
-					var transMargin = new Rectangle((int)left, 0, Math.Max(MinImgSize.Width, szPreview.Width), Math.Max(MinImgSize.Height, szPreview.Height));
+					var copyRect = new Rectangle((int)left, 0, Math.Max(MinImgSize.Width, szPreview.Width), Math.Max(MinImgSize.Height, szPreview.Height));
 
 					// The block is rendered at the larger of screen or printer resolution, then
-					// scaled into transMargin. This keeps detail when zoomed out.
-					var img = szPreview.Width > szMedia.Width ? szPreview : szMedia;
-					using (var bmp = new Bitmap(img.Width, img.Height))
+					// scaled into copyRect. This keeps detail when zoomed out.
+					var renderSize = szPreview.Width > szMedia.Width ? szPreview : szMedia;
+					using (var bmp = new Bitmap(renderSize.Width, renderSize.Height))
 					{
 						this.DrawBlock(bmp, this.Blocks[i], seq, angle, this.VerticalWriting && this.MediaSideways);
 
@@ -555,10 +555,10 @@ namespace Max.LetatwinPro.Preview
 							if (mediaImg != null)
 							{
 								/*Background*/
-								using (var resized = new Bitmap(mediaImg, transMargin.Width, transMargin.Height))
+								using (var resized = new Bitmap(mediaImg, copyRect.Width, copyRect.Height))
 								using (var resizedNoAlpha = resized.Clone(new Rectangle(0, 0, resized.Width, resized.Height), PixelFormat.Format32bppRgb))
 								{
-									pe.Graphics.DrawImage(resizedNoAlpha, transMargin.Left, transMargin.Top);
+									pe.Graphics.DrawImage(resizedNoAlpha, copyRect.Left, copyRect.Top);
 								}
 
 								mediaImg.Dispose();
@@ -566,19 +566,19 @@ namespace Max.LetatwinPro.Preview
 
 							/*Actual Image*/
 							bmp.MakeTransparent(this.BackColor);
-							pe.Graphics.DrawImage(bmp, transMargin);
+							pe.Graphics.DrawImage(bmp, copyRect);
 						}
 					}
 
 					if (this.WholeViewMode == false)
 					{
 						// PitchPreview用gdi-originはブロック開始位置
-						var bigin = pe.Graphics.BeginContainer();
+						var container = pe.Graphics.BeginContainer();
 						// The left edge is cast to int so the dimension line matches the block
 						// image edge, which is also placed at (int)left.
 						pe.Graphics.TranslateTransform((int)left, 0);
 						this.DrawDimension(pe.Graphics, this.Blocks[i], seq);
-						pe.Graphics.EndContainer(bigin);
+						pe.Graphics.EndContainer(container);
 					}
 				}
 			}
@@ -624,7 +624,7 @@ namespace Max.LetatwinPro.Preview
 				}
 
 				/* 各行の文字サイズ*/
-				var charSizes = new Size[4];
+				var charSizes = new Size[Constants.MaxLines];
 
 				/* 全体のサイズ*/
 				var contentSize = new Size();
@@ -699,7 +699,7 @@ namespace Max.LetatwinPro.Preview
 					// This shifts the text down 2 pixels to leave room for the underline drawn 2
 					// pixels below the content in ApplyEffects. The condition must stay the same
 					// as the underline condition there.
-					originBlock.Offset(0, 2);
+					originBlock.Offset(0, _underlineSpacing);
 				}
 
 				// 文字描画
@@ -791,10 +791,10 @@ namespace Max.LetatwinPro.Preview
 									var rcString = new RectangleF(padLeft, y, dst.Width, dst.Height);
 									using (var matrix = new Matrix(Rectangle.Ceiling(rcString), dstPlg))
 									{
-										var bigin = g.BeginContainer();
+										var container = g.BeginContainer();
 										g.MultiplyTransform(matrix);
 										g.DrawStringAntiAlias(ch, font, brush, rcString, sf);
-										g.EndContainer(bigin);
+										g.EndContainer(container);
 									}
 								}
 							}
@@ -848,12 +848,12 @@ namespace Max.LetatwinPro.Preview
 				// zoom. It is drawn with the transform reset so rotation and scaling do not
 				// distort it, and the rectangle is widened by the pen width so the stroke lies
 				// outside the text.
-				var penWidth = (int)Math.Round(2 * this.Magnification * dMonitorDpi / Constants.HardwareDpi);
+				var penWidth = (int)Math.Round(_frameLineWidth * this.Magnification * dMonitorDpi / Constants.HardwareDpi);
 				rectBorder.X -= (penWidth + 1) / 2;
 				rectBorder.Y -= (penWidth + 1) / 2;
 				rectBorder.Width += penWidth;
 				rectBorder.Height += penWidth;
-				var bigin = g.Save();
+				var state = g.Save();
 				g.ResetTransform();
 
 				/* 太さ px 計算後使用する */
@@ -862,7 +862,7 @@ namespace Max.LetatwinPro.Preview
 					g.DrawRectangle(pen, rectBorder);
 				}
 
-				g.Restore(bigin);
+				g.Restore(state);
 			}
 
 			if (block.Underline == Underline.On && this.FrameSpacing == 0 && block.InvertBW == InvertBW.Off)
@@ -870,8 +870,8 @@ namespace Max.LetatwinPro.Preview
 				// Inflating by 2 vertically puts the line 2 pixels past the content. On sideways
 				// media with vertical writing the top edge is used because the block is drawn
 				// turned.
-				var rectUnderline = Rectangle.Inflate(rectContent, 0, 2);
-				using (var pen = new Pen(this.ForeColor, 2))
+				var rectUnderline = Rectangle.Inflate(rectContent, 0, _underlineSpacing);
+				using (var pen = new Pen(this.ForeColor, _underlineWidth))
 				{
 					if (this.MediaSideways == true && this.VerticalWriting == true)
 					{
@@ -892,7 +892,7 @@ namespace Max.LetatwinPro.Preview
 
 			// Four corners are transformed because after a 90° or 180° rotation any of them can be
 			// the extreme one.
-			var rectInvert = Rectangle.Inflate(rectContent, 2, 2);
+			var rectInvert = Rectangle.Inflate(rectContent, _invertDilation, _invertDilation);
 			var invertCorners = new[]
 			{
 				new Point(rectInvert.Left, rectInvert.Top),
@@ -923,7 +923,7 @@ namespace Max.LetatwinPro.Preview
 				};
 				attr.SetRemapTable(cm);
 
-				var bigin = g.Save();
+				var state = g.Save();
 				g.ResetTransform();
 
 				/*反転部品*/
@@ -931,7 +931,7 @@ namespace Max.LetatwinPro.Preview
 				g.InterpolationMode = InterpolationMode.NearestNeighbor;
 				g.DrawImage(bmpMask, rectInvert, 0, 0, rectInvert.Width, rectInvert.Height, GraphicsUnit.Pixel, attr);
 				g.InterpolationMode = imode;
-				g.Restore(bigin);
+				g.Restore(state);
 			}
 		}
 
@@ -946,7 +946,7 @@ namespace Max.LetatwinPro.Preview
 			var length = this.GetPitchLength(block, seqIndex);
 
 			var x = this.MillimetersToMonitorPixelWidth(this.Magnification * LengthConverter.LocalToPreview(length));
-			var rect = new RectangleF(0, 0, x, 24);
+			var rect = new RectangleF(0, 0, x, _projectionLineLength);
 			// Below 2 pixels no line is drawn. The arrowheads need more than 9 pixels, and the
 			// label is drawn only if it fits with at least 1 pixel on the left.
 			if (rect.Width < 2)
@@ -954,7 +954,7 @@ namespace Max.LetatwinPro.Preview
 				return;
 			}
 
-			var bigin = g.BeginContainer();
+			var container = g.BeginContainer();
 			var y = this.HardwarePixelsToMonitorPixelHeight(this.Magnification * this.MediaHeight);
 			// Dimension lines are drawn below the media, in the strip reserved in
 			// UpdateAutoScrollMinSize.
@@ -968,7 +968,7 @@ namespace Max.LetatwinPro.Preview
 
 				if (rect.Width > 9)
 				{
-					using (var cap = new AdjustableArrowCap(4, 4))
+					using (var cap = new AdjustableArrowCap(_capSize, _capSize))
 					{
 						pen.CustomStartCap = pen.CustomEndCap = cap;
 						g.DrawLine(pen, rect.Left, rect.Bottom, rect.Right, rect.Bottom);
@@ -986,13 +986,13 @@ namespace Max.LetatwinPro.Preview
 			{
 				var size = g.MeasureString(s, font);
 				var l = (x - size.Width) / 2;
-				var t = 24f - size.Height;
+				var t = _projectionLineLength - size.Height;
 				if (l >= 1)
 				{
 					g.DrawStringAntiAlias(s, font, Brushes.White, l, t);
 				}
 			}
-			g.EndContainer(bigin);
+			g.EndContainer(container);
 		}
 
 		/// <summary>
@@ -1107,7 +1107,7 @@ namespace Max.LetatwinPro.Preview
 			base.OnSizeChanged(e);
 
 			// 拡大率フィット系の時は再計算が必要
-			if (this._magnification == float.NegativeInfinity || this._magnification == float.PositiveInfinity)
+			if (this._magnification == PreviewHelper.FitToWidthMagnification || this._magnification == PreviewHelper.FitToHeightMagnification)
 			{
 				this.UpdateAutoScrollMinSize();
 				this.OnMagnificationChanged(new MagnificationChangedEventArgs(this.Magnification, this.AutoScrollPosition));
@@ -1185,8 +1185,8 @@ namespace Max.LetatwinPro.Preview
 			// 枠位置の計算。各ブロックの幅を累積する
 			foreach (var b in this.Blocks)
 			{
-				var n = this.GetBlockTotalLength(b);
-				this.CumulativeBlocksWidth.Add(this.CumulativeBlocksWidth.Last() + n);
+				var blockLength = this.GetBlockTotalLength(b);
+				this.CumulativeBlocksWidth.Add(this.CumulativeBlocksWidth.Last() + blockLength);
 			}
 
 			this.UpdateAutoScrollMinSize();

@@ -142,14 +142,14 @@ namespace Max.LetatwinPro.Preview
         {
             if (nCode >= 0)
             {
-                var hs = Marshal.PtrToStructure<NativeMethods.MOUSEHOOKSTRUCT>(lParam);
+                var hookStruct = Marshal.PtrToStructure<NativeMethods.MOUSEHOOKSTRUCT>(lParam);
                 var msg = wParam.ToUInt32();
 
                 if (msg == WM_LBUTTONDOWN || msg == WM_RBUTTONDOWN)
                 {
                     // A click on any other window of this thread turns zoom off; clicks inside the
                     // preview leave it on.
-                    if (ZoomToggle && hs.hWnd != pitchScrollableControl.Handle)
+                    if (ZoomToggle && hookStruct.hWnd != pitchScrollableControl.Handle)
                     {
                         ZoomToggle = false;
                     }

@@ -53,10 +53,10 @@ namespace Max.LetatwinPro.Preview
             {
                 // Both scroll bar styles are always set on the window. SIF_DISABLENOSCROLL then
                 // keeps a bar visible but disabled when the content fits, instead of hiding it.
-                CreateParams parent = base.CreateParams;
-                parent.Style |= (int)NativeMethods.WindowStyle.WS_HSCROLL;
-                parent.Style |= (int)NativeMethods.WindowStyle.WS_VSCROLL;
-                return parent;
+                CreateParams createParams = base.CreateParams;
+                createParams.Style |= (int)NativeMethods.WindowStyle.WS_HSCROLL;
+                createParams.Style |= (int)NativeMethods.WindowStyle.WS_VSCROLL;
+                return createParams;
             }
         }
 
@@ -272,8 +272,8 @@ namespace Max.LetatwinPro.Preview
             // Clamp the target to the range from 0 to (content - client). Taking the larger of
             // content and client first keeps the upper bound from going negative when the content
             // is smaller than the view.
-            int minWidth = Math.Max(_autoScrollMinSize.Width, ClientSize.Width);
-            pt.X = Math.Min(Math.Max(0, pt.X), minWidth - ClientSize.Width);
+            int totalWidth = Math.Max(_autoScrollMinSize.Width, ClientSize.Width);
+            pt.X = Math.Min(Math.Max(0, pt.X), totalWidth - ClientSize.Width);
             // The native bar is touched only when the clamped value differs from the cached one.
             // The cache itself is updated only at the end, after the window has been scrolled.
             if (_autoScrollPosition.X != pt.X)
@@ -291,20 +291,20 @@ namespace Max.LetatwinPro.Preview
                 }
             }
 
-            int minHeight = Math.Max(_autoScrollMinSize.Height, ClientSize.Height);
-            pt.Y = Math.Min(Math.Max(0, pt.Y), minHeight - ClientSize.Height);
+            int totalHeight = Math.Max(_autoScrollMinSize.Height, ClientSize.Height);
+            pt.Y = Math.Min(Math.Max(0, pt.Y), totalHeight - ClientSize.Height);
             if (_autoScrollPosition.Y != pt.Y)
             {
-                var hsi = new NativeMethods.SCROLLINFO
+                var vsi = new NativeMethods.SCROLLINFO
                 {
                     cbSize = (uint)Marshal.SizeOf<NativeMethods.SCROLLINFO>(),
                     fMask = (uint)NativeMethods.ScrollInfoMask.SIF_POS,
                     nPos = pt.Y,
                 };
-                var curPos = NativeMethods.SetScrollInfo(Handle, (int)NativeMethods.ScrollBarFlags.SB_VERT, ref hsi, true);
-                if (curPos != hsi.nPos)
+                var curPos = NativeMethods.SetScrollInfo(Handle, (int)NativeMethods.ScrollBarFlags.SB_VERT, ref vsi, true);
+                if (curPos != vsi.nPos)
                 {
-                    Logger.Instance.Debug($"Unexpected position. : vsi.nPos({hsi.nPos}) != curPos({curPos})");
+                    Logger.Instance.Debug($"Unexpected position. : vsi.nPos({vsi.nPos}) != curPos({curPos})");
                 }
             }
 
@@ -337,8 +337,8 @@ namespace Max.LetatwinPro.Preview
             // unchanged, so they produce no scroll and no event.
             int newPos = _autoScrollPosition.X;
 
-            System.Drawing.Size cl = ClientSize;
-            int TotalSize = Math.Max(cl.Width, _autoScrollMinSize.Width);
+            System.Drawing.Size clientSize = ClientSize;
+            int totalSize = Math.Max(clientSize.Width, _autoScrollMinSize.Width);
             // The low word of wParam carries the scroll command. The high word (the thumb
             // position) is 16-bit, so SIF_TRACKPOS is read instead for thumb commands.
             var cmd = (int)m.WParam & 0xFFFF;
@@ -355,7 +355,7 @@ namespace Max.LetatwinPro.Preview
                     case NativeMethods.ScrollBarCommands.SB_RIGHT:
                         // The far end is the total size minus the page width. The page width here
                         // is the cached page, not the live ClientSize.
-                        newPos = TotalSize - _pageSize.Width;
+                        newPos = totalSize - _pageSize.Width;
                         break;
                     case NativeMethods.ScrollBarCommands.SB_LINELEFT:
                         newPos -= 1;
@@ -385,7 +385,7 @@ namespace Max.LetatwinPro.Preview
 
             // The new position is clamped to [0, total - page] before any comparison. This keeps a
             // line or page step near either end from leaving the valid range.
-            newPos = Math.Min(Math.Max(0, newPos), TotalSize - _pageSize.Width);
+            newPos = Math.Min(Math.Max(0, newPos), totalSize - _pageSize.Width);
             if (newPos != _autoScrollPosition.X)
             {
                 // UpdateScrollPos moves the bar and the pixels and already stores newPos. The
@@ -394,7 +394,7 @@ namespace Max.LetatwinPro.Preview
                 UpdateScrollPos(new Point(newPos, _autoScrollPosition.Y));
                 // The scroll command number is cast directly to ScrollEventType. This relies on
                 // the two enumerations sharing numeric values.
-                var args = new ScrollEventArgs((ScrollEventType)Enum.ToObject(typeof(ScrollEventType), cmd), _autoScrollPosition.X, newPos, ScrollOrientation.HorizontalScroll);
+                var args = new ScrollEventArgs((ScrollEventType)cmd, _autoScrollPosition.X, newPos, ScrollOrientation.HorizontalScroll);
                 _autoScrollPosition.X = newPos;
                 OnScroll(args);
             }
@@ -407,8 +407,8 @@ namespace Max.LetatwinPro.Preview
             // and right.
             int newPos = _autoScrollPosition.Y;
 
-            System.Drawing.Size cl = ClientSize;
-            int totalSize = Math.Max(cl.Height, _autoScrollMinSize.Height);
+            System.Drawing.Size clientSize = ClientSize;
+            int totalSize = Math.Max(clientSize.Height, _autoScrollMinSize.Height);
             var cmd = (int)m.WParam & 0xFFFF;
             object? icmd = Enum.ToObject(typeof(NativeMethods.ScrollBarCommands), cmd);
             if (icmd is NativeMethods.ScrollBarCommands scmd)
@@ -457,7 +457,7 @@ namespace Max.LetatwinPro.Preview
                 // The ordering is the same as in OnHScroll: UpdateScrollPos stores the position
                 // before the event arguments read the old value.
                 UpdateScrollPos(new Point(_autoScrollPosition.X, newPos));
-                var args = new ScrollEventArgs((ScrollEventType)Enum.ToObject(typeof(ScrollEventType), cmd), _autoScrollPosition.Y, newPos, ScrollOrientation.VerticalScroll);
+                var args = new ScrollEventArgs((ScrollEventType)cmd, _autoScrollPosition.Y, newPos, ScrollOrientation.VerticalScroll);
                 _autoScrollPosition.Y = newPos;
                 OnScroll(args);
             }
@@ -493,7 +493,7 @@ namespace Max.LetatwinPro.Preview
             // Passing null scroll and clip rectangles scrolls the whole client area. The return
             // value is the region complexity, cast to RegionFlags.
             var result = NativeMethods.ScrollWindowEx(hWnd, dx, dy, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, (uint)flags);
-            return (NativeMethods.RegionFlags)Enum.ToObject(typeof(NativeMethods.RegionFlags), result);
+            return (NativeMethods.RegionFlags)result;
         }
 
         /// <summary>

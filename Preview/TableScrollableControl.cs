@@ -103,14 +103,14 @@ namespace Max.LetatwinPro.Preview
 				switch (_magnification)
 				{
 					// 最小化表示
-					case float.NegativeInfinity:
+					case PreviewHelper.FitToWidthMagnification:
 						// NegativeInfinity means fit to width: the usable client width divided by
 						// the document width in monitor pixels.
 						retValue = (ClientRectangle.Width - (PreviewMargin.Left + PreviewMargin.Right)) / docWidth; // 用紙の横幅をプレビュー枠内に収める
 						break;
 
 					// ページ単位で表示
-					case float.PositiveInfinity:
+					case PreviewHelper.FitToHeightMagnification:
 						// PositiveInfinity means fit to page height: the usable client height
 						// divided by the media height in monitor pixels.
 						retValue = (ClientRectangle.Height - (PreviewMargin.Top + PreviewMargin.Bottom)) / docHeight; // 用紙全体をちょうどプレビューエリア内に表示
@@ -124,7 +124,7 @@ namespace Max.LetatwinPro.Preview
 			{
 				if (AppModel.CurrentDoc == null) return;
 				// マイナス無限大、またはゼロよりも大きいことが必須
-				if (value != float.NegativeInfinity && value <= 0F) throw new ArgumentOutOfRangeException(nameof(Magnification));
+				if (value != PreviewHelper.FitToWidthMagnification && value <= 0F) throw new ArgumentOutOfRangeException(nameof(Magnification));
 
 				if (_magnification != value)
 				{
@@ -359,7 +359,7 @@ namespace Max.LetatwinPro.Preview
 			var blockLengths = mergedBlock.Select(b => b.Length).ToArray();
 
 			// 上下の罫の太さの半分
-			var di = (int)(Media.PreviewWidth - Media.PrintableStep) / 2;
+			var lineTop = (int)(Media.PreviewWidth - Media.PrintableStep) / 2;
 
 			var stack = new Stack<(Line, PointF)>();
 
@@ -372,9 +372,9 @@ namespace Max.LetatwinPro.Preview
 				// UsedLineCount above 3 would index past the array.
 				for (int i = 0; i < mergedBlock.Max(b => b.UsedLineCount); ++i)
 				{
-					// di：行の上端位置
+					// lineTop：行の上端位置
 					// instructionHeight：各列の高さ
-					int bottom = di + instructionHeight[i];
+					int bottom = lineTop + instructionHeight[i];
 
 					// 集合描画
 					var prevBlockRight = offset;
@@ -389,7 +389,7 @@ namespace Max.LetatwinPro.Preview
 						{
 							// セルの左上の座標
 							var x = prevBlockRight.MillimetersToPixels(Constants.HardwareDpi);
-							stack.Push((mergedBlock[j].Lines[i], new PointF(x, di)));
+							stack.Push((mergedBlock[j].Lines[i], new PointF(x, lineTop)));
 						}
 
 						// スタックから行を取り出す条件
@@ -422,22 +422,22 @@ namespace Max.LetatwinPro.Preview
 						g.DrawLine(pen, pair.Item2.X, pair.Item2.Y, pair.Item2.X, bottom);
 					}
 
-					g.DrawLine(pen, right, di, right, bottom);
+					g.DrawLine(pen, right, lineTop, right, bottom);
 
 					// The top rule of the first line is not drawn here; each later line draws the
 					// rule between it and the line above.
 					if (i > 0)
 					{
-						g.DrawLine(pen, left, di, right, di);
+						g.DrawLine(pen, left, lineTop, right, lineTop);
 					}
 
-					di = bottom;
+					lineTop = bottom;
 				}
 
 				// ブロックが改頁ならば、改頁線を描画する
 				if (mergedBlock[0].IsEndPlate)
 				{
-					var rect = Rectangle.FromLTRB((int)left, di, (int)right, di + (int)Media.PrintableStep);
+					var rect = Rectangle.FromLTRB((int)left, lineTop, (int)right, lineTop + (int)Media.PrintableStep);
 					g.DrawLine(pen, rect.Left, rect.Top, rect.Left, rect.Bottom);
 					g.DrawLine(pen, rect.Right, rect.Top, rect.Right, rect.Bottom);
 				}
@@ -513,11 +513,11 @@ namespace Max.LetatwinPro.Preview
 				// instead.
 				attributes.SetRemapTable(colorMap);
 
-				foreach (var e in line.GetExpandedWords(0))
+				foreach (var word in line.GetExpandedWords(0))
 				{
 					var charRectPoints = new[] { new PointF(charRect.Left, charRect.Top), new PointF(charRect.Right, charRect.Top), new PointF(charRect.Left, charRect.Bottom) };
 
-					if (GlyphManager.GetGlyph(e.ToString(), out var image))
+					if (GlyphManager.GetGlyph(word.ToString(), out var image))
 					{
 						using (var bmp = new Bitmap(image))
 						{
@@ -530,7 +530,7 @@ namespace Max.LetatwinPro.Preview
 					}
 					else
 					{
-						var textSize = g.MeasureString(e.ToString(), font);
+						var textSize = g.MeasureString(word.ToString(), font);
 						var layoutRectangle = new RectangleF(charRect.Left, charRect.Top, textSize.Width, textSize.Height);
 
 						// The container confines the stretching transform to this glyph, so the
@@ -542,7 +542,7 @@ namespace Max.LetatwinPro.Preview
 						{
 							g.MultiplyTransform(matrix);
 						}
-						g.DrawStringAntiAlias(e.ToString(), font, brush, layoutRectangle.Left, layoutRectangle.Top);
+						g.DrawStringAntiAlias(word.ToString(), font, brush, layoutRectangle.Left, layoutRectangle.Top);
 						g.EndContainer(container);
 					}
 
@@ -679,7 +679,7 @@ namespace Max.LetatwinPro.Preview
 			base.OnSizeChanged(e);
 
 			// プレビュー最小化 float.NegativeInfinity や　ページ単位表示 float.PositiveInfinity の場合は倍率を再計算する
-			if (_magnification == float.NegativeInfinity || _magnification == float.PositiveInfinity)
+			if (_magnification == PreviewHelper.FitToWidthMagnification || _magnification == PreviewHelper.FitToHeightMagnification)
 			{
 				UpdateAutoScrollMinSize();
 				OnMagnificationChanged(new MagnificationChangedEventArgs(Magnification, AutoScrollPosition));
@@ -712,7 +712,7 @@ namespace Max.LetatwinPro.Preview
 				foreach (var b in document.BlockList.UsedItems)
 				{
 					// 上から3行のインストラクションをチェックして連結できるブロックかどうかを判定する
-					var linesChecked = b.Lines.Take(3);
+					var linesChecked = b.Lines.Take((int)Constants.MaxLinesInTableMode);
 
 					// 連結の開始ブロック、または単独のブロックなら新しい集合を始める
 					if (linesChecked.All(l => l.CellMergeType == CellMergeType.Top || l.CellMergeType == CellMergeType.None))
@@ -749,13 +749,13 @@ namespace Max.LetatwinPro.Preview
 					var firstIndex = document.BlockList.UsedItems
 						.Select((b, i) => (Block: b, Index: i))
 						.Take(document.BlockList.CurrentBlockIndex + 1)
-						.Last(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.Top)).Index;
+						.Last(x => x.Block.Lines.Take((int)Constants.MaxLinesInTableMode).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.Top)).Index;
 
 					// 纏まっているブロックのうち、一番最後のブロックを探す
 					var lastIndex = document.BlockList.UsedItems
 						.Select((b, i) => (Block: b, Index: i))
 						.Skip(document.BlockList.CurrentBlockIndex)
-						.FirstOrDefault(x => x.Block.Lines.Take(3).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.End))
+						.FirstOrDefault(x => x.Block.Lines.Take((int)Constants.MaxLinesInTableMode).All(l => l.CellMergeType == CellMergeType.None || l.CellMergeType == CellMergeType.End))
 						.Index;
 					// If no closing block is found after the current block, FirstOrDefault gives
 					// index 0, which is below the current index, so the group runs to the last
@@ -766,8 +766,8 @@ namespace Max.LetatwinPro.Preview
 					MergedBlocks.Add(document.BlockList.UsedItems.Take(lastIndex + 1).Skip(firstIndex).ToList());
 
 					// 合成したブロックのうち最初のエラー
-					Block b_error = MergedBlocks.SelectMany(bl => bl).FirstOrDefault(b => b.LayoutError.GetPreviewError() != 0);
-					LayoutError = b_error?.LayoutError.GetPreviewError() ?? 0;
+					Block errorBlock = MergedBlocks.SelectMany(bl => bl).FirstOrDefault(b => b.LayoutError.GetPreviewError() != 0);
+					LayoutError = errorBlock?.LayoutError.GetPreviewError() ?? 0;
 					// LayoutError is the first error in the whole group, while the block error is
 					// only the current block's; OnPaint shows the error view only when both are
 					// non-zero.
