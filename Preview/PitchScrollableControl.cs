@@ -417,8 +417,8 @@ namespace Max.LetatwinPro.Preview
 			}
 
 			var scrollPosition = this.AutoScrollPosition;
-			// The origin moves with the scroll offset (AutoScrollPosition is negative or zero) and
-			// the preview margin.
+			// The origin moves against the scroll offset (this control's AutoScrollPosition is zero
+			// or positive) and by the preview margin.
 			var org = new SizeF(-scrollPosition.X + this.PreviewMargin.Left , -scrollPosition.Y + this.PreviewMargin.Top);
 
 			// 全体表示モードの場合には、中央に表示されるように
