@@ -107,14 +107,14 @@ namespace Max.LetatwinPro.Tests.Printer
         /// ends as none (off line) instead of waiting for the rest forever.
         /// </summary>
         [Fact]
-        public void StatusOfAPrinterThatClosesBeforeTheWholeReplyEndsOffLine()
+        public async Task StatusOfAPrinterThatClosesBeforeTheWholeReplyEndsOffLine()
         {
             _standIn.Stop();
             var listener = new TcpListener(IPAddress.Loopback, (int)Constants.PortNumber_TCP);
             listener.Start();
             try
             {
-                Task.Run(() =>
+                _ = Task.Run(() =>
                 {
                     using var client = listener.AcceptTcpClient();
                     var stream = client.GetStream();
@@ -126,10 +126,10 @@ namespace Max.LetatwinPro.Tests.Printer
                 var printer = new TcpLmpPrinter(new ConnectPrinter(new TcpPrinterData { Name = "closing", IpAddress = "127.0.0.1", Timeout = 5 }));
                 var status = Task.Run(() => printer.GetStatus());
 
-                Assert.True(status.Wait(10000), "the status read still waits");
+                Assert.Same(status, await Task.WhenAny(status, Task.Delay(10000)));
                 printer.Dispose();
-                Assert.Null(status.Result);
-                Assert.Equal(PrinterStatusType.OffLine, LmpPrinter.GetStatusType(false, status.Result));
+                Assert.Null(await status);
+                Assert.Equal(PrinterStatusType.OffLine, LmpPrinter.GetStatusType(false, await status));
             }
             finally
             {
