@@ -225,15 +225,9 @@ namespace Max.LetatwinPro.Printer
             WriteCommand(UniversalExitLanguage);
             WritePjlCommand(string.Format(PjlGetStatus, 1));
 
-            byte[] read_buf = new byte[SdpStatusLength];
-            int previous_num = 0;
-            do
-            {
-                // Stream.Read may return fewer bytes than asked, so the loop keeps reading until
-                // all 0x80 status bytes are in; a read that returns 0 at end of stream throws
-                // instead of looping.
-                previous_num += ReadAvailable(read_buf, previous_num);
-            } while (previous_num < read_buf.Length);
+            // ReadReply reads until all 0x80 status bytes are in, and throws if the connection
+            // closes first.
+            byte[] read_buf = ReadReply(SdpStatusLength);
             WriteRxStatusInfo(read_buf);
 
             WriteCommand(UniversalExitLanguage);
@@ -279,12 +273,7 @@ namespace Max.LetatwinPro.Printer
             WritePjlCommand(string.Format(PjlAppModel, "1.00.00" + AppModel.Region));
 
             WritePjlCommand(string.Format(PjlGetOpeRight, 0));
-            byte[] read_buf = new byte[SdpOpeRightLength];
-            int previous_num = 0;
-            do
-            {
-                previous_num += ReadAvailable(read_buf, previous_num);
-            } while (previous_num < read_buf.Length);
+            byte[] read_buf = ReadReply(SdpOpeRightLength);
             // The operation-right reply is two little-endian Int16 values: canPrint (1 = allowed)
             // followed by a reason code that is only logged.
             short canPrint = BitConverter.ToInt16(read_buf, 0);
@@ -334,17 +323,12 @@ namespace Max.LetatwinPro.Printer
                 else
                 {
                     WritePjlCommand(string.Format(PjlFinDataSend, 0));
-                    read_buf = new byte[SdpFileSendLength];
                     // Status 2 is polled every 100 ms while the printer replies 1 (busy); any
                     // other value ends the loop and is returned as the result.
                     do
                     {
                         WritePjlCommand(string.Format(PjlGetStatus, 2));
-                        previous_num = 0;
-                        do
-                        {
-                            previous_num += ReadAvailable(read_buf, previous_num);
-                        } while (previous_num < read_buf.Length);
+                        read_buf = ReadReply(SdpFileSendLength);
                         returnValue = BitConverter.ToInt32(read_buf, 0);
                         WriteRxLog(new object[] { returnValue });
                         if (cancellationToken.IsCancellationRequested)
@@ -377,12 +361,7 @@ namespace Max.LetatwinPro.Printer
             WriteCommand(UniversalExitLanguage);
             WritePjlCommand(string.Format(PjlGetFolderListInfo, 1));
 
-            byte[] read_buf = new byte[SdpFolderListInfoLength];
-            int previous_num = 0;
-            do
-            {
-                previous_num += ReadAvailable(read_buf, previous_num);
-            } while (previous_num < read_buf.Length);
+            byte[] read_buf = ReadReply(SdpFolderListInfoLength);
             uint flg = BitConverter.ToUInt32(read_buf, 0);
             uint folderCount = BitConverter.ToUInt32(read_buf, 4);
             uint folderListSize = BitConverter.ToUInt32(read_buf, 8);
@@ -427,12 +406,7 @@ namespace Max.LetatwinPro.Printer
             WriteCommand(UniversalExitLanguage);
             WritePjlCommand(string.Format(PjlGetOpeRight, 0));
 
-            byte[] read_buf = new byte[SdpOpeRightLength];
-            int previous_num = 0;
-            do
-            {
-                previous_num += ReadAvailable(read_buf, previous_num);
-            } while (previous_num < read_buf.Length);
+            byte[] read_buf = ReadReply(SdpOpeRightLength);
             short canPrint = BitConverter.ToInt16(read_buf, 0);
             short reason = BitConverter.ToInt16(read_buf, 2);
             WriteRxLog(new object[] { canPrint, reason });
@@ -450,18 +424,13 @@ namespace Max.LetatwinPro.Printer
                 WriteCommand(EscPercent0A);
 
                 WritePjlCommand(string.Format(PjlFinDataSend, 0));
-                // The status reply here is 4 bytes, so reusing the operation-right length gives
-                // the same buffer size as the Int32 read below.
-                read_buf = new byte[SdpOpeRightLength];
                 int statusCode;
                 do
                 {
                     WritePjlCommand(string.Format(PjlGetStatus, 2));
-                    previous_num = 0;
-                    do
-                    {
-                        previous_num += ReadAvailable(read_buf, previous_num);
-                    } while (previous_num < read_buf.Length);
+                    // The status reply here is 4 bytes, so the operation-right length is read for
+                    // the Int32 below.
+                    read_buf = ReadReply(SdpOpeRightLength);
                     statusCode = BitConverter.ToInt32(read_buf, 0);
                     WriteRxLog(new object[] { statusCode });
                     Thread.Sleep(SdpInterval);
@@ -472,12 +441,7 @@ namespace Max.LetatwinPro.Printer
                 if (statusCode == (int)PrinterStatus2.Done)
                 {
                     WritePjlCommand(string.Format(PjlGetFileNum, 0));
-                    read_buf = new byte[SdpFileNumLength];
-                    previous_num = 0;
-                    do
-                    {
-                        previous_num += ReadAvailable(read_buf, previous_num);
-                    } while (previous_num < read_buf.Length);
+                    read_buf = ReadReply(SdpFileNumLength);
                     returnValue = (int) BitConverter.ToUInt32(read_buf, 0);
                     WriteRxLog(new object[] { returnValue });
                 }
@@ -500,12 +464,7 @@ namespace Max.LetatwinPro.Printer
             WriteCommand(UniversalExitLanguage);
             WritePjlCommand(string.Format(PjlGetMoniInfo, 1));
 
-            byte[] read_buf = new byte[SdpMoniInfoLength];
-            int previous_num = 0;
-            do
-            {
-                previous_num += ReadAvailable(read_buf, previous_num);
-            } while (previous_num < read_buf.Length);
+            byte[] read_buf = ReadReply(SdpMoniInfoLength);
 
             WriteCommand(UniversalExitLanguage);
             return read_buf;
@@ -537,16 +496,6 @@ namespace Max.LetatwinPro.Printer
                 }
                 return ms.ToArray();
             }
-        }
-
-        private int ReadAvailable(byte[] buffer, int offset)
-        {
-            int count = Stream.Read(buffer, offset, buffer.Length - offset);
-            if (count <= 0)
-            {
-                throw new EndOfStreamException();
-            }
-            return count;
         }
 
         /// <summary>
