@@ -218,10 +218,10 @@ namespace Max.LetatwinPro.Files
             value = LengthConverter.LmpToLocal(this.CutPos);
             printOption.CutPosition = configSubItems.CutPositionRange.Contains(value) ? value : configSubItems.CutPositionRange.Default;
 
-            value = LengthConverter.LmpToLocal(this.PrintHeadPos);
+            value = LengthConverter.LmpToLocal(this.PrintFeedPos);
             printOption.OffsetX = configSubItems.OffsetXRange.Contains(value) ? value : configSubItems.OffsetXRange.Default;
 
-            value = LengthConverter.LmpToLocal(this.PrintFeedPos);
+            value = LengthConverter.LmpToLocal(this.PrintHeadPos);
             printOption.OffsetY = configSubItems.OffsetYRangeSDP.Contains(value) ? value : configSubItems.OffsetYRangeSDP.Default;
 
             // PrintDensity is signed, so a negative byte cast to uint becomes a very large number.

@@ -58,6 +58,7 @@ namespace Max.LetatwinPro.Tests.Files
         public void LmpSavedAndOpenedAgainHasTheSameText()
         {
             var doc = NewDocument(PrinterModel.SDP, new[] { "ABC-12", "L2" }, new[] { "XY" });
+            doc.PrintOption.OffsetY = 1.0m;
             string path = Path.Combine(dir, "a.lmp");
 
             Lmp.WriteLmp(path, doc);
@@ -66,6 +67,8 @@ namespace Max.LetatwinPro.Tests.Files
 
             Assert.Equal(PrinterModel.SDP, opened.Printer);
             Assert.Equal(new[] { new[] { "ABC-12", "L2" }, new[] { "XY", "" } }, Texts(opened));
+            // The head-direction offset comes back as Y, where it was written from.
+            Assert.Equal(1.0m, opened.PrintOption.OffsetY);
         }
 
         [Fact]
