@@ -89,7 +89,7 @@ namespace Max.LetatwinPro.Controls.Helper
         /// </summary>
         public bool CanUndo
         {
-            get { return _undoList.Count > 0; }
+            get { return _undoList.Count > 1; }
         }
 
         /// <summary>
@@ -108,8 +108,8 @@ namespace Max.LetatwinPro.Controls.Helper
             List<Numbering> listData = null;
             Logger.Instance.Debug($"Numbering.Undo.Run undo={_undoList.Count}/redo={_redoList.Count}");
 
-            // CanUndo only checks that one snapshot exists. The text box undoes at most UndoLimit
-            // steps and one snapshot more is kept, so an earlier entry exists for each of them.
+            // The head is the current state, so CanUndo needs an earlier entry as well, as the
+            // document's undo list does. One snapshot more than UndoLimit is kept for the text box.
             if (CanUndo)
             {
                 // The state to return is the second entry. The head, being the current state,

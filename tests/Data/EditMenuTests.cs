@@ -204,6 +204,12 @@ namespace Max.LetatwinPro.Tests.Data
             Assert.Equal(2, undo.Undo().Count);
             Assert.Single(undo.Undo());
             Assert.Equal(2, undo.Redo().Count);
+
+            // One snapshot is the current state alone: there is nothing to undo.
+            var first = new NumberingUndoList();
+            first.MakeUndo(list);
+            Assert.False(first.CanUndo);
+            Assert.Null(first.Undo());
         }
 
         [Theory]
