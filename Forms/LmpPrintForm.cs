@@ -352,8 +352,8 @@ namespace Max.LetatwinPro.Forms
             var printBlocks = new List<Block>();
             // The flags map by position onto the used blocks, so the flag list must stay aligned
             // with UsedItems. ElementAt re-walks the sequence on every hit, which costs O(n²) on
-            // long lists.
-            foreach (var check in blockCheckList)
+            // long lists. The range is read as MakePrinterOptions reads it.
+            foreach (var check in radioButtonRangeOn.Checked ? blockCheckList : blockCheckListAll)
             {
                 if (check)
                 {

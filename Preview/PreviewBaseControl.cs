@@ -388,13 +388,11 @@ namespace Max.LetatwinPro.Preview
             newPos = Math.Min(Math.Max(0, newPos), totalSize - _pageSize.Width);
             if (newPos != _autoScrollPosition.X)
             {
-                // UpdateScrollPos moves the bar and the pixels and already stores newPos. The
-                // event's old value is therefore read after that update, so it equals the new
-                // value.
-                UpdateScrollPos(new Point(newPos, _autoScrollPosition.Y));
                 // The scroll command number is cast directly to ScrollEventType. This relies on
-                // the two enumerations sharing numeric values.
+                // the two enumerations sharing numeric values. The event's old value is read
+                // before UpdateScrollPos, which moves the bar and the pixels and stores newPos.
                 var args = new ScrollEventArgs((ScrollEventType)cmd, _autoScrollPosition.X, newPos, ScrollOrientation.HorizontalScroll);
+                UpdateScrollPos(new Point(newPos, _autoScrollPosition.Y));
                 _autoScrollPosition.X = newPos;
                 OnScroll(args);
             }
@@ -454,10 +452,10 @@ namespace Max.LetatwinPro.Preview
             newPos = Math.Min(Math.Max(0, newPos), totalSize - _pageSize.Height);
             if (newPos != _autoScrollPosition.Y)
             {
-                // The ordering is the same as in OnHScroll: UpdateScrollPos stores the position
-                // before the event arguments read the old value.
-                UpdateScrollPos(new Point(_autoScrollPosition.X, newPos));
+                // The ordering is the same as in OnHScroll: the event arguments read the old value
+                // before UpdateScrollPos stores the position.
                 var args = new ScrollEventArgs((ScrollEventType)cmd, _autoScrollPosition.Y, newPos, ScrollOrientation.VerticalScroll);
+                UpdateScrollPos(new Point(_autoScrollPosition.X, newPos));
                 _autoScrollPosition.Y = newPos;
                 OnScroll(args);
             }

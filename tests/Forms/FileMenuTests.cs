@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Max.LetatwinPro.Common;
 using Max.LetatwinPro.Controls;
@@ -71,6 +73,48 @@ namespace Max.LetatwinPro.Tests.Forms
 
             Assert.NotEqual(exact, Math.Ceiling(exact * 10) / 10);
             Assert.Equal((float)(Math.Ceiling(exact * 10) / 10), length);
+        }
+
+        [Fact]
+        public void PreviewScrollTellsTheOldAndTheNewPosition()
+        {
+            using var preview = new PreviewBaseControl { Size = new Size(100, 100) };
+            typeof(PreviewBaseControl).GetProperty("AutoScrollMinSize", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(preview, new Size(1000, 1000));
+            var moves = new System.Collections.Generic.List<(ScrollOrientation, int, int)>();
+            preview.Scroll += (s, e) => moves.Add((e.ScrollOrientation, e.OldValue, e.NewValue));
+            var wndProc = typeof(PreviewBaseControl).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            void Send(NativeMethods.WindowsMessage msg, NativeMethods.ScrollBarCommands cmd) =>
+                wndProc.Invoke(preview, new object[] { Message.Create(preview.Handle, (int)msg, (IntPtr)(int)cmd, IntPtr.Zero) });
+
+            Send(NativeMethods.WindowsMessage.WM_HSCROLL, NativeMethods.ScrollBarCommands.SB_PAGERIGHT);
+            Send(NativeMethods.WindowsMessage.WM_HSCROLL, NativeMethods.ScrollBarCommands.SB_LINERIGHT);
+            Send(NativeMethods.WindowsMessage.WM_VSCROLL, NativeMethods.ScrollBarCommands.SB_LINEDOWN);
+
+            int page = preview.ClientSize.Width;
+            Assert.Equal(new[] { (ScrollOrientation.HorizontalScroll, 0, page), (ScrollOrientation.HorizontalScroll, page, page + 1),
+                (ScrollOrientation.VerticalScroll, 0, 1) }, moves);
+        }
+
+        [Fact]
+        public void PrintOfAllBlocksAfterASubsetChecksTheLengthOfAllBlocks()
+        {
+            var doc = NewDocument(PrinterModel.SDP, "A");
+            doc.BlockList.InsertNewBlock(1, new[] { "B" }).CorrectFields(Block.CorrectTypes.Normal);
+            var (_, _, maxOfFirst) = doc.GetPrintLengthAndCorrection(doc.BlockList.UsedItems.Take(1));
+            var (_, _, maxOfAll) = doc.GetPrintLengthAndCorrection(doc.BlockList.UsedItems);
+
+            using var form = new LmpPrintForm();
+            form.Show();
+            T Field<T>(string name) => (T)typeof(LmpPrintForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            // Select blocks with the first block only, then All blocks again.
+            typeof(LmpPrintForm).GetField("blockCheckList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new[] { true, false });
+            Field<RadioButton>("radioButtonRangeOff").Checked = true;
+            // An overall length correction inside the range of both blocks, over that of the first.
+            Field<NumericUpDownEx>("upDownLength").Value = maxOfAll;
+            using var closer = CloseMessageBoxesOver(form);
+
+            Assert.True(maxOfFirst < maxOfAll);
+            Assert.True((bool)typeof(LmpPrintForm).GetMethod("ValidatePrintParameter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
         }
 
         [Fact]
