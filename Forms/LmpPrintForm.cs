@@ -269,7 +269,7 @@ namespace Max.LetatwinPro.Forms
             options.PrintOption = options.UsePcParam ? PrintOption : comboBoxRegisteredName.Items[0] as PrintOption;
 
             // ???????͈?
-            options.PrintBlock = radioButtonRangeOn.Checked ? blockCheckList : blockCheckListAll;
+            options.PrintBlock = PrintBlockChecks;
 
             return options;
         }
@@ -352,8 +352,8 @@ namespace Max.LetatwinPro.Forms
             var printBlocks = new List<Block>();
             // The flags map by position onto the used blocks, so the flag list must stay aligned
             // with UsedItems. ElementAt re-walks the sequence on every hit, which costs O(n²) on
-            // long lists. The range is read as MakePrinterOptions reads it.
-            foreach (var check in radioButtonRangeOn.Checked ? blockCheckList : blockCheckListAll)
+            // long lists.
+            foreach (var check in PrintBlockChecks)
             {
                 if (check)
                 {
@@ -803,6 +803,12 @@ namespace Max.LetatwinPro.Forms
 
         private IEnumerable<bool> blockCheckList;
         private IEnumerable<bool> blockCheckListAll;
+
+        /// <summary>
+        /// The flags of the chosen print range, which the print and its length check both read:
+        /// the chosen blocks while "Select blocks" is checked, else every block.
+        /// </summary>
+        private IEnumerable<bool> PrintBlockChecks => radioButtonRangeOn.Checked ? blockCheckList : blockCheckListAll;
 
         private IContainer components;
         private Controls.GroupBoxEx groupSelectPrinter;
